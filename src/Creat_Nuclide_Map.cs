@@ -51,6 +51,12 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 
     public bool IsomerScaned = false;
 
+    public Nuclide_Data[] AME_Data;
+    /// <summary>Atomic mass unit in keV.</summary>
+    public double u_keV = 931494.10242;
+    /// <summary>Rows of the free neutron and of 1H in AME_Data.</summary>
+    public int n_AMELocation, p_AMELocation;
+
     /// <summary>
     /// 同质异能态数量统计
     /// </summary>
