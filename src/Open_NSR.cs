@@ -51,8 +51,7 @@ public class Open_NSR : MonoBehaviour
             C1[1] = '9';
             flag1 = true;
         }
-        // Here year 00 leaves flag1 false, so no link opens; open_PrimaryURL accepts 00.
-        if (year0 < 29 && year0 > 0)
+        if (year0 < 29 && year0 >= 0)
         {
             C1[0] = '2';
             C1[1] = '0';
@@ -105,7 +104,7 @@ public class Open_NSR : MonoBehaviour
             C1[1] = '9';
             flag1 = true;
         }
-        if (year0 < 29 && year0 > 0)
+        if (year0 < 29 && year0 >= 0)
         {
             C1[0] = '2';
             C1[1] = '0';
@@ -154,7 +153,7 @@ public class Open_NSR : MonoBehaviour
             C1[1] = '9';
             flag1 = true;
         }
-        if (year0 < 29 && year0 > 0)
+        if (year0 < 29 && year0 >= 0)
         {
             C1[0] = '2';
             C1[1] = '0';
@@ -203,7 +202,7 @@ public class Open_NSR : MonoBehaviour
             C1[1] = '9';
             flag1 = true;
         }
-        if (year0 < 29 && year0 > 0)
+        if (year0 < 29 && year0 >= 0)
         {
             C1[0] = '2';
             C1[1] = '0';
@@ -252,7 +251,7 @@ public class Open_NSR : MonoBehaviour
             C1[1] = '9';
             flag1 = true;
         }
-        if (year0 < 29 && year0 > 0)
+        if (year0 < 29 && year0 >= 0)
         {
             C1[0] = '2';
             C1[1] = '0';

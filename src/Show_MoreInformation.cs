@@ -1351,7 +1351,7 @@ public class Show_MoreInformation : MonoBehaviour
                 char[] TempStr = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[n1].Q_Beta.ToCharArray();
                 bool if_positive = true;
                 // Removes the '-' from a negative value by shifting the text left. A positive
-                // value gets a leading '-' by shifting right, so the array length stays the same.
+                // value gets a leading '-' by shifting right; the array shrinks or grows by one.
                 for (int i = 0; i < TempStr.Length; i++)
                 {
                     if (TempStr[i] == '-')
@@ -1361,11 +1361,13 @@ public class Show_MoreInformation : MonoBehaviour
                         {
                             TempStr[j - 1] = TempStr[j];
                         }
+                        Array.Resize(ref TempStr, TempStr.Length - 1);
                         break;
                     }
                 }
                 if (if_positive)
                 {
+                    Array.Resize(ref TempStr, TempStr.Length + 1);
                     for (int i = TempStr.Length - 1; i > 0; i--)
                     {
                         TempStr[i] = TempStr[i - 1];
@@ -1578,9 +1580,7 @@ public class Show_MoreInformation : MonoBehaviour
             }
             if (!Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Has_S2nData)
             {
-                // When unknown, the label reads "Q(2n)" rather than "S(2n)", while the known value
-                // is labelled "S(2n)".
-                Text_Name.text = "Q(2n)= unknown";
+                Text_Name.text = "S(2n)= unknown";
                 Text_Name.color = Color.black;
             }
             All_Text = S2p;
@@ -1633,7 +1633,7 @@ public class Show_MoreInformation : MonoBehaviour
             }
             if (!Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Has_S2pData)
             {
-                Text_Name.text = "Q(2p)= unknown";
+                Text_Name.text = "S(2p)= unknown";
                 Text_Name.color = Color.black;
             }
             All_Text = Q_2beta;
@@ -1704,11 +1704,13 @@ public class Show_MoreInformation : MonoBehaviour
                         {
                             TempStr[j - 1] = TempStr[j];
                         }
+                        Array.Resize(ref TempStr, TempStr.Length - 1);
                         break;
                     }
                 }
                 if (if_positive)
                 {
+                    Array.Resize(ref TempStr, TempStr.Length + 1);
                     for (int i = TempStr.Length - 1; i > 0; i--)
                     {
                         TempStr[i] = TempStr[i - 1];
@@ -1860,11 +1862,13 @@ public class Show_MoreInformation : MonoBehaviour
                             {
                                 TempStr[k - 1] = TempStr[k];
                             }
+                            Array.Resize(ref TempStr, TempStr.Length - 1);
                             break;
                         }
                     }
                     if (if_positive)
                     {
+                        Array.Resize(ref TempStr, TempStr.Length + 1);
                         for (int j = TempStr.Length - 1; j > 0; j--)
                         {
                             TempStr[j] = TempStr[j - 1];
@@ -1897,11 +1901,13 @@ public class Show_MoreInformation : MonoBehaviour
                             {
                                 TempStr[k - 1] = TempStr[k];
                             }
+                            Array.Resize(ref TempStr, TempStr.Length - 1);
                             break;
                         }
                     }
                     if (if_positive)
                     {
+                        Array.Resize(ref TempStr, TempStr.Length + 1);
                         for (int j = TempStr.Length - 1; j > 0; j--)
                         {
                             TempStr[j] = TempStr[j - 1];

@@ -336,8 +336,8 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
         ShowReversedQ(SPE_B_Vertical, has_write1, has_write1 ? map.AME_Data[location_n].Q_Beta : null, "Q(β+)=");
         ShowEnergy(SPE_Ep_Vertical, current.Has_Q_EpData, "Q(Ep)=" + current.Q_Ep, current.Cloud_Q_Ep, "Q(Ep)= unknown");
         ShowEnergy(SPE_en_Vertical, current.Has_Q_Beta_nData, "Q(β-,n)=" + current.Q_Beta_n, current.Cloud_Q_Beta_n, "Q(β-,n)= unknown");
-        ShowEnergy(SPE_2n_Vertical, current.Has_S2nData, "S(2n)=" + current.S2n, current.Cloud_S2n, "Q(2n)= unknown");
-        ShowEnergy(SPE_2p_Vertical, current.Has_S2pData, "S(2p)=" + current.S2p, current.Cloud_S2p, "Q(2p)= unknown");
+        ShowEnergy(SPE_2n_Vertical, current.Has_S2nData, "S(2n)=" + current.S2n, current.Cloud_S2n, "S(2n)= unknown");
+        ShowEnergy(SPE_2p_Vertical, current.Has_S2pData, "S(2p)=" + current.S2p, current.Cloud_S2p, "S(2p)= unknown");
         ShowEnergy(SPE_2e_Vertical, current.Has_Q_2BetaData, "Q(2β-)=" + current.Q_2Beta, current.Cloud_Q_2Beta, "Q(2β-)= unknown");
         // Q(2β+) comes from the 2β- Q-value of the Z-2 isobar, sign-flipped in the same way.
         ShowReversedQ(SPE_2B_Vertical, has_write2, has_write2 ? map.AME_Data[location_p].Q_2Beta : null, "Q(2β+)=");
@@ -365,7 +365,7 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
     /// <summary>
     /// Flips the sign of a numeric string by editing its characters. If a '-' is present, it is
     /// removed and the characters after it shift left. Otherwise the characters shift right and a
-    /// leading '-' is written. The array length never changes.
+    /// leading '-' is written, so the text grows or shrinks by one.
     /// </summary>
     private void ShowReversedQ(GameObject child_obj, bool found, string value, string label)
     {
@@ -383,11 +383,13 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
                     {
                         data[j - 1] = data[j];
                     }
+                    System.Array.Resize(ref data, data.Length - 1);
                     break;
                 }
             }
             if (same == true)
             {
+                System.Array.Resize(ref data, data.Length + 1);
                 for (int j = data.Length - 1; j > 0; j--)
                 {
                     data[j] = data[j - 1];
