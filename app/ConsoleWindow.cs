@@ -15,7 +15,7 @@ public static class ConsoleWindow
 {
     public const string Help =
         "key K | hold K | release K | click NAME | hover NAME | leave NAME | wheel D | drag DX DY |\n" +
-        "touch DX DY | pinch D | type TEXT | screen W H | frames N | show NAME";
+        "touch DX DY | pinch D | type TEXT | choose NAME V | screen W H | frames N | show NAME";
 
     public static void Run(TextReader input)
     {
@@ -45,6 +45,7 @@ public static class ConsoleWindow
             case "touch": Touch(Number(args[0]), Number(args[1])); break;
             case "pinch": Pinch(Number(args[0])); break;
             case "type": if (InputField.focused != null) InputField.focused.Type(rest); Frames(1); break;
+            case "choose": if (Target(args[0])?.GetComponent<TMP_Dropdown>() is TMP_Dropdown d) d.value = (int)Number(args[1]); Frames(1); break;
             case "screen": Screen.SetResolution((int)Number(args[0]), (int)Number(args[1]), false); Frames(1); break;
             case "frames": Frames((int)Number(rest)); break;
             case "show": Show(rest); break;
