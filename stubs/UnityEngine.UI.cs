@@ -48,20 +48,25 @@ namespace UnityEngine.UI
         public ButtonClickedEvent onClick = new ButtonClickedEvent();
     }
 
-    /// <summary>A text box: typed text goes to the focused one and shows in its text component.</summary>
+    /// <summary>
+    /// A text box: typed text goes to the focused one and shows in its text component; taking the
+    /// focus selects the old text, so that typing replaces it.
+    /// </summary>
     public class InputField : Behaviour
     {
         public static InputField focused { get; private set; }
         public Text textComponent;
         public string text = "";
+        bool selected;
         public bool isFocused { get { return focused == this; } }
 
-        public void ActivateInputField() { focused = this; }
+        public void ActivateInputField() { focused = this; selected = true; }
         public void DeactivateInputField() { if (focused == this) focused = null; }
 
         public void Type(string typed)
         {
-            text += typed;
+            text = (selected ? "" : text) + typed;
+            selected = false;
             if (textComponent != null) textComponent.text = text;
         }
     }
