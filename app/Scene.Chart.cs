@@ -10,6 +10,10 @@ public static partial class Scene
         Chart.Text_Box_father = templates;
         Chart.X_step = 1;
         Chart.Y_step = 1;
+        Chart.Sn_Dripline = new Material { color = new Color(0, 0, 1) };
+        Chart.S2n_Dripline = new Material { color = new Color(0, 0.6f, 1) };
+        Chart.Sp_Dripline = new Material { color = new Color(1, 0, 0) };
+        Chart.S2p_Dripline = new Material { color = new Color(1, 0.5f, 0) };
 
         GameObject cell = Obj("Cell", templates.transform, typeof(Show_Name), typeof(Renderer), typeof(Show_NuclideColor));
         Obj("Isomer_Square_1", cell.transform, typeof(Show_Isomer), typeof(Renderer));

@@ -236,7 +236,8 @@ namespace UnityEngine
 
     public class LineRenderer : Renderer
     {
-        Vector3[] points = new Vector3[0];
+        // A new line holds two positions, as the engine's does.
+        Vector3[] points = new Vector3[2];
         public bool useWorldSpace { get; set; }
         public float startWidth { get; set; }
         public float endWidth { get; set; }

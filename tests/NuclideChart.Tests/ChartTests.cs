@@ -67,7 +67,7 @@ public class ChartTests
         {
             GameObject drip = ConsoleWindow.Find(line + " Dripline(" + model + ")");
             Assert.NotNull(drip);
-            Assert.True(drip.GetComponent<LineRenderer>().positionCount > 1);
+            Assert.True(drip.GetComponent<LineRenderer>().positionCount > 10);
         }
     }
 

@@ -1,8 +1,81 @@
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class ModesTests
 {
+    static Color Entry(int mode, int category) { return ConsoleWindow.Find("Legend_" + mode + "_" + category).GetComponent<Image>().color; }
+    static Renderer Cell(string name) { return ConsoleWindow.Find(name).GetComponent<Renderer>(); }
+
+    [Fact]
+    public void A_key_or_a_menu_button_changes_the_mode_its_name_and_the_colours()
+    {
+        Start.Program();
+        Start.Type("key Alpha2");
+        Assert.Contains("\"Half-life\"", Start.Type("show ModeDisplay"));
+        Assert.Equal(Entry(1, 0), Cell("12C").material.color);
+        Assert.Equal(Entry(1, 1), Cell("14C").material.color);
+        Start.Type("key D", "click Mode_8");
+        Assert.Contains("\"Mass excess (keV)\"", Start.Type("show ModeDisplay"));
+        Assert.Equal(Entry(8, 3), Cell("12C").material.color);
+    }
+
+    [Fact]
+    public void A_legend_entry_hides_its_nuclides_until_clicked_again_or_the_mode_changes()
+    {
+        Start.Program();
+        Start.Type("key L", "click Legend_0_1");
+        Assert.False(Cell("14C").enabled);
+        Assert.True(Cell("12C").enabled);
+        Assert.Equal(Color.grey, ConsoleWindow.Find("Legend_0_1").GetComponent<Image>().color);
+        Start.Type("click Legend_0_1");
+        Assert.True(Cell("14C").enabled);
+        Start.Type("click Legend_0_1", "key Alpha2");
+        Assert.True(Cell("14C").enabled);
+        Assert.True(Scene.User.Show_Mode_Child[1]);
+    }
+
+    [Fact]
+    public void P_and_N_keep_only_odd_or_even_Z_and_N()
+    {
+        Start.Program();
+        Start.Type("key P");
+        Assert.Contains("\"Odd-Z\"", Start.Type("show Obj_proton"));
+        Assert.False(Cell("12C").enabled);
+        Assert.True(Cell("7Li").enabled);
+        Start.Type("key P");
+        Assert.True(Cell("12C").enabled);
+        Assert.False(Cell("7Li").enabled);
+        Start.Type("key P", "key N");
+        Assert.Contains("\"Odd-n\"", Start.Type("show Obj_neutron"));
+        Assert.True(Cell("13C").enabled);
+        Assert.False(Cell("12C").enabled);
+    }
+
+    [Fact]
+    public void I_hides_and_shows_the_isomer_squares()
+    {
+        Start.Program();
+        Start.Type("frames 1");
+        Transform hafnium = ConsoleWindow.Find("178Hf").transform;
+        Assert.True(hafnium.GetChild(0).gameObject.activeSelf && hafnium.GetChild(1).gameObject.activeSelf);
+        Start.Type("key I");
+        Assert.False(hafnium.GetChild(0).gameObject.activeSelf || hafnium.GetChild(1).gameObject.activeSelf);
+        Assert.Contains("\"isomer OFF\"", Start.Type("show Button_Isomer"));
+        Start.Type("key I");
+        Assert.True(hafnium.GetChild(1).gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void A_model_mode_shows_its_drip_lines_and_the_model_mass_on_the_cells()
+    {
+        Start.Program();
+        Start.Type("key D", "click Mode_10", "wheel -0.5", "click 12C", "wheel 0.5", "frames 2");
+        Assert.True(ConsoleWindow.Find("Sp Dripline(FRDM12)").activeInHierarchy);
+        Assert.False(ConsoleWindow.Find("Sp Dripline(HFB27)").activeInHierarchy);
+        Assert.Contains("ME_th \"ME(th):" + Scene.Chart.AME_Data[ConsoleWindow.Find("12C").GetComponent<Show_Name>().AME_Location].FRDM12_Mass + "\"", Start.Type("show 12C"));
+    }
+
     [Fact]
     public void Categories_follow_the_row_at_their_band_edges()
     {
