@@ -236,7 +236,7 @@ namespace UnityEngine
 
     public class LineRenderer : Renderer
     {
-        // A new LineRenderer holds two positions, as in the engine.
+        // A new line holds two positions, as the engine's does.
         Vector3[] points = new Vector3[2];
         public bool useWorldSpace { get; set; }
         public float startWidth { get; set; }
