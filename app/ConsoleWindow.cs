@@ -156,7 +156,8 @@ public static class ConsoleWindow
             if (c is Camera cam) line += " background " + cam.backgroundColor + " at " + go.transform.position;
             if (c is CanvasGroup g) line += " alpha " + g.alpha;
         }
-        Console.WriteLine(line.Replace("\n", "\\n"));
+        // A null character has no glyph: it is not on screen.
+        Console.WriteLine(line.Replace("\n", "\\n").Replace("\0", ""));
         for (int k = 0; k < go.transform.childCount; k++) Show(go.transform.GetChild(k).gameObject, depth + 1);
     }
 }
