@@ -13,8 +13,6 @@ public static partial class Scene
     {
         // Cells are copies of the template, so what its Show_Name holds every cell holds.
         Show_Name cell = Chart.Cube_Obj.GetComponent<Show_Name>();
-        cell.Show_Allotropic_state = User.ShowDetail;
-        cell.ShowAllotropic_Vertical = User.ShowDetail_Vertical;
         Show_MoreInformation info = FillDetailPanel(cell, User.ShowDetail, User.MoreInformarion, "");
         MoreInformationPanel(User.MoreInformarion, info, "", true);
         CopyRows(info);
@@ -97,7 +95,8 @@ public static partial class Scene
         for (int i = 0; wide && i < 5; i++) Label("Reference_Value_" + i, references.transform, "");
 
         // Sources: "Source" holds Example and Degree/Degree; Source_Primary's children 2-6 are the
-        // source rows: weight, title, a label, and 10 paper buttons then their value labels.
+        // source rows: weight, title, a label, and 10 paper buttons then their value labels (10
+        // in the first row, 5 in the others).
         GameObject sources = Obj("Sources", p);
         GameObject source = Obj("Source", sources.transform);
         info.PrimaryExample = Label("Example", source.transform, "");
@@ -121,7 +120,7 @@ public static partial class Scene
                 paper.AddComponent<MouseChange>().User = UserObj;
                 paper.GetComponent<Button>().onClick.AddListener(paper.AddComponent<Paper_Location>().Give_IonformationToPaperLise);
             }
-            for (int k = 0; wide && k < 10; k++) Label("Paper_Value_" + k, papers.transform, "");
+            for (int k = 0; wide && k < (i == 0 ? 10 : 5); k++) Label("Paper_Value_" + k, papers.transform, "");
         }
 
         info.DecayMode = Label("DecayMode", p, "");
