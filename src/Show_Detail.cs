@@ -12,7 +12,7 @@ public class Show_Detail : MonoBehaviour
     public int Screen_W_Old, Screen_H_Old;
 
     /// <summary>
-    /// 关闭核素详情界面(Esc或关闭按钮)
+    /// Closes the panel (Esc or its close button) and frees the map's pan and zoom.
     /// </summary>
     public void Hidden_Display()
     {
