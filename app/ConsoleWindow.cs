@@ -148,7 +148,7 @@ public static class ConsoleWindow
         string line = new string(' ', 2 * depth) + go.name;
         foreach (Component c in go.Components)
         {
-            if (c is TMP_Text t) line += " \"" + t.text + "\"";
+            if (c is TMP_Text t) line += " \"" + t.text + "\" " + t.color;
             if (c is Text u) line += " \"" + u.text + "\" " + u.color;
             if (c is TextMesh m) line += " \"" + m.text + "\"";
             if (c is Image i) line += " " + i.color;

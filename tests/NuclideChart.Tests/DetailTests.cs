@@ -25,7 +25,11 @@ public class DetailTests
         Assert.Contains("Detial_Name \"178 Hf\"", shown);
         Assert.Contains("Isomer_Number \"2\"", shown);
         Assert.Contains("State \"gs\"", shown);
-        Assert.Contains("State \"n\"\n      Mass \"-49989.3 1.4\"\n      Half_life \"31 y 1\"\n      Ex \"2446.09 0.08\"\n      BR \"IT=100\"\n      Jpi \"16+\"", shown);
+        string row = Start.Type("show Isomer_Detial2");
+        foreach (string text in new[] { "State \"n\"", "Mass \"-49989.3 1.4\"", "Half_life \"31 y 1\"", "Ex \"2446.09 0.08\"", "BR \"IT=100\"", "Jpi \"16+\"" })
+        {
+            Assert.Contains(text, row);
+        }
         Assert.DoesNotContain("Isomer_Detial3", shown);
         Assert.True(Scene.User.SecondaryInterface_Has_Open);
     }
