@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
@@ -51,12 +50,7 @@ public static partial class Scene
         Toggle("Legend_Button_Vertical", User.RightButton_Vertical, "Legend", legend.Legend_Dispaly_Vertical);
         Toggle("Overview_Button", User.RightButton, "Overview", legend.macrography_view);
         Toggle("Overview_Button_Vertical", User.RightButton_Vertical, "Overview", legend.macrography_view);
-        foreach (MethodInfo m in typeof(DisPlay_Mode).GetMethods())
-        {
-            if (!m.Name.StartsWith("ModeChangeto_")) continue;
-            string mode = m.Name.Substring("ModeChangeto_".Length);
-            Toggle("Mode_" + mode, display.Mode_Menu, "Mode " + mode, (UnityAction)Delegate.CreateDelegate(typeof(UnityAction), display, m));
-        }
+        MethodButtons(display, "ModeChangeto_", display.Mode_Menu, "Mode_");
     }
 
     static void Legend_Panel(GameObject panel, string[] entries)

@@ -2,7 +2,6 @@ using System.Linq;
 using System.Reflection;
 using TMPro;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.UI;
 
 /// <summary>
@@ -46,11 +45,7 @@ public static partial class Scene
         BackDrop_ColorChange backdrop = MainCamera.GetComponent<BackDrop_ColorChange>();
         Toggle("Button_Backdrop", User.RightBottomButton, "Background", backdrop.Open_Close_ColorPalette);
         Toggle("Button_Backdrop_Vertical", User.RightBottomButton_Vertical, "Background", backdrop.Open_Close_ColorPalette);
-        foreach (MethodInfo m in typeof(BackDrop_ColorChange).GetMethods().Where(m => m.Name.StartsWith("ChangeColor")))
-        {
-            UnityAction swatch = (UnityAction)m.CreateDelegate(typeof(UnityAction), backdrop);
-            Toggle(m.Name, backdrop.Color_palette, m.Name.Replace("ChangeColor_", "").Replace("ChangeColorto", ""), swatch);
-        }
+        MethodButtons(backdrop, "ChangeColor", backdrop.Color_palette, "ChangeColor");
 
         GameObject sample = Obj("DropdownSample", Canvas.transform, typeof(DropdownSample));
         GameObject text = Label("DropdownSample_Text", sample.transform, "");

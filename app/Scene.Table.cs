@@ -1,7 +1,4 @@
-using System;
-using System.Reflection;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.UI;
 
 public static partial class Scene
@@ -30,12 +27,7 @@ public static partial class Scene
         q3.MainCamera = MainCamera; q3.Nuclide_Map = Map; q3.Element_table = elements;
         foreach (MonoBehaviour q in new MonoBehaviour[] { q1, q2, q3 })
         {
-            foreach (MethodInfo m in q.GetType().GetMethods())
-            {
-                if (!m.Name.StartsWith("Positioning_element_")) continue;
-                string symbol = m.Name.Substring("Positioning_element_".Length);
-                Toggle("Element_" + symbol, elements, symbol, (UnityAction)Delegate.CreateDelegate(typeof(UnityAction), q, m));
-            }
+            MethodButtons(q, "Positioning_element_", elements, "Element_");
         }
 
         GameObject box = Obj("Input_Box", elements.transform, typeof(RectTransform), typeof(Image), typeof(InputField));

@@ -190,6 +190,18 @@ public static partial class Scene
         return go;
     }
 
+    /// <summary>A button for each public method of target whose name starts with prefix, named
+    /// namePrefix and the rest of the method's name, labelled with that rest.</summary>
+    public static void MethodButtons(object target, string prefix, GameObject parent, string namePrefix)
+    {
+        foreach (MethodInfo m in target.GetType().GetMethods())
+        {
+            if (!m.Name.StartsWith(prefix) || m.GetParameters().Length > 0) continue;
+            string rest = m.Name.Substring(prefix.Length);
+            Toggle(namePrefix + rest, parent, rest.TrimStart('_'), (UnityAction)m.CreateDelegate(typeof(UnityAction), target));
+        }
+    }
+
     static GameObject ModeLabel(string name)
     {
         GameObject go = Label(name, Canvas.transform, "");
