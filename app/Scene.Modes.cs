@@ -36,7 +36,7 @@ public static partial class Scene
             string[] entries = mode < Legend_Entries.Length ? Legend_Entries[mode] : mode % 2 == 0 ? Model_Entries : null;
             if (entries == null) continue;
             Legend_Panel(User.Obj_Legend.transform.GetChild(mode).gameObject, entries);
-            Legend_Panel(ConsoleWindow.Find("Legend_" + mode + "_Vertical"), entries);
+            Legend_Panel(Legends_Vertical.transform.GetChild(mode).gameObject, entries);
         }
 
         DisPlay_Mode display = Canvas.GetComponent<DisPlay_Mode>();

@@ -14,7 +14,7 @@ public static partial class Scene
 {
     public static string DataDir = Path.Combine(AppContext.BaseDirectory, "data");
 
-    public static GameObject UserObj, MainCamera, Map, Canvas;
+    public static GameObject UserObj, MainCamera, Map, Canvas, Legends_Vertical;
     public static User User;
     public static Creat_Nuclide_Map Chart;
 
@@ -119,13 +119,13 @@ public static partial class Scene
         legend.MainCamera = MainCamera;
         legend.Nuclide_Map = Map;
         GameObject panels = Obj("Obj_Legend", Canvas.transform);
-        GameObject vertical = Obj("Obj_Legend_Vertical", Canvas.transform);
+        Legends_Vertical = Obj("Obj_Legend_Vertical", Canvas.transform);
         User.Obj_Legend = panels;
         for (int mode = 0; mode < 20; mode++)
         {
             GameObject panel = Obj("Legend_" + mode, panels.transform, typeof(ChoseLegendShow));
             panel.GetComponent<ChoseLegendShow>().Player_Setting = UserObj;
-            GameObject panelVertical = Obj("Legend_" + mode + "_Vertical", vertical.transform, typeof(ChoseLegendShow));
+            GameObject panelVertical = Obj("Legend_" + mode + "_Vertical", Legends_Vertical.transform, typeof(ChoseLegendShow));
             panelVertical.GetComponent<ChoseLegendShow>().Player_Setting = UserObj;
             FieldInfo f = typeof(Legend).GetField("Legend_" + mode);
             if (f != null)

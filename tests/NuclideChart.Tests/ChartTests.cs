@@ -10,8 +10,7 @@ public class ChartTests
         Start.Program();
         Creat_Nuclide_Map map = Scene.Chart;
         Nuclide_Data[] ground = map.AME_Data.Take(map.Data_Number).Where(d => !d.is_isomers).ToArray();
-        Show_Name[] cells = Enumerable.Range(0, Scene.Map.transform.childCount)
-            .Select(i => Scene.Map.transform.GetChild(i).GetComponent<Show_Name>()).Where(s => s != null).ToArray();
+        Show_Name[] cells = Cells();
         Assert.Equal(ground.Length, cells.Length);
         Assert.True(map.Create_Over);
         foreach (Show_Name cell in cells)
