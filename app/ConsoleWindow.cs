@@ -31,7 +31,20 @@ public static class ConsoleWindow
         string[] words = line.Trim().Split(' ', 2);
         string rest = words.Length > 1 ? words[1].Trim() : "";
         string[] args = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-        switch (words[0])
+        try
+        {
+            Command(words[0], rest, args);
+        }
+        catch (Exception e)
+        {
+            // As the engine's log: the failed command is reported and the next one is read.
+            Console.WriteLine("error: " + e.Message);
+        }
+    }
+
+    static void Command(string command, string rest, string[] args)
+    {
+        switch (command)
         {
             case "": case "#": return;
             case "key": Input.PressKey(Key(rest)); Frames(1); break;

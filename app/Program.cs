@@ -9,10 +9,15 @@ public static class Program
 {
     public static void Main(string[] args)
     {
-        bool portrait = Array.IndexOf(args, "--portrait") >= 0;
-        Screen.SetResolution(portrait ? 1080 : 1920, portrait ? 1920 : 1080, false);
-        Scene.Build(Array.IndexOf(args, "--mobile") >= 0);
-        ConsoleWindow.Frames(1);
+        Start(Array.IndexOf(args, "--mobile") >= 0, Array.IndexOf(args, "--portrait") >= 0);
         ConsoleWindow.Run(Console.In);
+    }
+
+    /// <summary>Builds the scene and runs the two frames that build the chart (its Start) and colour its cells (theirs).</summary>
+    public static void Start(bool mobile, bool portrait)
+    {
+        Screen.SetResolution(portrait ? 1080 : 1920, portrait ? 1920 : 1080, false);
+        Scene.Build(mobile);
+        ConsoleWindow.Frames(2);
     }
 }

@@ -10,9 +10,7 @@ static class Start
 {
     public static void Program(bool mobile = false, bool portrait = false)
     {
-        Screen.SetResolution(portrait ? 1080 : 1920, portrait ? 1920 : 1080, false);
-        Scene.Build(mobile);
-        ConsoleWindow.Frames(1);
+        global::Program.Start(mobile, portrait);
     }
 
     /// <summary>Runs the commands and returns what the program printed.</summary>
