@@ -38,6 +38,9 @@ public static partial class Scene
             Legend_Panel(User.Obj_Legend.transform.GetChild(mode).gameObject, entries);
             Legend_Panel(Legends_Vertical.transform.GetChild(mode).gameObject, entries);
         }
+        // Every legend's entry 0 has the first colour; Show_or_Hide_0 never saves it, and
+        // User.Show_or_Hide restores it from here.
+        User.Color_old[0] = Palette[0];
 
         DisPlay_Mode display = Canvas.GetComponent<DisPlay_Mode>();
         display.User_Setting = UserObj;

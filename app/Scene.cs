@@ -138,12 +138,13 @@ public static partial class Scene
 
     static void BuildMagicNumbers()
     {
-        GameObject center = Obj("Center", Canvas.transform);
-        User.MagnicNumber_N = MagicNumbers("MagnicNumber_N", true, center);
-        User.MagnicNumber_P = MagicNumbers("MagnicNumber_P", false, center);
+        User.MagnicNumber_N = MagicNumbers("MagnicNumber_N", true, new[] { 2, 8, 20, 28, 50, 82, 126 });
+        // The proton script places its seventh line at Z = 114.
+        User.MagnicNumber_P = MagicNumbers("MagnicNumber_P", false, new[] { 2, 8, 20, 28, 50, 82, 114 });
     }
 
-    static GameObject MagicNumbers(string name, bool alongN, GameObject center)
+    /// <summary>The markers of one direction, with a centre of their own that the script pans.</summary>
+    static GameObject MagicNumbers(string name, bool alongN, int[] numbers)
     {
         GameObject markers = Obj(name, Canvas.transform, typeof(CanvasGroup), typeof(MagicNumber));
         MagicNumber magic = markers.GetComponent<MagicNumber>();
@@ -151,8 +152,8 @@ public static partial class Scene
         magic.Main_Camera = MainCamera;
         magic.NuclideMap = Map;
         magic.Canvas_obj = Canvas;
-        magic.Center_obj = center;
-        foreach (int number in new[] { 2, 8, 20, 28, 50, 82, 126 })
+        magic.Center_obj = Obj(name + "_Center", Canvas.transform);
+        foreach (int number in numbers)
         {
             GameObject marker = Obj(name + "_" + number, markers.transform);
             Obj("Line", marker.transform, typeof(Image));

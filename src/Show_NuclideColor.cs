@@ -32,6 +32,7 @@ public class Show_NuclideColor : MonoBehaviour
         for (int i = 0; i < cell.Isomer_showNumber; i++)
         {
             transform.GetChild(i).gameObject.SetActive(user.Showing_Isomer && !NotShowinThisMode);
+            transform.GetChild(i).GetComponent<Show_Isomer>().Recolour();
         }
     }
 

@@ -33,6 +33,11 @@ public class ModesTests
         Start.Type("click Legend_0_1", "key Alpha2");
         Assert.True(Cell("14C").enabled);
         Assert.True(Scene.User.Show_Mode_Child[1]);
+        // Entry 0 gets its own colour back too.
+        Color stable = Entry(0, 0);
+        Start.Type("key Alpha1", "click Legend_0_0", "key Alpha2", "key Alpha1");
+        Assert.Equal(stable, Entry(0, 0));
+        Assert.Equal(stable, Cell("12C").material.color);
     }
 
     [Fact]
@@ -64,6 +69,11 @@ public class ModesTests
         Assert.Contains("\"isomer OFF\"", Start.Type("show Button_Isomer"));
         Start.Type("key I");
         Assert.True(hafnium.GetChild(1).gameObject.activeSelf);
+        // The squares of a cell that the odd-Z filter leaves out are not drawn.
+        Start.Type("key I", "key P", "key I");
+        Assert.False(hafnium.GetChild(0).GetComponent<Renderer>().enabled || hafnium.GetChild(1).GetComponent<Renderer>().enabled);
+        Start.Type("key P", "key P");
+        Assert.True(hafnium.GetChild(0).GetComponent<Renderer>().enabled && hafnium.GetChild(1).GetComponent<Renderer>().enabled);
     }
 
     [Fact]

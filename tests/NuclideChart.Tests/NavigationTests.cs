@@ -34,6 +34,13 @@ public class NavigationTests
         Assert.Equal(54f, marker.position.x - markerX, 3);
         Start.Type("hold RightArrow", "release RightArrow");
         Assert.True(Camera.x > 0);
+        // After a zoom the proton lines follow the vertical pan from a centre of their own.
+        Transform proton = Scene.User.MagnicNumber_P.transform.GetChild(6);
+        Start.Type("wheel 0.5", "frames 1");
+        float protonY = proton.position.y;
+        Start.Type("drag 0 -216", "frames 1");
+        Assert.Equal(-108f, proton.position.y - protonY, 3);
+        Assert.Equal("114", proton.GetChild(1).GetComponent<TMPro.TMP_Text>().text);
     }
 
     [Fact]
