@@ -8,7 +8,8 @@ public class Table_of_elements : MonoBehaviour
 {
     public bool Has_Opened;
     /// <summary>
-    /// Opening moves Element_table by it in world space; every close moves it back by minus it.
+    /// Opening places Element_table at its first place moved by it in world space; closing moves it
+    /// back by minus it.
     /// </summary>
     public Vector3 Creat_Location;
     public GameObject Element_table;
@@ -17,6 +18,13 @@ public class Table_of_elements : MonoBehaviour
     /// </summary>
     public GameObject User;
     public InputField Input_text;
+    /// <summary>Where an opened table stands: H to Na and a search close it without moving it back.</summary>
+    private Vector3 Opened_Location;
+
+    void Start()
+    {
+        Opened_Location = Element_table.transform.position + Creat_Location;
+    }
 
     void Update()
     {
@@ -38,7 +46,7 @@ public class Table_of_elements : MonoBehaviour
         if (Has_Opened == false)
         {
             Element_table.SetActive(true);
-            Element_table.transform.Translate(Creat_Location, Space.World);
+            Element_table.transform.position = Opened_Location;
             Has_Opened = true;
             User.GetComponent<User>().InputText_Now = true;
             Input_text.ActivateInputField();

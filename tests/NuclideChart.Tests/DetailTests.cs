@@ -63,7 +63,9 @@ public class DetailTests
         Assert.Contains("Reference_Value_1 \"4566.6 2.0\"", shown);
         Assert.DoesNotContain("Source_Primary", shown);
 
-        shown = Start.Type("key Escape", "key Escape", "click 12C", "click Isomer_Detial", "show MoreInformarion");
+        // The detail panel's close button closes more information with it.
+        shown = Start.Type("click ShowDetail_Close", "show MoreInformarion", "click 12C", "click Isomer_Detial", "show MoreInformarion");
+        Assert.StartsWith("MoreInformarion (hidden)", shown);
         Assert.Contains("PrimaryOrSecondary \"Reference nuclei\"", shown);
         Assert.DoesNotContain("Source_Primary", shown);
     }

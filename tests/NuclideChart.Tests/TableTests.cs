@@ -51,6 +51,10 @@ public class TableTests
         Assert.False(Table.Element_table.activeSelf);
         Start.Type("key S");
         Assert.True(Table.Has_Opened);
+        // The search and H to Na close it without moving it back; it still opens where it first did.
+        Assert.Equal(0f, Table.Element_table.transform.position.y);
+        Start.Type("click Element_H", "key S");
+        Assert.Equal(0f, Table.Element_table.transform.position.y);
     }
 
     [Fact]
