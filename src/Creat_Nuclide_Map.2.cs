@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 public partial class Creat_Nuclide_Map : MonoBehaviour
@@ -18,8 +19,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 
         // Neutron and proton masses from the AME rows, shifted by u_keV so they are on the same
         // total-mass scale as TM entries.
-        double n_mass = double.Parse(AME_Data[n_AMELocation].Mass) + u_keV;
-		double p_mass = double.Parse(AME_Data[p_AMELocation].Mass) + u_keV;
+        double n_mass = double.Parse(AME_Data[n_AMELocation].Mass, CultureInfo.InvariantCulture) + u_keV;
+		double p_mass = double.Parse(AME_Data[p_AMELocation].Mass, CultureInfo.InvariantCulture) + u_keV;
 
 		// Each table line is read as three leading numeric fields: Z (up to 4 chars), N (up to 4
 		// chars), then a mass value (up to 7 chars). Anything after that is ignored.
@@ -108,7 +109,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 
 					// Table value ×1000 plus A·u_keV gives a total mass in keV. Example: value
 					// -1.5 at Z = 2, N = 2 gives -1500 + 4·u_keV.
-					TM[z, n] = (double.Parse(str2)) * 1000 + u_keV * ((z + n));
+					TM[z, n] = (double.Parse(str2, CultureInfo.InvariantCulture)) * 1000 + u_keV * ((z + n));
 				}
 			}
 		}
@@ -119,7 +120,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 		{
 			for (int j = 1; j < 300; j++)
 			{
-				if (TM[i, j] > 0.1 * u_keV && TM[i, j - 1] > 0)
+				if (TM[i, j] > 0.1 * u_keV && TM[i, j - 1] > 0.1 * u_keV)
 				{
 					Sn[i, j] = TM[i, j - 1] + n_mass - TM[i, j];
 				}
@@ -341,7 +342,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 		{
 			for (int j = 2; j < 300; j++)
 			{
-				if (TM[i, j] > 0.1 * u_keV && TM[i, j - 2] > 0)
+				if (TM[i, j] > 0.1 * u_keV && TM[i, j - 2] > 0.1 * u_keV)
 				{
 					Sn[i, j] = TM[i, j - 2] + 2 * n_mass - TM[i, j];
 				}
@@ -537,7 +538,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 		{
 			for (int j = 1; j < 300; j++)
 			{
-				if (TM[j, i] > 0.1 * u_keV && TM[j - 1, i] > 0)
+				if (TM[j, i] > 0.1 * u_keV && TM[j - 1, i] > 0.1 * u_keV)
 				{
 					Sn[j, i] = TM[j - 1, i] + p_mass - TM[j, i];
 				}
@@ -560,8 +561,10 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 		lr.allowOcclusionWhenDynamic = false;
 		lr.material = Sp_Dripline;
 
-		// Only ind is reset. dir and the anchor fields are overwritten when a start is found.
+		// ind and dir are reset, so no walk runs unless a start is found; the anchor fields are
+		// overwritten when it is.
 		ind = 0;
+		dir = 0;
 		// Start search for protons: i is N < 30, and j is Z from 9. The start tile's bottom edge
 		// becomes the first two vertices.
 		for (int i = 0; i < 30; i++)
@@ -733,7 +736,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 		{
 			for (int j = 1; j < 300; j++)
 			{
-				if (TM[j, i] > 0.1 * u_keV && TM[j - 2, i] > 0)
+				if (TM[j, i] > 0.1 * u_keV && j > 1 && TM[j - 2, i] > 0.1 * u_keV)
 				{
 					Sn[j, i] = TM[j - 2, i] + 2 * p_mass - TM[j, i];
 				}
@@ -757,6 +760,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 		lr.material = S2p_Dripline;
 
 		ind = 0;
+		dir = 0;
 		for (int i = 0; i < 30; i++)
 		{
 			bool done_sp = false;
@@ -904,7 +908,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 						vec.x = ivec.x + (k1 - ind2) * X_step - 0.5f * X_step; vec.y = ivec.y + (k2 - ind1) * Y_step - 0.5f * Y_step; vec.z = ivec.z;
 						lr.positionCount = 0 + ind + 1;
 						lr.SetPosition(ind, vec); ind += 1;
-						vec.x = ivec.x + (k1 - ind2) * X_step + 0.5f * X_step; vec.y = ivec.y + (k2 - ind1) * Y_step - 0.5f * Y_step; vec.z = -0.3f;
+						vec.x = ivec.x + (k1 - ind2) * X_step + 0.5f * X_step; vec.y = ivec.y + (k2 - ind1) * Y_step - 0.5f * Y_step; vec.z = ivec.z;
 						lr.positionCount = 0 + ind + 1;
 						lr.SetPosition(ind, vec); ind += 1;
 						dir1 = k2;

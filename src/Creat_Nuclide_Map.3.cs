@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine.UI;
 using UnityEngine;
 using System;
@@ -22,8 +23,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         int record_dir;
 
         // Cells not present in the table are set to 1, except column 0, which stays 0. Where u_keV
-        // exceeds 10, the value 1 still passes the "> 0" neighbour tests but fails the "> 0.1 *
-        // u_keV" test for a real nucleus. Such cells then get pn = -1 and count as unbound.
+        // exceeds 10, the value 1 fails the "> 0.1 * u_keV" tests for a real nucleus. Such cells
+        // then get pn = -1 and count as unbound.
         for (int j = 0; j < 300; j++)
         {
             for (int i = 1; i < 300; i++)
@@ -34,9 +35,9 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 
         // This is the mass of a free neutron on the same scale as HFB: its AME mass value plus one
         // u_keV. It is added to the lighter neighbour when a separation energy is formed.
-        N_fission_barrier_limted = double.Parse(AME_Data[n_AMELocation].Mass) + u_keV;
+        N_fission_barrier_limted = double.Parse(AME_Data[n_AMELocation].Mass, CultureInfo.InvariantCulture) + u_keV;
         // This is the same kind of value for a free proton, used in the Sp and S2p sums.
-        P_fission_barrier_limted = double.Parse(AME_Data[p_AMELocation].Mass) + u_keV;
+        P_fission_barrier_limted = double.Parse(AME_Data[p_AMELocation].Mass, CultureInfo.InvariantCulture) + u_keV;
 
         // Each line of the table is read as three fields in order: first index, second index, mass
         // value. Fields are split by any character other than a digit, '-' or '.'.
@@ -120,7 +121,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     // The table value is multiplied by 1000, and u_keV per nucleon is added,
                     // giving a total mass. Example: a value of -5.5 with N + Z = 20 gives -5500 +
                     // 20 * u_keV.
-                    HFB[N, Z] = double.Parse(temp_double) * 1000 + u_keV*(N+Z);
+                    HFB[N, Z] = double.Parse(temp_double, CultureInfo.InvariantCulture) * 1000 + u_keV*(N+Z);
                    
                 }
             } 
@@ -138,7 +139,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     // The cell must hold a real mass, and its lighter neighbour must be filled.
                     // Otherwise pn stays 0 and counts as neither bound nor unbound in the trace
                     // tests.
-                    if (HFB[j, i] > 0.1 * u_keV && HFB[j, i - 1] > 0)
+                    if (HFB[j, i] > 0.1 * u_keV && HFB[j, i - 1] > 0.1 * u_keV)
                         pn[j, i] = HFB[j, i - 1] + N_fission_barrier_limted - HFB[j, i];
                     if (HFB[j, i] < 0.1 * u_keV)
                         pn[j, i] = -1;
@@ -381,7 +382,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     // The scan starts at 2 so that index i-2 is never negative.
                     for (int i = 2; i < 300; i++)
                     {
-                        if (HFB[j, i] > 0.1 * u_keV && HFB[j, i - 2] > 0)
+                        if (HFB[j, i] > 0.1 * u_keV && HFB[j, i - 2] > 0.1 * u_keV)
                             pn[j, i] = HFB[j, i - 2] + 2 * N_fission_barrier_limted - HFB[j, i];
                         if (HFB[j, i] < 0.1 * u_keV)
                             pn[j, i] = -1;
@@ -582,7 +583,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 {
                     for (int i = 1; i < 300; i++)
                     {
-                        if (HFB[i, j] > 0.1 * u_keV && HFB[i - 1, j] > 0)
+                        if (HFB[i, j] > 0.1 * u_keV && HFB[i - 1, j] > 0.1 * u_keV)
                             pn[i, j] = HFB[i - 1, j] + P_fission_barrier_limted - HFB[i, j];
                         if (HFB[i, j] < 0.1 * u_keV)
                             pn[i, j] = -1;
@@ -603,8 +604,9 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             P_Drip_linerenderer.material = Sp_Dripline;
 
             // The proton trace reuses record_dir, temp_Z, temp_N and new_Z and new_N from the
-            // neutron traces. If no start cell is found, the walk continues from their old values.
+            // neutron traces. record_dir is cleared, so if no start cell is found nothing is drawn.
             num_graph = 0;
+            record_dir = 0;
             // The start scan is transposed: for each second index below 30, the first unbound cell
             // along the first index from 9 upward.
             for (int j = 0; j < 30; j++)
@@ -794,13 +796,13 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             //生成质子-2滴线
             {
                 // S2p for cell [i, j] is mass[i-2, j] + 2 proton masses - mass[i, j], taken along
-                // the first index.
+                // the first index. The i > 1 guard keeps i - 2 non-negative.
                 pn = new double[300, 300];
                 for (int j = 1; j < 300; j++)
                 {
                     for (int i = 1; i < 300; i++)
                     {
-                        if (HFB[i, j] > 0.1 * u_keV && HFB[i - 2, j] > 0)
+                        if (HFB[i, j] > 0.1 * u_keV && i > 1 && HFB[i - 2, j] > 0.1 * u_keV)
                             pn[i, j] = HFB[i - 2, j] + 2 * P_fission_barrier_limted - HFB[i, j];
                         if (HFB[i, j] < 0.1 * u_keV)
                             pn[i, j] = -1;
@@ -821,6 +823,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             S2PP_Drip_linerenderer.material = S2p_Dripline;
 
             num_graph = 0;
+            record_dir = 0;
             for (int j = 0; j < 30; j++)
             {
                 bool jump = false;
@@ -845,7 +848,6 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                                     posi.x = NuclideMap_father.transform.GetChild(k).transform.position.x;
                                     posi.y = NuclideMap_father.transform.GetChild(k).transform.position.y;
                                     // -0.31 keeps this line at a different depth from the Sp line.
-                                    // The last point of each gap jump is still placed at -0.3.
                                     posi.z = -0.31f;
                                     S2PP_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x - 0.5f * X_step, posi.y - 0.5f * Y_step, posi.z));
                                     num_graph++;
@@ -969,7 +971,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                             S2PP_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (n - temp_N) * X_step - 0.5f * X_step, posi.y + (z - temp_Z) * Y_step - 0.5f * Y_step, posi.z));
                             num_graph++;
                             S2PP_Drip_linerenderer.positionCount = num_graph + 1;
-                            S2PP_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (n - temp_N) * X_step + 0.5f * X_step, posi.y + (z - temp_Z) * Y_step - 0.5f * Y_step, -0.3f));
+                            S2PP_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (n - temp_N) * X_step + 0.5f * X_step, posi.y + (z - temp_Z) * Y_step - 0.5f * Y_step, posi.z));
                             num_graph++;
                             new_Z = z;
                             new_N = n;

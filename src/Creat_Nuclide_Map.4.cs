@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
@@ -12,15 +13,15 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         double[,] massTable=new double [300,300];
         // Every cell except column 0 starts at 1 keV, which is below the 0.1*u_keV threshold used
         // below, so a cell the file never fills reads as "no data" rather than as a real mass.
-        // Column 0 stays 0, so the "neighbour > 0" tests fail there.
+        // Column 0 stays 0, so the neighbour tests fail there too.
         for(int j=0;j<300;j++){
         for(int i=1;i<300;i++){
             massTable[j,i]=1;
         }}
         // p1 and p2 are the neutron and proton masses in the same keV units as massTable, so they
         // can be added directly to table entries.
-        double p1=double.Parse(AME_Data[n_AMELocation].Mass)+u_keV;
-        double p2=double.Parse(AME_Data[p_AMELocation].Mass)+u_keV;
+        double p1=double.Parse(AME_Data[n_AMELocation].Mass, CultureInfo.InvariantCulture)+u_keV;
+        double p2=double.Parse(AME_Data[p_AMELocation].Mass, CultureInfo.InvariantCulture)+u_keV;
 
         // Now Sp[i,j]>0 means that nucleus is stable, whereas Sp[i,j]<0 means otherwise.
         foreach (string line in KTUY05.text.Split('\n')){
@@ -49,7 +50,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     // each nucleon gives a total mass, not a mass excess. The second column acts
                     // as N: Z_temp+A_temp is the nucleon count, and the chart lookup below matches
                     // AA-ZZ against this index.
-                    massTable[Z_temp,A_temp]=double.Parse(new string(num))*1000+u_keV*(Z_temp+A_temp);
+                    massTable[Z_temp,A_temp]=double.Parse(new string(num), CultureInfo.InvariantCulture)*1000+u_keV*(Z_temp+A_temp);
                 }
             }
         }
@@ -60,7 +61,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         for(int i=1;i<300;i++){
             // S(Z,N) = M(Z,N-1) + p1 - M(Z,N). For example, M(Z,N-1)=a and M(Z,N)=a+p1-b gives
             // S=b; it is negative once removing one neutron releases energy.
-            if(massTable[j,i]>0.1*u_keV && massTable[j,i-1]>0){
+            if(massTable[j,i]>0.1*u_keV && massTable[j,i-1]>0.1*u_keV){
                 Sp[j,i]=massTable[j,i-1]+p1-massTable[j,i];
             }
             // Nuclei with no data are forced to -1 so the tracer treats them as unbound. Cells
@@ -278,7 +279,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             for(int i=2;i<300;i++){
                 // S2(Z,N) = M(Z,N-2) + 2*p1 - M(Z,N). It uses the same "no data" marks as the
                 // one-neutron case, starting at N=2 so N-2 stays in range.
-                if(massTable[j,i]>0.1*u_keV && massTable[j,i-2]>0){
+                if(massTable[j,i]>0.1*u_keV && massTable[j,i-2]>0.1*u_keV){
                     Sp_S2p[j,i]=massTable[j,i-2]+2*p1-massTable[j,i];
                 }
                 if(massTable[j,i]<0.1*u_keV){
@@ -469,7 +470,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         // is Z and j is N, and row 0 gives the missing neighbour.
         for(int j=1;j<300;j++){
         for(int i=1;i<300;i++){
-            if(massTable[i,j]>0.1*u_keV && massTable[i-1,j]>0){
+            if(massTable[i,j]>0.1*u_keV && massTable[i-1,j]>0.1*u_keV){
                 Sn[i,j]=massTable[i-1,j]+p2-massTable[i,j];
             }
             if(massTable[i,j]<0.1*u_keV){
@@ -489,7 +490,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             Gizmos2.receiveShadows=false;
             Gizmos2.allowOcclusionWhenDynamic = false;
             Gizmos2.material=Sp_Dripline;
-        fH=0;
+        fH=0;direction=0;
         // The search is transposed: for each N, take the first unbound Z starting at 4. Azi holds
         // Z and Zi holds N for the walk below.
         for(int j=2;j<30;j++){
@@ -662,9 +663,9 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         double[,] Sn_S2n=new double [300,300];
         for(int j=1;j<300;j++){
         for(int i=1;i<300;i++){
-            // Two-proton separation: M(Z-2,N) + 2*p2 - M(Z,N). i starts at 1, so row i-2 is read
-            // at -1 on the first pass.
-            if(massTable[i,j]>0.1*u_keV && massTable[i-2,j]>0){
+            // Two-proton separation: M(Z-2,N) + 2*p2 - M(Z,N). i starts at 1, so i>1 keeps row
+            // i-2 in range.
+            if(massTable[i,j]>0.1*u_keV && i>1 && massTable[i-2,j]>0.1*u_keV){
                 Sn_S2n[i,j]=massTable[i-2,j]+2*p2-massTable[i,j];
             }
             if(massTable[i,j]<0.1*u_keV){
@@ -683,7 +684,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             Gizmos_4.receiveShadows=false;
             Gizmos_4.allowOcclusionWhenDynamic = false;
         Gizmos_4.material=S2p_Dripline;
-        fH=0;
+        fH=0;direction=0;
         for(int j=0;j<30;j++){
             bool find=false;
             for(int i=5;i<30;i++){
@@ -831,9 +832,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         fH=fH+1;
                         tc.x=ti.x+(DA_temp-N_origin)*X_step+1*X_step/2;
                         tc.y=ti.y+(DZ_temp-Z_origin)*Y_step-1*Y_step/2;
-                        // This vertex uses -0.3 rather than ti.z, so it sits on the one-nucleon
-                        // layer.
-                        tc.z=-0.3f;
+                        tc.z=ti.z;
                         Gizmos_4.positionCount=fH+1;
                         Gizmos_4.SetPosition(fH,tc);
                         fH=fH+1;

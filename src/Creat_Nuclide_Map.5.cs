@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 public partial class Creat_Nuclide_Map : MonoBehaviour
@@ -26,8 +27,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         // AME_Data Mass is added to u_keV here, so it is read as a mass excess in keV. u is then
         // the free neutron mass in keV and mp the hydrogen atomic mass, which makes the later
         // differences between atomic masses balance their electrons.
-        double u = double.Parse(AME_Data[n_AMELocation].Mass) + u_keV; //中子质量（keV/c2)
-        double mp = double.Parse(AME_Data[p_AMELocation].Mass) + u_keV;  //质子质量（keV/c2）
+        double u = double.Parse(AME_Data[n_AMELocation].Mass, CultureInfo.InvariantCulture) + u_keV; //中子质量（keV/c2)
+        double mp = double.Parse(AME_Data[p_AMELocation].Mass, CultureInfo.InvariantCulture) + u_keV;  //质子质量（keV/c2）
 
         // Every line of the RMF text is scanned. Lines that do not start with a positive Z, such
         // as headers or blank lines, are skipped by the Zr > 0 test below.
@@ -109,7 +110,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 // The table value is in MeV and is turned into an atomic mass in keV by adding A *
                 // u_keV. For example, a value of 8.071 at Z = 0, N = 1 stores 8071 + u_keV. A
                 // later line with the same Z and N overwrites the earlier one.
-                Sp[Zr, Nr] = (double.Parse(t) * 1000 + u_keV * (Zr + Nr));
+                Sp[Zr, Nr] = (double.Parse(t, CultureInfo.InvariantCulture) * 1000 + u_keV * (Zr + Nr));
             }
         }
 
@@ -123,9 +124,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         {
             for (int j = 1; j < 300; j++)
             {
-                // Both masses must exist. The j - 1 neighbour is checked only for being above 0,
-                // so a neighbour holding the 1.0 marker still passes.
-                if (Sp[i, j] > 0.1 * u_keV && Sp[i, j - 1] > 0.0f)
+                // Both masses must exist; a neighbour holding the 1.0 marker does not.
+                if (Sp[i, j] > 0.1 * u_keV && Sp[i, j - 1] > 0.1 * u_keV)
                     Sn[i, j] = Sp[i, j - 1] + u - Sp[i, j];
                 if (Sp[i, j] < 0.1 * u_keV) Sn[i, j] = -1.0f;
             }
@@ -379,7 +379,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         {
             for (int j = 2; j < 300; j++)
             {
-                if (Sp[i, j] > 0.1 * u_keV && Sp[i, j - 2] > 0.0f)
+                if (Sp[i, j] > 0.1 * u_keV && Sp[i, j - 2] > 0.1 * u_keV)
                     Sn[i, j] = Sp[i, j - 2] + 2 * u - Sp[i, j];
                 if (Sp[i, j] < 0.1 * u_keV) Sn[i, j] = -1.0f;
             }
@@ -597,7 +597,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         {
             for (int j = 1; j < 300; j++)
             {
-                if (Sp[i, j] > 0.1 * u_keV && Sp[i - 1, j] > 0.0f)
+                if (Sp[i, j] > 0.1 * u_keV && Sp[i - 1, j] > 0.1 * u_keV)
                     Sn[i, j] = Sp[i - 1, j] + mp - Sp[i, j];
                 if (Sp[i, j] < 0.1 * u_keV) Sn[i, j] = -1.0f;
             }
@@ -617,10 +617,9 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         Sp_dripline_Line.allowOcclusionWhenDynamic = false;
         Sp_dripline_Line.material = Sp_Dripline;
 
-        // Only k is reset here. Z, N, Z_01, N_01 and point are overwritten when a start cell is
-        // found. If none is found, mode keeps its value from the S2n trace, and the walk would
-        // continue from the old Z and N.
-        k = 0;
+        // k and mode are reset here. Z, N, Z_01, N_01 and point are overwritten when a start cell
+        // is found. If none is found, mode stays 0 and the walk draws nothing.
+        k = 0; mode = 0;
 
         // For proton lines the grid is scanned transposed: the outer index is N and the inner
         // index is Z (from 9). This finds the lowest-N cell with negative S1p.
@@ -830,7 +829,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             {
                 // S2p(Z, N) = M(Z-2, N) + 2 m_p - M(Z, N). The i > 1 guard keeps i - 2
                 // non-negative, since the loop starts at 1.
-                if (Sp[i, j] > 0.1 * u_keV && i > 1 && Sp[i - 2, j] > 0.0f)
+                if (Sp[i, j] > 0.1 * u_keV && i > 1 && Sp[i - 2, j] > 0.1 * u_keV)
                     Sn[i, j] = Sp[i - 2, j] + 2 * mp - Sp[i, j];
                 if (Sp[i, j] < 0.1 * u_keV) Sn[i, j] = -1.0f;
             }
@@ -850,7 +849,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         S2p_dripline_Line.allowOcclusionWhenDynamic = false;
         S2p_dripline_Line.material = S2p_Dripline;
 
-        k = 0;
+        k = 0; mode = 0;
 
         for (int i = 0; i < 30; i++)
         {
@@ -1020,9 +1019,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         k++;
                         p.x = point.x + (xz - N_01) * X_step + 0.5f * X_step;
                         p.y = point.y + (xp - Z_01) * Y_step - 0.5f * Y_step;
-                        // This point uses a fixed -0.3 instead of point.z (-0.31), so this one
-                        // vertex of the S2p line sits at the depth of the one-nucleon lines.
-                        p.z = -0.3f;
+                        p.z = point.z;
                         S2p_dripline_Line.positionCount = k + 1;
                         S2p_dripline_Line.SetPosition(k, p);
                         k++;

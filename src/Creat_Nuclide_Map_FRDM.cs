@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 using TMPro;
 public partial class Creat_Nuclide_Map : MonoBehaviour
@@ -6,9 +7,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
     {
 
         // Rows are proton number Z and columns neutron number N. Column 0 is left at 0 and every
-        // other cell starts at 1. A filler of 1 passes the "> 0" neighbour tests below but fails
-        // the "> 0.1 * u_keV" tests, so a nucleus missing from the table counts as unbound rather
-        // than as a hole in the grid.
+        // other cell starts at 1. A filler of 1 fails the "> 0.1 * u_keV" tests below, so a
+        // nucleus missing from the table counts as unbound rather than as a hole in the grid.
         double[,] FRDM95_Mass = new double[300, 300];
         for (int i = 0; i < 300; i++)
         {
@@ -20,8 +20,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         // The AME Mass field has u_keV added once (A = 1) to turn it into a total mass on the same
         // scale as the table entries below. Every separation energy subtracts such totals, so both
         // sides must use the same offset.
-        double nMass=double.Parse(AME_Data[n_AMELocation].Mass)+u_keV;
-        double pMass= double.Parse(AME_Data[p_AMELocation].Mass) + u_keV;
+        double nMass=double.Parse(AME_Data[n_AMELocation].Mass, CultureInfo.InvariantCulture)+u_keV;
+        double pMass= double.Parse(AME_Data[p_AMELocation].Mass, CultureInfo.InvariantCulture) + u_keV;
         string[] SeparationChar = new string[]{ "\n" };
         // Splitting on "\n" alone leaves any '\r' at the end of each line. That is harmless here,
         // because the numeric scans stop at the first character outside 0-9, '-' and '.'.
@@ -123,7 +123,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     // The table value is a mass excess in MeV. Multiplying by 1000 gives keV, and
                     // adding A * u_keV gives a total mass. Example: Z=1, N=1, excess 13.136 gives
                     // 13136 + 2 * u_keV.
-                    FRDM95_Mass[ZValue, NValue] = double.Parse(ZValue_) * 1000 + u_keV*(ZValue + NValue);
+                    FRDM95_Mass[ZValue, NValue] = double.Parse(ZValue_, CultureInfo.InvariantCulture) * 1000 + u_keV*(ZValue + NValue);
                 }
             }
         }
@@ -135,11 +135,9 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         {
             for (int j = 1; j < 300; j++)
             {
-                // Sn(Z,N) = M(Z,N-1) + m_n - M(Z,N) is computed only when both nuclei exist. The
-                // "> 0" check on the lighter neighbour lets the filler value 1 through, so an edge
-                // cell next to a missing neighbour gets a meaningless large negative Sn. The scan
-                // then treats it as unbound.
-                if (FRDM95_Mass[i, j] > 0.1*u_keV && FRDM95_Mass[i, j-1] > 0)
+                // Sn(Z,N) = M(Z,N-1) + m_n - M(Z,N) is computed only when both nuclei exist, so
+                // an edge cell next to a missing neighbour keeps Sn = 0.
+                if (FRDM95_Mass[i, j] > 0.1*u_keV && FRDM95_Mass[i, j-1] > 0.1*u_keV)
                 {
                     Sn[i, j] = FRDM95_Mass[i, j-1] + nMass - FRDM95_Mass[i, j];
                 }
@@ -440,7 +438,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             {
                 // S2n(Z,N) = M(Z,N-2) + 2 m_n - M(Z,N). j starts at 2 so that j - 2 stays in
                 // range.
-                if (FRDM95_Mass[i, j] > 0.1 * u_keV && FRDM95_Mass[i, j - 2] > 0)
+                if (FRDM95_Mass[i, j] > 0.1 * u_keV && FRDM95_Mass[i, j - 2] > 0.1 * u_keV)
                 {
                     Sn[i, j] = FRDM95_Mass[i, j - 2] + 2*nMass - FRDM95_Mass[i, j];
                 }
@@ -705,7 +703,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         {
             for (int j = 1; j < 300; j++)
             {
-                if (FRDM95_Mass[i, j] > 0.1 * u_keV && FRDM95_Mass[i - 1, j] > 0)
+                if (FRDM95_Mass[i, j] > 0.1 * u_keV && FRDM95_Mass[i - 1, j] > 0.1 * u_keV)
                 {
                     Sn[i, j] = FRDM95_Mass[i - 1, j] + pMass - FRDM95_Mass[i, j];
                 }
@@ -717,6 +715,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         }
 
         AddNumber = 0;
+        State = 0;
         // The loop names are swapped for the proton side: FRDM95_Mass[NValue, ZValue] is [Z, N].
         // The outer variable runs over N and the inner over Z. The search therefore takes the
         // lowest N with an unbound nucleus for 9 <= Z < 30.
@@ -968,9 +967,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         {
             for (int j = 1; j < 300; j++)
             {
-                // Row i - 2 is read while i starts at 1, so for i = 1 the index is -1 whenever the
-                // first test passes.
-                if (FRDM95_Mass[i, j] > 0.1 * u_keV && FRDM95_Mass[i-2, j] > 0)
+                // i starts at 1, so the i > 1 guard keeps row i - 2 in range.
+                if (FRDM95_Mass[i, j] > 0.1 * u_keV && i > 1 && FRDM95_Mass[i-2, j] > 0.1 * u_keV)
                 {
                     Sn[i, j] = FRDM95_Mass[i-2, j] + 2*pMass - FRDM95_Mass[i, j];
                 }
@@ -982,6 +980,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         }
 
         AddNumber = 0;
+        State = 0;
         for (int ZValue = 0; ZValue < 30; ZValue++)
         {
             bool Have_Started = false;
@@ -1168,10 +1167,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                             AddNumber++;
                             PositionPoint.x = OldPosition.x + (SaveNvalue - OldNvalue) * X_step + 0.5f * X_step;
                             PositionPoint.y = OldPosition.y + (SaveZvalue - OldZvalue) * Y_step - 0.5f * Y_step;
-                            // This second point uses -0.3 while the other S2p points use
-                            // OldPosition.z (-0.31), so this one vertex sits at the one-nucleon
-                            // depth.
-                            PositionPoint.z = -.3f;
+                            PositionPoint.z = OldPosition.z;
                             SnDripLineLineRenderer_2p.positionCount = AddNumber + 1;
                             SnDripLineLineRenderer_2p.SetPosition(AddNumber, PositionPoint);
                             AddNumber++;

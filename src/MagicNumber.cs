@@ -222,7 +222,7 @@ public class MagicNumber : MonoBehaviour {
 			go0 = gameObject.transform.GetChild(2).gameObject;
 			go_X_Location_2 = go0.transform.localPosition.x;  // Left/Right
 			go_Y_Location = 225f * camera_size_hor_Old + go.transform.localPosition.y;
-			localPosition = new Vector3(go_X_Location_2, go_Y_Location, go0.transform.position.z);
+			localPosition = new Vector3(go_X_Location_2, go_Y_Location, go0.transform.localPosition.z);
 			go0.transform.localPosition = localPosition;
 			go_Salce = gameObject.transform.GetChild(2).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
 			go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old;
@@ -414,8 +414,9 @@ public class MagicNumber : MonoBehaviour {
 
 				GameObject go0 = gameObject;
 				// Vertical mode rescales the row's X and the centre's Y, the axes swapped from
-				// horizontal mode.
-				float go_Y_Location = go0.transform.localPosition.x / camera_size_hor_0 * camera_size_hor_Old;            // My List_Main
+				// horizontal mode. Start divided the row's X by the factor, so it is rescaled the
+				// inverse way.
+				float go_Y_Location = go0.transform.localPosition.x * camera_size_hor_0 / camera_size_hor_Old;            // My List_Main
 				go0.transform.localPosition = new Vector3(go_Y_Location, go0.transform.localPosition.y, go0.transform.localPosition.z);
 				go.transform.localPosition = new Vector3(go.transform.localPosition.x, go.transform.localPosition.y / camera_size_hor_0 * camera_size_hor_Old, go.transform.localPosition.z);
 				go0 = gameObject.transform.GetChild(0).gameObject;            //  2
@@ -430,7 +431,7 @@ public class MagicNumber : MonoBehaviour {
 				go0 = gameObject.transform.GetChild(2).gameObject;            //  20
 				go_X_Location = go0.transform.localPosition.x;
 				go_Y_Location_2 = 225f * camera_size_hor_Old * scale_rate + go.transform.localPosition.y;
-				go0.transform.localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.position.z);
+				go0.transform.localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.localPosition.z);
 				go0 = gameObject.transform.GetChild(3).gameObject;            //  28
 				go_X_Location = go0.transform.localPosition.x;
 				go_Y_Location_2 = 405f * camera_size_hor_Old * scale_rate + go.transform.localPosition.y;

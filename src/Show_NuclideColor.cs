@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -83,7 +84,7 @@ public class Show_NuclideColor : MonoBehaviour
             case 2:
                 if (!nuclide.Has_Mass_Data || mass.Length < 2) return 5;
                 if (nuclide.Mass_dMass.Contains("#")) return 4;
-                double.TryParse(mass[1], out value);
+                double.TryParse(mass[1], NumberStyles.Float, CultureInfo.InvariantCulture, out value);
                 return Band(value, new double[] { 1, 10, 100 }, 0, false);
             case 3:
                 return nuclide.isomers_number > 2 ? 2 : nuclide.isomers_number == 2 ? 1 : 0;
@@ -96,19 +97,19 @@ public class Show_NuclideColor : MonoBehaviour
                 return nuclide.PrimaryIon ? 1 : nuclide.Extrapolated ? 3 : 2;
             case 6:
                 if (!nuclide.Has_Mass_Data || nuclide.A == 0) return 6;
-                double binding = nuclide.Z * double.Parse(map.AME_Data[map.p_AMELocation].Mass) + nuclide.n * double.Parse(map.AME_Data[map.n_AMELocation].Mass) - double.Parse(nuclide.Mass);
+                double binding = nuclide.Z * double.Parse(map.AME_Data[map.p_AMELocation].Mass, CultureInfo.InvariantCulture) + nuclide.n * double.Parse(map.AME_Data[map.n_AMELocation].Mass, CultureInfo.InvariantCulture) - double.Parse(nuclide.Mass, CultureInfo.InvariantCulture);
                 return Band(binding / nuclide.A / 1000, new double[] { 8.5, 8, 7.5, 7, 6 }, 0, true);
             case 7:
                 if (!int.TryParse(nuclide.Discovery, out int year)) return 6;
                 return Band(year, new double[] { 1920, 1940, 1960, 1980, 2000 }, 0, false);
             case 8:
                 if (!nuclide.Has_Mass_Data) return 6;
-                return Band(double.Parse(nuclide.Mass), new double[] { -80000, -40000, 0, 40000, 80000 }, 0, false);
+                return Band(double.Parse(nuclide.Mass, CultureInfo.InvariantCulture), new double[] { -80000, -40000, 0, 40000, 80000 }, 0, false);
         }
         string[] models = { nuclide.FRDM12_Mass, null, nuclide.HFB27_Mass, null, nuclide.KTUY05_Mass, nuclide.DZ28_Mass, nuclide.WS4_Mass, nuclide.RMF_Mass, nuclide.ETFSI_2_Mass, nuclide.FRDM95_Mass };
         bool[] has_model = { nuclide.Has_FRDM12_Mass, false, nuclide.Has_HFB27_Mass, false, nuclide.Has_KTUY05_Mass, nuclide.Has_DZ28_Mass, nuclide.Has_WS4_Mass, nuclide.Has_RMF_Mass, nuclide.Has_ETFSI_2_Mass, nuclide.Has_FRDM95_Mass };
-        if (mode < 10 || mode > 19 || !has_model[mode - 10] || !nuclide.Has_Mass_Data || !double.TryParse(models[mode - 10], out value)) return 7;
-        return Band(value - double.Parse(nuclide.Mass) / 1000, new double[] { -2, -1, -0.5, 0.5, 1, 2 }, 0, false);
+        if (mode < 10 || mode > 19 || !has_model[mode - 10] || !nuclide.Has_Mass_Data || !double.TryParse(models[mode - 10], NumberStyles.Float, CultureInfo.InvariantCulture, out value)) return 7;
+        return Band(value - double.Parse(nuclide.Mass, CultureInfo.InvariantCulture) / 1000, new double[] { -2, -1, -0.5, 0.5, 1, 2 }, 0, false);
     }
 
     /// <summary>
@@ -133,7 +134,7 @@ public class Show_NuclideColor : MonoBehaviour
         seconds = 0;
         string[] parts = (text ?? "").Split(' ');
         int unit = parts.Length > 1 ? System.Array.IndexOf(units, parts[1]) : -1;
-        if (unit < 0 || !double.TryParse(parts[0].Trim('>', '<', '~', '#'), out seconds)) return false;
+        if (unit < 0 || !double.TryParse(parts[0].Trim('>', '<', '~', '#'), NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) return false;
         seconds *= factors[unit];
         return true;
     }

@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -68,6 +70,61 @@ public class ChartTests
             Assert.NotNull(drip);
             Assert.True(drip.GetComponent<LineRenderer>().positionCount > 10);
         }
+    }
+
+    [Theory]
+    [InlineData("FRDM12")]
+    [InlineData("HFB27")]
+    [InlineData("KTUY05")]
+    [InlineData("FRDM95")]
+    public void A_model_table_with_hydrogen_rows_still_draws_its_lines(string model)
+    {
+        Start.Program();
+        typeof(Creat_Nuclide_Map).GetField(model).SetValue(Scene.Chart, new TextAsset(Scene.Asset(model).text + "1 0 7.289\n1 1 13.136\n1 2 14.950\n"));
+        typeof(Creat_Nuclide_Map).GetMethod("Dripline_" + model).Invoke(Scene.Chart, null);
+        Transform s2p = Scene.Map.transform.GetChild(Scene.Map.transform.childCount - 1);
+        Assert.Equal("S2p Dripline(" + model + ")", s2p.name);
+        Assert.True(s2p.GetComponent<LineRenderer>().positionCount > 10);
+    }
+
+    [Fact]
+    public void The_edge_of_a_table_that_starts_at_N_12_draws_no_drip_line()
+    {
+        Start.Program();
+        // 18C is then the lightest carbon listed: no 17C lies beside it, and no cell is unbound.
+        Scene.Chart.RMF = new TextAsset(string.Join("\n", Scene.Asset("RMF").text.Split('\n')
+            .Where(l => l.Split(' ', StringSplitOptions.RemoveEmptyEntries) is string[] f && f.Length > 2 && int.TryParse(f[1], out int n) && n >= 12)));
+        Scene.Chart.Dripline_RMF();
+        Transform map = Scene.Map.transform;
+        for (int c = map.childCount - 4; c < map.childCount; c++)
+        {
+            Assert.Equal(2, map.GetChild(c).GetComponent<LineRenderer>().positionCount);
+        }
+    }
+
+    [Fact]
+    public void Under_a_comma_culture_the_tables_draw_and_colour_as_they_do_under_the_invariant_one()
+    {
+        string invariant = Drawn();
+        CultureInfo old = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            Assert.Equal(invariant, Drawn());
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = old;
+        }
+    }
+
+    static string Drawn()
+    {
+        Start.Program();
+        Transform map = Scene.Map.transform;
+        string lines = string.Join(" ", Enumerable.Range(0, map.childCount).Select(c => map.GetChild(c).GetComponent<LineRenderer>())
+            .Where(l => l != null).Select(l => l.positionCount));
+        return lines + Start.Type("key D", "click Mode_8", "show 56Fe", "key Alpha2", "show 60Co");
     }
 
     static Show_Name[] Cells()
