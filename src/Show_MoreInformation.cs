@@ -450,7 +450,7 @@ public class Show_MoreInformation : MonoBehaviour
                                 // A space is kept only when the next character is a letter, digit
                                 // or sign character. Single spaces between words survive; padding
                                 // is dropped.
-                                if (temp[k] == ' ')
+                                if (temp[k] == ' ' && k + 1 < temp.Length)
                                 {
                                     if (temp[k + 1] >= 'a' && temp[k + 1] <= 'z' || (temp[k + 1] >= 'A' && temp[k + 1] <= 'Z') || (temp[k + 1] == '0' || temp[k + 1] == '1' || temp[k + 1] == '2' || temp[k + 1] == '3' || temp[k + 1] == '4' || temp[k + 1] == '5' || temp[k + 1] == '6' || temp[k + 1] == '7' || temp[k + 1] == '8' || temp[k + 1] == '9' || temp[k + 1] == '.' || temp[k + 1] == '#' || temp[k + 1] == '-' || temp[k + 1] == '+' || temp[k + 1] == '.' || temp[k + 1] == '(' || temp[k + 1] == ')'))
                                     {
@@ -622,7 +622,7 @@ public class Show_MoreInformation : MonoBehaviour
                                             is_Add_Finsh = true;
                                         }
                                         // Once 10 papers are stored, a new one replaces the first
-                                        // paper marked "U".
+                                        // paper marked "U"; with none marked "U" it is left out.
                                         if (Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Paper_Number[i] >= 10 && is_Add_Finsh == false)
                                         {
                                             int find_Paper_with_Mark = -1;
@@ -634,9 +634,12 @@ public class Show_MoreInformation : MonoBehaviour
                                                     break;
                                                 }
                                             }
-                                            Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Value[i, find_Paper_with_Mark] = String.Concat(T12_value);
-                                            Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper[i, find_Paper_with_Mark] = String.Concat(temp_Array);
-                                            Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, find_Paper_with_Mark] = String.Concat(Mark_Astrict);
+                                            if (find_Paper_with_Mark >= 0)
+                                            {
+                                                Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Value[i, find_Paper_with_Mark] = String.Concat(T12_value);
+                                                Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper[i, find_Paper_with_Mark] = String.Concat(temp_Array);
+                                                Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, find_Paper_with_Mark] = String.Concat(Mark_Astrict);
+                                            }
                                             is_Add_Finsh = true;
                                         }
                                     }

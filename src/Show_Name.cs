@@ -173,7 +173,7 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
         Text_Name.text += " ";
         Text_Name.text += map.AME_Data[Isomer[0]].Name;
         Text_Name = Isomer_Number_Vertical.transform.GetComponent<TextMeshProUGUI>();
-        Text_Name.text = j > 1 ? j.ToString() : "0";
+        Text_Name.text = j > 1 ? (j - 1).ToString() : "0";
         Text_Name = Z2_obj.transform.GetComponent<TextMeshProUGUI>();
         Text_Name.text = "z= " + map.AME_Data[Isomer[0]].Z.ToString();
         Text_Name = n2_obj.transform.GetComponent<TextMeshProUGUI>();

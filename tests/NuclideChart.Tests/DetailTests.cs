@@ -71,6 +71,18 @@ public class DetailTests
     }
 
     [Fact]
+    public void Source_lines_ending_in_a_space_and_an_eleventh_paper_of_a_full_source_still_open_the_panel()
+    {
+        Start.Program();
+        string line = "  56Fe                21Wa16       -60607.1       0.3 56Fe-C4.667 \n";
+        ConsoleWindow.Find("Isomer_Detial").GetComponent<Show_MoreInformation>().SecondaryIonSource =
+            new TextAsset(string.Concat(Enumerable.Range(10, 11).Select(y => line.Replace("21", y.ToString()))));
+        string shown = Start.Type("click 56Fe", "click Isomer_Detial", "show Source_Primary");
+        Assert.Contains("Text \"2019Wa16\"", shown);
+        Assert.DoesNotContain("2020Wa16", shown);
+    }
+
+    [Fact]
     public void A_reference_and_a_paper_open_their_NSR_pages()
     {
         Start.Program();
