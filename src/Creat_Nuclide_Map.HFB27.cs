@@ -17,7 +17,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         // Indices run from 0 to 299 in both directions. Every neighbour lookup below (+1, +2, -1,
         // -2) depends on the trace staying inside that range.
         double[,] HFB = new double[300, 300];
-        double N_fission_barrier_limted = 0,P_fission_barrier_limted=0;
+        double n_mass = 0,p_mass=0;
         double[,] pn;
         int num_graph;
         int record_dir;
@@ -35,9 +35,9 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 
         // This is the mass of a free neutron on the same scale as HFB: its AME mass value plus one
         // u_keV. It is added to the lighter neighbour when a separation energy is formed.
-        N_fission_barrier_limted = double.Parse(AME_Data[n_AMELocation].Mass, CultureInfo.InvariantCulture) + u_keV;
+        n_mass = double.Parse(AME_Data[n_AMELocation].Mass, CultureInfo.InvariantCulture) + u_keV;
         // This is the same kind of value for a free proton, used in the Sp and S2p sums.
-        P_fission_barrier_limted = double.Parse(AME_Data[p_AMELocation].Mass, CultureInfo.InvariantCulture) + u_keV;
+        p_mass = double.Parse(AME_Data[p_AMELocation].Mass, CultureInfo.InvariantCulture) + u_keV;
 
         // Each line of the table is read as three fields in order: first index, second index, mass
         // value. Fields are split by any character other than a digit, '-' or '.'.
@@ -140,7 +140,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     // Otherwise pn stays 0 and counts as neither bound nor unbound in the trace
                     // tests.
                     if (HFB[j, i] > 0.1 * u_keV && HFB[j, i - 1] > 0.1 * u_keV)
-                        pn[j, i] = HFB[j, i - 1] + N_fission_barrier_limted - HFB[j, i];
+                        pn[j, i] = HFB[j, i - 1] + n_mass - HFB[j, i];
                     if (HFB[j, i] < 0.1 * u_keV)
                         pn[j, i] = -1;
                 }
@@ -383,7 +383,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     for (int i = 2; i < 300; i++)
                     {
                         if (HFB[j, i] > 0.1 * u_keV && HFB[j, i - 2] > 0.1 * u_keV)
-                            pn[j, i] = HFB[j, i - 2] + 2 * N_fission_barrier_limted - HFB[j, i];
+                            pn[j, i] = HFB[j, i - 2] + 2 * n_mass - HFB[j, i];
                         if (HFB[j, i] < 0.1 * u_keV)
                             pn[j, i] = -1;
                     }
@@ -584,7 +584,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     for (int i = 1; i < 300; i++)
                     {
                         if (HFB[i, j] > 0.1 * u_keV && HFB[i - 1, j] > 0.1 * u_keV)
-                            pn[i, j] = HFB[i - 1, j] + P_fission_barrier_limted - HFB[i, j];
+                            pn[i, j] = HFB[i - 1, j] + p_mass - HFB[i, j];
                         if (HFB[i, j] < 0.1 * u_keV)
                             pn[i, j] = -1;
                     }
@@ -803,7 +803,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     for (int i = 1; i < 300; i++)
                     {
                         if (HFB[i, j] > 0.1 * u_keV && i > 1 && HFB[i - 2, j] > 0.1 * u_keV)
-                            pn[i, j] = HFB[i - 2, j] + 2 * P_fission_barrier_limted - HFB[i, j];
+                            pn[i, j] = HFB[i - 2, j] + 2 * p_mass - HFB[i, j];
                         if (HFB[i, j] < 0.1 * u_keV)
                             pn[i, j] = -1;
                     }
