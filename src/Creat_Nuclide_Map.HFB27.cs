@@ -71,16 +71,16 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         break;
                     }
                 }
-                int N = -1;
+                int Z = -1;
                 // temp_int must be at least 2, meaning a digit plus its separator or two digits.
-                // Otherwise N stays -1 and the line is ignored.
+                // Otherwise Z stays -1 and the line is ignored.
                 if (temp_int > 1)
                 {
-                    N = int.Parse(new string(nuclide_str));//中子数
+                    Z = int.Parse(new string(nuclide_str));//中子数
                 }
-                // Blank or trailing lines give N = -1 and are skipped. This keeps them from
+                // Blank or trailing lines give Z = -1 and are skipped. This keeps them from
                 // writing into HFB.
-                if (N > 0)//为了排除自动生成空白文本区域而出现的情况
+                if (Z > 0)//为了排除自动生成空白文本区域而出现的情况
                 {
 
                     temp_position += temp_int;
@@ -99,7 +99,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                             break;
                         }
                     }
-                    int Z = int.Parse(new string(nuclide_str));//质子数
+                    int N = int.Parse(new string(nuclide_str));//质子数
                     temp_position += temp_int;
                     nuclide_str = new char[8];
                     temp_int = 0;
@@ -117,11 +117,11 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                             break;
                         }
                     }
-                    string temp_double=new string(nuclide_str);
+                    string mass_text=new string(nuclide_str);
                     // The table value is multiplied by 1000, and u_keV per nucleon is added,
                     // giving a total mass. Example: a value of -5.5 with N + Z = 20 gives -5500 +
                     // 20 * u_keV.
-                    HFB[N, Z] = double.Parse(temp_double, CultureInfo.InvariantCulture) * 1000 + u_keV*(N+Z);
+                    HFB[Z, N] = double.Parse(mass_text, CultureInfo.InvariantCulture) * 1000 + u_keV*(Z+N);
                    
                 }
             } 
