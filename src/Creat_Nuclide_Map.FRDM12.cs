@@ -27,89 +27,89 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 		string[] lines = FRDM12.text.Split('\n');
 		foreach (string str in lines)
 		{
-			char[] tm1 = str.ToCharArray();
-			char[] tm2 = new char[5];
-			int tm3 = 0;
-			// tm3 is 0 here, so this only skips empty lines.
-			if (tm3 < tm1.Length)
+			char[] chars = str.ToCharArray();
+			char[] field = new char[5];
+			int start = 0;
+			// start is 0 here, so this only skips empty lines.
+			if (start < chars.Length)
 			{
-				int tm4 = 0;
-				tm3 = 0;
-				tm2 = new char[3];
-				tm4 = 0;
-				// Collects digits of the Z field. tm4 counts the digits plus one for the first
-				// separator hit, so tm3 + tm4 lands just past that separator.
-				for (int i = tm3; i < tm3 + 4 && i < tm1.Length; i++)
+				int len = 0;
+				start = 0;
+				field = new char[3];
+				len = 0;
+				// Collects digits of the Z field. len counts the digits plus one for the first
+				// separator hit, so start + len lands just past that separator.
+				for (int i = start; i < start + 4 && i < chars.Length; i++)
 				{
-					if (tm1[i] >= '0' && tm1[i] <= '9')
+					if (chars[i] >= '0' && chars[i] <= '9')
 					{
-						tm2[tm4] = tm1[i];
-						tm4 += 1;
+						field[len] = chars[i];
+						len += 1;
 					}
 					// Any char other than a digit, '-' or '.' ends the field.
-					if (tm1[i] != '0' && tm1[i] != '1' && tm1[i] != '2' && tm1[i] != '3' && tm1[i] != '4' && tm1[i] != '5' && tm1[i] != '6' && tm1[i] != '7'
-								&& tm1[i] != '8' && tm1[i] != '9' && tm1[i] != '-' && tm1[i] != '.')
+					if (chars[i] != '0' && chars[i] != '1' && chars[i] != '2' && chars[i] != '3' && chars[i] != '4' && chars[i] != '5' && chars[i] != '6' && chars[i] != '7'
+								&& chars[i] != '8' && chars[i] != '9' && chars[i] != '-' && chars[i] != '.')
 					{
-						tm4 += 1;
+						len += 1;
 						break;
 					}
 				}
 				int
                 	z = -1;
-				// A line whose first char is a separator gives tm4 == 1 and is skipped. This keeps
+				// A line whose first char is a separator gives len == 1 and is skipped. This keeps
 				// header and blank-led lines out of the table.
-				if (tm4 > 1)
+				if (len > 1)
 				{
-					// Unfilled slots of tm2 are '\0'. int.Parse must accept the resulting string
+					// Unfilled slots of field are '\0'. int.Parse must accept the resulting string
 					// or the line throws.
-					z = int.Parse(new string(tm2));
+					z = int.Parse(new string(field));
 				}
 				// Z = 0 rows are never stored.
 				if (z > 0)
 				{
-					tm3 += tm4;
-					tm2 = new char[3];
-					tm4 = 0;
-					for (int i = tm3; i < tm3 + 4 && i < tm1.Length; i++)
+					start += len;
+					field = new char[3];
+					len = 0;
+					for (int i = start; i < start + 4 && i < chars.Length; i++)
 					{
-						if (tm1[i] >= '0' && tm1[i] <= '9')
+						if (chars[i] >= '0' && chars[i] <= '9')
 						{
-							tm2[tm4] = tm1[i];
-							tm4 += 1;
+							field[len] = chars[i];
+							len += 1;
 						}
-						if (tm1[i] != '0' && tm1[i] != '1' && tm1[i] != '2' && tm1[i] != '3' && tm1[i] != '4' && tm1[i] != '5' && tm1[i] != '6' && tm1[i] != '7'
-									&& tm1[i] != '8' && tm1[i] != '9' && tm1[i] != '-' && tm1[i] != '.')
+						if (chars[i] != '0' && chars[i] != '1' && chars[i] != '2' && chars[i] != '3' && chars[i] != '4' && chars[i] != '5' && chars[i] != '6' && chars[i] != '7'
+									&& chars[i] != '8' && chars[i] != '9' && chars[i] != '-' && chars[i] != '.')
 						{
-							tm4 += 1;
+							len += 1;
 							break;
 						}
 					}
 					int
-						n = int.Parse(new string(tm2));
-					tm3 += tm4;
-					tm2 = new char[8];
-					tm4 = 0;
+						n = int.Parse(new string(field));
+					start += len;
+					field = new char[8];
+					len = 0;
 					// Mass field: digits, sign and decimal point are kept, up to 7 chars, stopping
 					// at the first other char.
-					for (int i = tm3; i < tm3 + 7 && i < tm1.Length; i++)
+					for (int i = start; i < start + 7 && i < chars.Length; i++)
 					{
-						if (tm1[i] == '0' || tm1[i] == '1' || tm1[i] == '2' || tm1[i] == '3' || tm1[i] == '4' || tm1[i] == '5' || tm1[i] == '6' || tm1[i] == '7'
-								|| tm1[i] == '8' || tm1[i] == '9' || tm1[i] == '-' || tm1[i] == '.')
+						if (chars[i] == '0' || chars[i] == '1' || chars[i] == '2' || chars[i] == '3' || chars[i] == '4' || chars[i] == '5' || chars[i] == '6' || chars[i] == '7'
+								|| chars[i] == '8' || chars[i] == '9' || chars[i] == '-' || chars[i] == '.')
 						{
-							tm2[tm4] = tm1[i];
-							tm4 += 1;
+							field[len] = chars[i];
+							len += 1;
 						}
-						if (tm1[i] != '0' && tm1[i] != '1' && tm1[i] != '2' && tm1[i] != '3' && tm1[i] != '4' && tm1[i] != '5' && tm1[i] != '6' && tm1[i] != '7'
-									&& tm1[i] != '8' && tm1[i] != '9' && tm1[i] != '-' && tm1[i] != '.')
+						if (chars[i] != '0' && chars[i] != '1' && chars[i] != '2' && chars[i] != '3' && chars[i] != '4' && chars[i] != '5' && chars[i] != '6' && chars[i] != '7'
+									&& chars[i] != '8' && chars[i] != '9' && chars[i] != '-' && chars[i] != '.')
 						{
 							break;
 						}
 					}
-					string str2 = new string(tm2);
+					string mass_text = new string(field);
 
 					// Table value ×1000 plus A·u_keV gives a total mass in keV. Example: value
 					// -1.5 at Z = 2, N = 2 gives -1500 + 4·u_keV.
-					TM[z, n] = (double.Parse(str2, CultureInfo.InvariantCulture)) * 1000 + u_keV * ((z + n));
+					TM[z, n] = (double.Parse(mass_text, CultureInfo.InvariantCulture)) * 1000 + u_keV * ((z + n));
 				}
 			}
 		}
