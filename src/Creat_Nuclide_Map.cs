@@ -66,36 +66,36 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         // side, so the data must keep a nuclide's states next to each other.
         for (int i = 0; i < Data_Number; i++)
         {
-            int Res = 0;
-            // This local A hides the A field of this class inside the method.
-            int A = 0;
-            // B is an exclusive bound: rows from i-10 to i+9, clipped to the array.
-            int B = Data_Number;
+            int count = 0;
+            // first is the first row scanned.
+            int first = 0;
+            // end is an exclusive bound: rows from i-10 to i+9, clipped to the array.
+            int end = Data_Number;
 
             if (i - 10 > 0)
             {
-                A = i-10;
+                first = i-10;
             }
             if(i + 10 < Data_Number)
             {
-                B = i+10;
+                end = i+10;
             }
-            for (int j = A; j < B; j++)
+            for (int j = first; j < end; j++)
             {
                 if (AME_Data[j].A == AME_Data[i].A && AME_Data[j].Z == AME_Data[i].Z && AME_Data[j].Stable_isomer)
                 {
-                    // The first match (Res 0) is taken as the ground entry, so only the second and
+                    // The first match (count 0) is taken as the ground entry, so only the second and
                     // third matches are stored as isomer locations.
-                    if (Res == 1)
+                    if (count == 1)
                     {
                         AME_Data[i].Isomer1_Location = j;
                     }
-                    if (Res == 2)
+                    if (count == 2)
                     {
                         AME_Data[i].Isomer2_Location = j;
                     }
 
-                    Res++;
+                    count++;
                 }
 
                 // Relies on the data being sorted by A: once a larger A shows up, no later row can
@@ -107,7 +107,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             }
 
             // A count of zero leaves both isomer locations untouched.
-            AME_Data[i].isomers_number = Res;
+            AME_Data[i].isomers_number = count;
         }
 
         IsomerScaned = true;
