@@ -208,7 +208,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 		// Boundary walk. It is capped at 2001 steps and stops once Z passes 118. Each step adds
 		// one vertex, growing positionCount to ind + 1 before writing it. Vertices are tile
 		// corners: x = ivec.x + (N − N0 ± 0.5)·X_step, y = ivec.y + (Z − Z0 ± 0.5)·Y_step.
-		for (int tm1 = 0; tm1 <= 2000 && dir1 <= 118; tm1++)
+		for (int step = 0; step <= 2000 && dir1 <= 118; step++)
 		{
 			// State 2: if the next Z up at the same N is unbound, the line climbs one row. If that
 			// nuclide is bound, the line turns right along its top edge.
@@ -313,13 +313,13 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 				}
 				// The scan stops at N = 299 to stay inside the array. If nothing is found, dir
 				// stays 4 and later steps add no vertices.
-				for (int tm2 = 2; dir2 + tm2 < 300 && done == false; tm2++)
+				for (int offset = 2; dir2 + offset < 300 && done == false; offset++)
 				{
-					if (TM[dir1, dir2 + tm2] > 0 && Sn[dir1, dir2 + tm2] < 0)
+					if (TM[dir1, dir2 + offset] > 0 && Sn[dir1, dir2 + offset] < 0)
 					{
 						done = true;
 						Vector3 vec = new Vector3(0, 0, 0);
-						int k1 = dir2 + tm2;
+						int k1 = dir2 + offset;
 						int k2 = dir1;
 						vec.x = ivec.x + (k1 - ind2) * X_step - 0.5f * X_step; vec.y = ivec.y + (k2 - ind1) * Y_step - 0.5f * Y_step; vec.z = ivec.z;
 						lr.positionCount = 0 + ind + 1;
@@ -413,7 +413,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 			}
 		}
 
-		for (int tm1 = 0; tm1 <= 2000 && dir1 <= 118; tm1++)
+		for (int step = 0; step <= 2000 && dir1 <= 118; step++)
 		{
 			if (dir == 2)
 			{
@@ -509,13 +509,13 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 						dir = 4;
 					}
 				}
-				for (int tm2 = 2; dir2 + tm2 < 300 && done == false; tm2++)
+				for (int offset = 2; dir2 + offset < 300 && done == false; offset++)
 				{
-					if (TM[dir1, dir2 + tm2] > 0 && Sn[dir1, dir2 + tm2] < 0)
+					if (TM[dir1, dir2 + offset] > 0 && Sn[dir1, dir2 + offset] < 0)
 					{
 						done = true;
 						Vector3 vec = new Vector3(0, 0, 0);
-						int k1 = dir2 + tm2;
+						int k1 = dir2 + offset;
 						int k2 = dir1;
 						vec.x = ivec.x + (k1 - ind2) * X_step - 0.5f * X_step; vec.y = ivec.y + (k2 - ind1) * Y_step - 0.5f * Y_step; vec.z = ivec.z;
 						lr.positionCount = 0 + ind + 1;
@@ -609,7 +609,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 
 		// Same walk with Z and N roles swapped: the line advances along N and steps in Z. It is
 		// capped at 601 steps and stops once N passes 177.
-		for (int tm1 = 0; tm1 <= 600 && dir2 <= 177; tm1++)
+		for (int step = 0; step <= 600 && dir2 <= 177; step++)
 		{
 			if (dir == 2)
 			{
@@ -707,14 +707,14 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 				}
 				// The scan moves up in Z at fixed N, adding the bottom-left and bottom-right
 				// corners of the next unbound nuclide.
-				for (int tm2 = 2; dir2 + tm2 < 300 && done == false; tm2++)
+				for (int offset = 2; dir2 + offset < 300 && done == false; offset++)
 				{
-					if (TM[dir1 + tm2, dir2] > 0 && Sn[dir1 + tm2, dir2] < 0)
+					if (TM[dir1 + offset, dir2] > 0 && Sn[dir1 + offset, dir2] < 0)
 					{
 						done = true;
 						Vector3 vec = new Vector3(0, 0, 0);
 						int k1 = dir2;
-						int k2 = dir1 + tm2;
+						int k2 = dir1 + offset;
 						vec.x = ivec.x + (k1 - ind2) * X_step - 0.5f * X_step; vec.y = ivec.y + (k2 - ind1) * Y_step - 0.5f * Y_step; vec.z = ivec.z;
 						lr.positionCount = 0 + ind + 1;
 						lr.SetPosition(ind, vec); ind += 1;
@@ -801,7 +801,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 			}
 		}
 
-		for (int tm1 = 0; tm1 <= 600 && dir2 <= 177; tm1++)
+		for (int step = 0; step <= 600 && dir2 <= 177; step++)
 		{
 			if (dir == 2)
 			{
@@ -897,14 +897,14 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 						dir = 4;
 					}
 				}
-				for (int tm2 = 2; dir2 + tm2 < 300 && done == false; tm2++)
+				for (int offset = 2; dir2 + offset < 300 && done == false; offset++)
 				{
-					if (TM[dir1 + tm2, dir2] > 0 && Sn[dir1 + tm2, dir2] < 0)
+					if (TM[dir1 + offset, dir2] > 0 && Sn[dir1 + offset, dir2] < 0)
 					{
 						done = true;
 						Vector3 vec = new Vector3(0, 0, 0);
 						int k1 = dir2;
-						int k2 = dir1 + tm2;
+						int k2 = dir1 + offset;
 						vec.x = ivec.x + (k1 - ind2) * X_step - 0.5f * X_step; vec.y = ivec.y + (k2 - ind1) * Y_step - 0.5f * Y_step; vec.z = ivec.z;
 						lr.positionCount = 0 + ind + 1;
 						lr.SetPosition(ind, vec); ind += 1;
