@@ -44,37 +44,37 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         string[] nuclide_data = HFB27.text.Split('\n');
         foreach (string nuclide in nuclide_data)
         {
-            char[] nuclide_wide_str = nuclide.ToCharArray();
+            char[] chars = nuclide.ToCharArray();
             char[] nuclide_str = new char[5];
-            int temp_position = 0;
-            if (temp_position < nuclide_wide_str.Length)
+            int start = 0;
+            if (start < chars.Length)
             {
-                int temp_int = 0;
-                temp_position = 0;
+                int len = 0;
+                start = 0;
                 nuclide_str = new char[3];
-                temp_int = 0;
+                len = 0;
                 // The first field is read from at most 4 characters, and at most 3 digits are
-                // stored. A separator character is counted in temp_int, so temp_position moves
+                // stored. A separator character is counted in len, so start moves
                 // past it.
-                for (int j = temp_position; j < temp_position + 4 && j < nuclide_wide_str.Length; j++)
+                for (int j = start; j < start + 4 && j < chars.Length; j++)
                 {
-                    if (nuclide_wide_str[j] >= '0' && nuclide_wide_str[j] <= '9')
+                    if (chars[j] >= '0' && chars[j] <= '9')
                     {
-                        nuclide_str[temp_int] = nuclide_wide_str[j];
-                        temp_int++;
+                        nuclide_str[len] = chars[j];
+                        len++;
                     }
                     // A character other than a digit, '-' or '.' ends the field. A '-' or '.'
                     // inside the integer fields is skipped without ending the field.
-                    if (nuclide_wide_str[j] != '0' && nuclide_wide_str[j] != '1' && nuclide_wide_str[j] != '2' && nuclide_wide_str[j] != '3' && nuclide_wide_str[j] != '4' && nuclide_wide_str[j] != '5' && nuclide_wide_str[j] != '6' && nuclide_wide_str[j] != '7' && nuclide_wide_str[j] != '8' && nuclide_wide_str[j] != '9' && nuclide_wide_str[j] != '-' && nuclide_wide_str[j] != '.')
+                    if (chars[j] != '0' && chars[j] != '1' && chars[j] != '2' && chars[j] != '3' && chars[j] != '4' && chars[j] != '5' && chars[j] != '6' && chars[j] != '7' && chars[j] != '8' && chars[j] != '9' && chars[j] != '-' && chars[j] != '.')
                     {
-                        temp_int++;
+                        len++;
                         break;
                     }
                 }
                 int Z = -1;
-                // temp_int must be at least 2, meaning a digit plus its separator or two digits.
+                // len must be at least 2, meaning a digit plus its separator or two digits.
                 // Otherwise Z stays -1 and the line is ignored.
-                if (temp_int > 1)
+                if (len > 1)
                 {
                     Z = int.Parse(new string(nuclide_str));//中子数
                 }
@@ -83,36 +83,36 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 if (Z > 0)//为了排除自动生成空白文本区域而出现的情况
                 {
 
-                    temp_position += temp_int;
+                    start += len;
                     nuclide_str = new char[3];
-                    temp_int = 0;
-                    for (int j = temp_position; j < temp_position + 4 && j < nuclide_wide_str.Length; j++)
+                    len = 0;
+                    for (int j = start; j < start + 4 && j < chars.Length; j++)
                     {
-                        if (nuclide_wide_str[j] >= '0' && nuclide_wide_str[j] <= '9')
+                        if (chars[j] >= '0' && chars[j] <= '9')
                         {
-                            nuclide_str[temp_int] = nuclide_wide_str[j];
-                            temp_int++;
+                            nuclide_str[len] = chars[j];
+                            len++;
                         }
-                        if (nuclide_wide_str[j] != '0' && nuclide_wide_str[j] != '1' && nuclide_wide_str[j] != '2' && nuclide_wide_str[j] != '3' && nuclide_wide_str[j] != '4' && nuclide_wide_str[j] != '5' && nuclide_wide_str[j] != '6' && nuclide_wide_str[j] != '7' && nuclide_wide_str[j] != '8' && nuclide_wide_str[j] != '9' && nuclide_wide_str[j] != '-' && nuclide_wide_str[j] != '.')
+                        if (chars[j] != '0' && chars[j] != '1' && chars[j] != '2' && chars[j] != '3' && chars[j] != '4' && chars[j] != '5' && chars[j] != '6' && chars[j] != '7' && chars[j] != '8' && chars[j] != '9' && chars[j] != '-' && chars[j] != '.')
                         {
-                            temp_int++;
+                            len++;
                             break;
                         }
                     }
                     int N = int.Parse(new string(nuclide_str));//质子数
-                    temp_position += temp_int;
+                    start += len;
                     nuclide_str = new char[8];
-                    temp_int = 0;
+                    len = 0;
                     // The mass field keeps '-' and '.' so that a signed decimal can be parsed. It
                     // reads up to 7 characters and stops at the first other character.
-                    for (int j = temp_position; j < temp_position + 7 && j < nuclide_wide_str.Length; j++)
+                    for (int j = start; j < start + 7 && j < chars.Length; j++)
                     {
-                        if (nuclide_wide_str[j] == '0' || nuclide_wide_str[j] == '1' || nuclide_wide_str[j] == '2' || nuclide_wide_str[j] == '3' || nuclide_wide_str[j] == '4' || nuclide_wide_str[j] == '5' || nuclide_wide_str[j] == '6' || nuclide_wide_str[j] == '7' || nuclide_wide_str[j] == '8' || nuclide_wide_str[j] == '9' || nuclide_wide_str[j] == '-' || nuclide_wide_str[j] == '.')
+                        if (chars[j] == '0' || chars[j] == '1' || chars[j] == '2' || chars[j] == '3' || chars[j] == '4' || chars[j] == '5' || chars[j] == '6' || chars[j] == '7' || chars[j] == '8' || chars[j] == '9' || chars[j] == '-' || chars[j] == '.')
                         {
-                            nuclide_str[temp_int] = nuclide_wide_str[j];
-                            temp_int++;
+                            nuclide_str[len] = chars[j];
+                            len++;
                         }
-                        if (nuclide_wide_str[j] != '0' && nuclide_wide_str[j] != '1' && nuclide_wide_str[j] != '2' && nuclide_wide_str[j] != '3' && nuclide_wide_str[j] != '4' && nuclide_wide_str[j] != '5' && nuclide_wide_str[j] != '6' && nuclide_wide_str[j] != '7' && nuclide_wide_str[j] != '8' && nuclide_wide_str[j] != '9' && nuclide_wide_str[j] != '-' && nuclide_wide_str[j] != '.')
+                        if (chars[j] != '0' && chars[j] != '1' && chars[j] != '2' && chars[j] != '3' && chars[j] != '4' && chars[j] != '5' && chars[j] != '6' && chars[j] != '7' && chars[j] != '8' && chars[j] != '9' && chars[j] != '-' && chars[j] != '.')
                         {
                             break;
                         }
