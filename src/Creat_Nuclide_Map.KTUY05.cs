@@ -23,7 +23,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         double p1=double.Parse(AME_Data[n_AMELocation].Mass, CultureInfo.InvariantCulture)+u_keV;
         double p2=double.Parse(AME_Data[p_AMELocation].Mass, CultureInfo.InvariantCulture)+u_keV;
 
-        // Now Sp[i,j]>0 means that nucleus is stable, whereas Sp[i,j]<0 means otherwise.
+        // Now Sn[i,j]>0 means that nucleus is stable, whereas Sn[i,j]<0 means otherwise.
         foreach (string line in KTUY05.text.Split('\n')){
             char[] arr1=line.ToCharArray();
             char[] num=new char[5];
@@ -56,19 +56,19 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         }
 
         // ----- Neutron Dripline ----- //
-        double[,] Sp=new double [300,300];
+        double[,] Sn=new double [300,300];
         for(int j=0;j<300;j++){
         for(int i=1;i<300;i++){
             // S(Z,N) = M(Z,N-1) + p1 - M(Z,N). For example, M(Z,N-1)=a and M(Z,N)=a+p1-b gives
             // S=b; it is negative once removing one neutron releases energy.
             if(massTable[j,i]>0.1*u_keV && massTable[j,i-1]>0.1*u_keV){
-                Sp[j,i]=massTable[j,i-1]+p1-massTable[j,i];
+                Sn[j,i]=massTable[j,i-1]+p1-massTable[j,i];
             }
             // Nuclei with no data are forced to -1 so the tracer treats them as unbound. Cells
             // that have data but lack the neighbour keep 0, which is neither <0 nor >0 in the walk
             // tests.
             if(massTable[j,i]<0.1*u_keV){
-                Sp[j,i]=-1;
+                Sn[j,i]=-1;
             }
         }}
             GameObject One_Proton_Dripline_KTUY05=new GameObject();
@@ -96,7 +96,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         for(int j=2;j<30;j++){
             bool find=false;
             for(int i=5;i<30;i++){
-                if(massTable[j,i]>u_keV*0.1 && Sp[j,i]<0){
+                if(massTable[j,i]>u_keV*0.1 && Sn[j,i]<0){
                     Azi=j;
                     Zi=i;
                     // The world position comes from the drawn cell with the same Z and N. Every
@@ -150,7 +150,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         for(int k=0;k<=2000 && Azi<=118;k++){
             if(direction==2){
                 // The cell above is still unbound, so keep climbing and add its upper-left corner.
-                if(massTable[Azi+1,Zi]>0 && Sp[Azi+1,Zi]<0){
+                if(massTable[Azi+1,Zi]>0 && Sn[Azi+1,Zi]<0){
                     int DA_temp=Zi;
                     int DZ_temp=Azi+1;
                     Vector3 tc;
@@ -164,7 +164,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Zi=DA_temp;
                     direction=2;
                 }
-                else if(massTable[Azi+1,Zi]>0 && Sp[Azi+1,Zi]>0){
+                else if(massTable[Azi+1,Zi]>0 && Sn[Azi+1,Zi]>0){
                     int DA_temp=Zi;
                     int DZ_temp=Azi;
                     Vector3 tc;
@@ -181,7 +181,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             }
             if(direction==3){
                 // The cell diagonally up-right is unbound, so step onto it and climb again.
-                if(massTable[Azi+1,Zi+1]>0 && Sp[Azi+1,Zi+1]<0){
+                if(massTable[Azi+1,Zi+1]>0 && Sn[Azi+1,Zi+1]<0){
                     int DA_temp=Zi+1;
                     int DZ_temp=Azi+1;
                     Vector3 tc;
@@ -195,10 +195,10 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Zi=DA_temp;
                     direction=2;
                 }
-                else if(massTable[Azi+1,Zi+1]>0 && Sp[Azi+1,Zi+1]>0){
+                else if(massTable[Azi+1,Zi+1]>0 && Sn[Azi+1,Zi+1]>0){
                     // This is not an else of the next test. Azi and Zi may already have moved
                     // here, and the following test then reads the new cell's neighbour.
-                    if(massTable[Azi,Zi+1]>0 && Sp[Azi,Zi+1]<0){
+                    if(massTable[Azi,Zi+1]>0 && Sn[Azi,Zi+1]<0){
                         int DA_temp=Zi+1;
                         int DZ_temp=Azi;
                         Vector3 tc;
@@ -214,7 +214,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     }
                     // Bound to the right as well, so turn down along the right edge of the current
                     // cell.
-                    if(massTable[Azi,Zi+1]>0 && Sp[Azi,Zi+1]>0){
+                    if(massTable[Azi,Zi+1]>0 && Sn[Azi,Zi+1]>0){
                         int DA_temp=Zi;
                         int DZ_temp=Azi;
                         Vector3 tc;
@@ -232,8 +232,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             }
             if(direction==4){
                 // Descend while the cell below is unbound and the one below-right is bound.
-                if(massTable[Azi-1,Zi+1]>0 && Sp[Azi-1,Zi+1]>0){
-                    if(massTable[Azi-1,Zi]>0 && Sp[Azi-1,Zi]<0){
+                if(massTable[Azi-1,Zi+1]>0 && Sn[Azi-1,Zi+1]>0){
+                    if(massTable[Azi-1,Zi]>0 && Sn[Azi-1,Zi]<0){
                         int DA_temp=Zi;
                         int DZ_temp=Azi-1;
                         Vector3 tc;
@@ -249,7 +249,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     }
                 }
                 else for(int l=2;Zi+l<300;l++){
-                    if( massTable[Azi,Zi+l]>0 && Sp[Azi,Zi+l]<0 ){
+                    if( massTable[Azi,Zi+l]>0 && Sn[Azi,Zi+l]<0 ){
                         int DA_temp=Zi+l;
                         int DZ_temp=Azi;
                         Vector3 tc;
@@ -274,16 +274,16 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             }
         }
             // ----- S2n ----- //
-            double[,] Sp_S2p=new double [300,300];
+            double[,] S2n=new double [300,300];
             for(int j=0;j<300;j++){
             for(int i=2;i<300;i++){
                 // S2(Z,N) = M(Z,N-2) + 2*p1 - M(Z,N). It uses the same "no data" marks as the
                 // one-neutron case, starting at N=2 so N-2 stays in range.
                 if(massTable[j,i]>0.1*u_keV && massTable[j,i-2]>0.1*u_keV){
-                    Sp_S2p[j,i]=massTable[j,i-2]+2*p1-massTable[j,i];
+                    S2n[j,i]=massTable[j,i-2]+2*p1-massTable[j,i];
                 }
                 if(massTable[j,i]<0.1*u_keV){
-                    Sp_S2p[j,i]=-1;
+                    S2n[j,i]=-1;
                 }
             }}
             GameObject Two_Proton_Dripline_KTUY=new GameObject();
@@ -305,7 +305,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             for(int j=0;j<30;j++){
                 bool find=false;
                 for(int i=5;i<30;i++){
-                    if(massTable[j,i]>u_keV*0.1 && Sp_S2p[j,i]<0){
+                    if(massTable[j,i]>u_keV*0.1 && S2n[j,i]<0){
                         Azi=j;
                         Zi=i;
                         for(int k=0;k<NuclideMap_father.transform.childCount;k++){
@@ -344,7 +344,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             }
             for(int k=0;k<=2000 && Azi<=118;k++){
                 if(direction==2){
-                    if(massTable[Azi+1,Zi]>0 && Sp_S2p[Azi+1,Zi]<0){
+                    if(massTable[Azi+1,Zi]>0 && S2n[Azi+1,Zi]<0){
                         int DA_temp=Zi;
                         int DZ_temp=Azi+1;
                         Vector3 tc;
@@ -360,7 +360,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Zi=DA_temp;
                         direction=2;
                     }
-                    else if(massTable[Azi+1,Zi]>0 && Sp_S2p[Azi+1,Zi]>0){
+                    else if(massTable[Azi+1,Zi]>0 && S2n[Azi+1,Zi]>0){
                         int DA_temp=Zi;
                         int DZ_temp=Azi;
                         Vector3 tc;
@@ -376,7 +376,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     }
                 }
                 if(direction==3){
-                    if(massTable[Azi+1,Zi+1]>0 && Sp_S2p[Azi+1,Zi+1]<0){
+                    if(massTable[Azi+1,Zi+1]>0 && S2n[Azi+1,Zi+1]<0){
                         int DA_temp=Zi+1;
                         int DZ_temp=Azi+1;
                         Vector3 tc;
@@ -390,8 +390,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Zi=DA_temp;
                         direction=2;
                     }
-                    else if(massTable[Azi+1,Zi+1]>0 && Sp_S2p[Azi+1,Zi+1]>0){
-                        if(massTable[Azi,Zi+1]>0 && Sp_S2p[Azi,Zi+1]<0){
+                    else if(massTable[Azi+1,Zi+1]>0 && S2n[Azi+1,Zi+1]>0){
+                        if(massTable[Azi,Zi+1]>0 && S2n[Azi,Zi+1]<0){
                             int DA_temp=Zi+1;
                             int DZ_temp=Azi;
                             Vector3 tc;
@@ -405,7 +405,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                             Zi=DA_temp;
                             direction=3;
                         }
-                        if(massTable[Azi,Zi+1]>0 && Sp_S2p[Azi,Zi+1]>0){
+                        if(massTable[Azi,Zi+1]>0 && S2n[Azi,Zi+1]>0){
                             int DA_temp=Zi;
                             int DZ_temp=Azi;
                             Vector3 tc;
@@ -422,8 +422,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     }
                 }
                 if(direction==4){
-                    if(massTable[Azi-1,Zi+1]>0 && Sp_S2p[Azi-1,Zi+1]>0){
-                        if(massTable[Azi-1,Zi]>0 && Sp_S2p[Azi-1,Zi]<0){
+                    if(massTable[Azi-1,Zi+1]>0 && S2n[Azi-1,Zi+1]>0){
+                        if(massTable[Azi-1,Zi]>0 && S2n[Azi-1,Zi]<0){
                             int DA_temp=Zi;
                             int DZ_temp=Azi-1;
                             Vector3 tc;
@@ -439,7 +439,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         }
                     }
                     else for(int l=2;Zi+l<300;l++){
-                        if( massTable[Azi,Zi+l]>0 && Sp_S2p[Azi,Zi+l]<0 ){
+                        if( massTable[Azi,Zi+l]>0 && S2n[Azi,Zi+l]<0 ){
                             int DA_temp=Zi+l;
                             int DZ_temp=Azi;
                             Vector3 tc;
@@ -465,16 +465,16 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             }
 
         // ----- Proton Dripline ----- //
-        double[,] Sn=new double [300,300];
+        double[,] Sp=new double [300,300];
         // The proton table runs along Z: S(Z,N) = M(Z-1,N) + p2 - M(Z,N). Loops are swapped, so i
         // is Z and j is N, and row 0 gives the missing neighbour.
         for(int j=1;j<300;j++){
         for(int i=1;i<300;i++){
             if(massTable[i,j]>0.1*u_keV && massTable[i-1,j]>0.1*u_keV){
-                Sn[i,j]=massTable[i-1,j]+p2-massTable[i,j];
+                Sp[i,j]=massTable[i-1,j]+p2-massTable[i,j];
             }
             if(massTable[i,j]<0.1*u_keV){
-                Sn[i,j]=-1;
+                Sp[i,j]=-1;
             }
         }}
             // ----- Sp ----- //
@@ -496,7 +496,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         for(int j=2;j<30;j++){
             bool find=false;
             for(int i=4;i<30;i++){
-                if(massTable[i,j]>u_keV*0.1 && Sn[i,j]<0){
+                if(massTable[i,j]>u_keV*0.1 && Sp[i,j]<0){
                     Azi=i;
                     Zi=j;
                     for(int k=0;k<NuclideMap_father.transform.childCount;k++){
@@ -540,7 +540,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         // 4 steps back in N. Zi<=177 and the 600 limit bound the walk.
         for(int k=0;k<=600 && Zi<=177;k++){
             if(direction==2){
-                if(massTable[Azi,Zi+1]>0 && Sn[Azi,Zi+1]<0){
+                if(massTable[Azi,Zi+1]>0 && Sp[Azi,Zi+1]<0){
                     int DA_temp=Zi+1;
                     int DZ_temp=Azi;
                     Vector3 tc;
@@ -554,7 +554,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Zi=DA_temp;
                     direction=2;
                 }
-                else if(massTable[Azi,Zi+1]>0 && Sn[Azi,Zi+1]>0){
+                else if(massTable[Azi,Zi+1]>0 && Sp[Azi,Zi+1]>0){
                     int DA_temp=Zi;
                     int DZ_temp=Azi;
                     Vector3 tc;
@@ -570,7 +570,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 }
             }
             if(direction==3){
-                if(massTable[Azi+1,Zi+1]>0 && Sn[Azi+1,Zi+1]<0){
+                if(massTable[Azi+1,Zi+1]>0 && Sp[Azi+1,Zi+1]<0){
                     int DA_temp=Zi+1;
                     int DZ_temp=Azi+1;
                     Vector3 tc;
@@ -584,8 +584,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Zi=DA_temp;
                     direction=2;
                 }
-                else if(massTable[Azi+1,Zi+1]>0 && Sn[Azi+1,Zi+1]>0){
-                    if(massTable[Azi+1,Zi]>0 && Sn[Azi+1,Zi]<0){
+                else if(massTable[Azi+1,Zi+1]>0 && Sp[Azi+1,Zi+1]>0){
+                    if(massTable[Azi+1,Zi]>0 && Sp[Azi+1,Zi]<0){
                         int DA_temp=Zi;
                         int DZ_temp=Azi+1;
                         Vector3 tc;
@@ -600,7 +600,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         direction=3;
                     }
                     // As above, this runs after the preceding test may have moved Azi and Zi.
-                    if(massTable[Azi+1,Zi]>0 && Sn[Azi+1,Zi]>0){
+                    if(massTable[Azi+1,Zi]>0 && Sp[Azi+1,Zi]>0){
                         int DA_temp=Zi;
                         int DZ_temp=Azi;
                         Vector3 tc;
@@ -617,8 +617,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 }
             }
             if(direction==4){
-                if(massTable[Azi+1,Zi-1]>0 && Sn[Azi+1,Zi-1]>0){
-                    if(massTable[Azi,Zi-1]>0 && Sn[Azi,Zi-1]<0){
+                if(massTable[Azi+1,Zi-1]>0 && Sp[Azi+1,Zi-1]>0){
+                    if(massTable[Azi,Zi-1]>0 && Sp[Azi,Zi-1]<0){
                         int DA_temp=Zi-1;
                         int DZ_temp=Azi;
                         Vector3 tc;
@@ -634,7 +634,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     }
                 }
                 else for(int l=2;Zi+l<300;l++){
-                    if( massTable[Azi+l,Zi]>0 && Sn[Azi+l,Zi]<0 ){
+                    if( massTable[Azi+l,Zi]>0 && Sp[Azi+l,Zi]<0 ){
                         int DA_temp=Zi;
                         int DZ_temp=Azi+l;
                         Vector3 tc;
@@ -660,16 +660,16 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         }
 
     // ----- S2p ----- //
-        double[,] Sn_S2n=new double [300,300];
+        double[,] S2p=new double [300,300];
         for(int j=1;j<300;j++){
         for(int i=1;i<300;i++){
             // Two-proton separation: M(Z-2,N) + 2*p2 - M(Z,N). i starts at 1, so i>1 keeps row
             // i-2 in range.
             if(massTable[i,j]>0.1*u_keV && i>1 && massTable[i-2,j]>0.1*u_keV){
-                Sn_S2n[i,j]=massTable[i-2,j]+2*p2-massTable[i,j];
+                S2p[i,j]=massTable[i-2,j]+2*p2-massTable[i,j];
             }
             if(massTable[i,j]<0.1*u_keV){
-                Sn_S2n[i,j]=-1;
+                S2p[i,j]=-1;
             }
         }}
         GameObject Two_Neutron_Dripline_KTUY=new GameObject();
@@ -688,7 +688,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         for(int j=0;j<30;j++){
             bool find=false;
             for(int i=5;i<30;i++){
-                if(massTable[i,j]>u_keV*0.1 && Sn_S2n[i,j]<0){
+                if(massTable[i,j]>u_keV*0.1 && S2p[i,j]<0){
                     Azi=i;
                     Zi=j;
                         for(int k=0;k<NuclideMap_father.transform.childCount;k++){
@@ -727,7 +727,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         }
         for(int k=0;k<=600 && Zi<=177;k++){
             if(direction==2){
-                if(massTable[Azi,Zi+1]>0 && Sn_S2n[Azi,Zi+1]<0){
+                if(massTable[Azi,Zi+1]>0 && S2p[Azi,Zi+1]<0){
                     int DA_temp=Zi+1;
                     int DZ_temp=Azi;
                     Vector3 tc;
@@ -741,7 +741,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Zi=DA_temp;
                     direction=2;
                 }
-                else if(massTable[Azi,Zi+1]>0 && Sn_S2n[Azi,Zi+1]>0){
+                else if(massTable[Azi,Zi+1]>0 && S2p[Azi,Zi+1]>0){
                     int DA_temp=Zi;
                     int DZ_temp=Azi;
                     Vector3 tc;
@@ -757,7 +757,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 }
             }
             if(direction==3){
-                if(massTable[Azi+1,Zi+1]>0 && Sn_S2n[Azi+1,Zi+1]<0){
+                if(massTable[Azi+1,Zi+1]>0 && S2p[Azi+1,Zi+1]<0){
                     int DA_temp=Zi+1;
                     int DZ_temp=Azi+1;
                     Vector3 tc;
@@ -771,8 +771,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Zi=DA_temp;
                     direction=2;
                 }
-                else if(massTable[Azi+1,Zi+1]>0 && Sn_S2n[Azi+1,Zi+1]>0){
-                    if(massTable[Azi+1,Zi]>0 && Sn_S2n[Azi+1,Zi]<0){
+                else if(massTable[Azi+1,Zi+1]>0 && S2p[Azi+1,Zi+1]>0){
+                    if(massTable[Azi+1,Zi]>0 && S2p[Azi+1,Zi]<0){
                         int DA_temp=Zi;
                         int DZ_temp=Azi+1;
                         Vector3 tc;
@@ -786,7 +786,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Zi=DA_temp;
                         direction=3;
                     }
-                    if(massTable[Azi+1,Zi]>0 && Sn_S2n[Azi+1,Zi]>0){
+                    if(massTable[Azi+1,Zi]>0 && S2p[Azi+1,Zi]>0){
                         int DA_temp=Zi;
                         int DZ_temp=Azi;
                         Vector3 tc;
@@ -803,8 +803,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 }
             }
             if(direction==4){
-                if(massTable[Azi+1,Zi-1]>0 && Sn_S2n[Azi+1,Zi-1]>0){
-                    if(massTable[Azi,Zi-1]>0 && Sn_S2n[Azi,Zi-1]<0){
+                if(massTable[Azi+1,Zi-1]>0 && S2p[Azi+1,Zi-1]>0){
+                    if(massTable[Azi,Zi-1]>0 && S2p[Azi,Zi-1]<0){
                         int DA_temp=Zi-1;
                         int DZ_temp=Azi;
                         Vector3 tc;
@@ -820,7 +820,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     }
                 }
                 else for(int l=2;Zi+l<300;l++){
-                    if( massTable[Azi+l,Zi]>0 && Sn_S2n[Azi+l,Zi]<0 ){
+                    if( massTable[Azi+l,Zi]>0 && S2p[Azi+l,Zi]<0 ){
                         int DA_temp=Zi;
                         int DZ_temp=Azi+l;
                         Vector3 tc;
