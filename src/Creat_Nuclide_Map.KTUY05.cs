@@ -71,12 +71,12 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 Sn[j,i]=-1;
             }
         }}
-            GameObject One_Proton_Dripline_KTUY05=new GameObject();
-            One_Proton_Dripline_KTUY05.transform.parent=NuclideMap_father.transform;
-            One_Proton_Dripline_KTUY05.name="Sn Dripline(KTUY05)";
+            GameObject One_Neutron_Dripline_KTUY05=new GameObject();
+            One_Neutron_Dripline_KTUY05.transform.parent=NuclideMap_father.transform;
+            One_Neutron_Dripline_KTUY05.name="Sn Dripline(KTUY05)";
         // Positions are local to the new object and drawn in the chart's own plane, so the line
         // moves with NuclideMap_father.
-        LineRenderer Gizmos1=One_Proton_Dripline_KTUY05.AddComponent<LineRenderer>();
+        LineRenderer Gizmos1=One_Neutron_Dripline_KTUY05.AddComponent<LineRenderer>();
             Gizmos1.useWorldSpace=false;
             Gizmos1.startWidth =0.25f;
             Gizmos1.endWidth =0.25f;
@@ -286,10 +286,10 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     S2n[j,i]=-1;
                 }
             }}
-            GameObject Two_Proton_Dripline_KTUY=new GameObject();
-            Two_Proton_Dripline_KTUY.transform.parent=NuclideMap_father.transform;
-            Two_Proton_Dripline_KTUY.name="S2n Dripline(KTUY05)";
-            LineRenderer Gizmos_3=Two_Proton_Dripline_KTUY.AddComponent<LineRenderer>();
+            GameObject Two_Neutron_Dripline_KTUY=new GameObject();
+            Two_Neutron_Dripline_KTUY.transform.parent=NuclideMap_father.transform;
+            Two_Neutron_Dripline_KTUY.name="S2n Dripline(KTUY05)";
+            LineRenderer Gizmos_3=Two_Neutron_Dripline_KTUY.AddComponent<LineRenderer>();
                 Gizmos_3.useWorldSpace=false;
                 Gizmos_3.startWidth =0.3f;
                 Gizmos_3.endWidth =0.3f;
@@ -478,10 +478,10 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             }
         }}
             // ----- Sp ----- //
-            GameObject One_Neutron_Dripline_KTUY05=new GameObject();
-            One_Neutron_Dripline_KTUY05.transform.parent=NuclideMap_father.transform;
-            One_Neutron_Dripline_KTUY05.name="Sp Dripline(KTUY05)";
-        LineRenderer Gizmos2=One_Neutron_Dripline_KTUY05.AddComponent<LineRenderer>();
+            GameObject One_Proton_Dripline_KTUY05=new GameObject();
+            One_Proton_Dripline_KTUY05.transform.parent=NuclideMap_father.transform;
+            One_Proton_Dripline_KTUY05.name="Sp Dripline(KTUY05)";
+        LineRenderer Gizmos2=One_Proton_Dripline_KTUY05.AddComponent<LineRenderer>();
             Gizmos2.useWorldSpace=false;
             Gizmos2.startWidth =0.25f;
             Gizmos2.endWidth =0.25f;
@@ -672,10 +672,10 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 S2p[i,j]=-1;
             }
         }}
-        GameObject Two_Neutron_Dripline_KTUY=new GameObject();
-        Two_Neutron_Dripline_KTUY.transform.parent=NuclideMap_father.transform;
-        Two_Neutron_Dripline_KTUY.name="S2p Dripline(KTUY05)";
-        LineRenderer Gizmos_4=Two_Neutron_Dripline_KTUY.AddComponent<LineRenderer>();
+        GameObject Two_Proton_Dripline_KTUY=new GameObject();
+        Two_Proton_Dripline_KTUY.transform.parent=NuclideMap_father.transform;
+        Two_Proton_Dripline_KTUY.name="S2p Dripline(KTUY05)";
+        LineRenderer Gizmos_4=Two_Proton_Dripline_KTUY.AddComponent<LineRenderer>();
             Gizmos_4.useWorldSpace=false;
             Gizmos_4.startWidth =0.3f;
             Gizmos_4.endWidth =0.3f;
@@ -846,9 +846,9 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         }
         // All four lines are built but start hidden, and only their active state changes to show
         // them.
-        One_Proton_Dripline_KTUY05.SetActive(false);
         One_Neutron_Dripline_KTUY05.SetActive(false);
-        Two_Neutron_Dripline_KTUY.SetActive(false);
+        One_Proton_Dripline_KTUY05.SetActive(false);
         Two_Proton_Dripline_KTUY.SetActive(false);
+        Two_Neutron_Dripline_KTUY.SetActive(false);
     }
 }
