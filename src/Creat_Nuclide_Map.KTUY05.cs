@@ -18,10 +18,10 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         for(int i=1;i<300;i++){
             massTable[j,i]=1;
         }}
-        // p1 and p2 are the neutron and proton masses in the same keV units as massTable, so they
+        // nMass and pMass are the neutron and proton masses in the same keV units as massTable, so they
         // can be added directly to table entries.
-        double p1=double.Parse(AME_Data[n_AMELocation].Mass, CultureInfo.InvariantCulture)+u_keV;
-        double p2=double.Parse(AME_Data[p_AMELocation].Mass, CultureInfo.InvariantCulture)+u_keV;
+        double nMass=double.Parse(AME_Data[n_AMELocation].Mass, CultureInfo.InvariantCulture)+u_keV;
+        double pMass=double.Parse(AME_Data[p_AMELocation].Mass, CultureInfo.InvariantCulture)+u_keV;
 
         // Now Sn[i,j]>0 means that nucleus is stable, whereas Sn[i,j]<0 means otherwise.
         foreach (string line in KTUY05.text.Split('\n')){
@@ -59,10 +59,10 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         double[,] Sn=new double [300,300];
         for(int j=0;j<300;j++){
         for(int i=1;i<300;i++){
-            // S(Z,N) = M(Z,N-1) + p1 - M(Z,N). For example, M(Z,N-1)=a and M(Z,N)=a+p1-b gives
+            // S(Z,N) = M(Z,N-1) + nMass - M(Z,N). For example, M(Z,N-1)=a and M(Z,N)=a+nMass-b gives
             // S=b; it is negative once removing one neutron releases energy.
             if(massTable[j,i]>0.1*u_keV && massTable[j,i-1]>0.1*u_keV){
-                Sn[j,i]=massTable[j,i-1]+p1-massTable[j,i];
+                Sn[j,i]=massTable[j,i-1]+nMass-massTable[j,i];
             }
             // Nuclei with no data are forced to -1 so the tracer treats them as unbound. Cells
             // that have data but lack the neighbour keep 0, which is neither <0 nor >0 in the walk
@@ -277,10 +277,10 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             double[,] S2n=new double [300,300];
             for(int j=0;j<300;j++){
             for(int i=2;i<300;i++){
-                // S2(Z,N) = M(Z,N-2) + 2*p1 - M(Z,N). It uses the same "no data" marks as the
+                // S2(Z,N) = M(Z,N-2) + 2*nMass - M(Z,N). It uses the same "no data" marks as the
                 // one-neutron case, starting at N=2 so N-2 stays in range.
                 if(massTable[j,i]>0.1*u_keV && massTable[j,i-2]>0.1*u_keV){
-                    S2n[j,i]=massTable[j,i-2]+2*p1-massTable[j,i];
+                    S2n[j,i]=massTable[j,i-2]+2*nMass-massTable[j,i];
                 }
                 if(massTable[j,i]<0.1*u_keV){
                     S2n[j,i]=-1;
@@ -466,12 +466,12 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 
         // ----- Proton Dripline ----- //
         double[,] Sp=new double [300,300];
-        // The proton table runs along Z: S(Z,N) = M(Z-1,N) + p2 - M(Z,N). Loops are swapped, so i
+        // The proton table runs along Z: S(Z,N) = M(Z-1,N) + pMass - M(Z,N). Loops are swapped, so i
         // is Z and j is N, and row 0 gives the missing neighbour.
         for(int j=1;j<300;j++){
         for(int i=1;i<300;i++){
             if(massTable[i,j]>0.1*u_keV && massTable[i-1,j]>0.1*u_keV){
-                Sp[i,j]=massTable[i-1,j]+p2-massTable[i,j];
+                Sp[i,j]=massTable[i-1,j]+pMass-massTable[i,j];
             }
             if(massTable[i,j]<0.1*u_keV){
                 Sp[i,j]=-1;
@@ -663,10 +663,10 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         double[,] S2p=new double [300,300];
         for(int j=1;j<300;j++){
         for(int i=1;i<300;i++){
-            // Two-proton separation: M(Z-2,N) + 2*p2 - M(Z,N). i starts at 1, so i>1 keeps row
+            // Two-proton separation: M(Z-2,N) + 2*pMass - M(Z,N). i starts at 1, so i>1 keeps row
             // i-2 in range.
             if(massTable[i,j]>0.1*u_keV && i>1 && massTable[i-2,j]>0.1*u_keV){
-                S2p[i,j]=massTable[i-2,j]+2*p2-massTable[i,j];
+                S2p[i,j]=massTable[i-2,j]+2*pMass-massTable[i,j];
             }
             if(massTable[i,j]<0.1*u_keV){
                 S2p[i,j]=-1;
