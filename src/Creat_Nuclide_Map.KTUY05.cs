@@ -25,32 +25,32 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 
         // Now Sn[i,j]>0 means that nucleus is stable, whereas Sn[i,j]<0 means otherwise.
         foreach (string line in KTUY05.text.Split('\n')){
-            char[] arr1=line.ToCharArray();
+            char[] lineChars=line.ToCharArray();
             char[] num=new char[5];
             int x=0;
-            if(x<arr1.Length){
+            if(x<lineChars.Length){
                 // Reads Z from at most four characters. Digits go into num and a non-numeric
-                // character ends the field, so fR counts the digits plus the one separator
+                // character ends the field, so fieldLen counts the digits plus the one separator
                 // consumed.
-                int fR=0;num=new char[3];fR=0;for(int i=x;i<x+4 && i<arr1.Length;i++){if(arr1[i]>='0' && arr1[i]<='9'){num[fR]=arr1[i];fR++;}if(arr1[i]!='0' && arr1[i]!='1' && arr1[i]!='2' && arr1[i]!='3' && arr1[i]!='4' && arr1[i]!='5' && arr1[i]!='6' && arr1[i]!='7' && arr1[i]!='8' && arr1[i]!='9' && arr1[i]!='-' && arr1[i]!='.'){fR++;break;}}
+                int fieldLen=0;num=new char[3];fieldLen=0;for(int i=x;i<x+4 && i<lineChars.Length;i++){if(lineChars[i]>='0' && lineChars[i]<='9'){num[fieldLen]=lineChars[i];fieldLen++;}if(lineChars[i]!='0' && lineChars[i]!='1' && lineChars[i]!='2' && lineChars[i]!='3' && lineChars[i]!='4' && lineChars[i]!='5' && lineChars[i]!='6' && lineChars[i]!='7' && lineChars[i]!='8' && lineChars[i]!='9' && lineChars[i]!='-' && lineChars[i]!='.'){fieldLen++;break;}}
                 int Z_temp=-1;
-                // fR>1 needs a digit followed by a separator or a second digit. A line that starts
-                // with text gives fR==1 and is skipped, so header or comment lines never reach
+                // fieldLen>1 needs a digit followed by a separator or a second digit. A line that starts
+                // with text gives fieldLen==1 and is skipped, so header or comment lines never reach
                 // int.Parse.
-                if(fR>1){
+                if(fieldLen>1){
                     Z_temp=int.Parse(new string(num));
                 }
                 if(Z_temp>0){
-                    x=x+fR;
-                    num=new char[3];fR=0;for(int i=x;i<x+4 && i<arr1.Length;i++){if(arr1[i]>='0' && arr1[i]<='9'){num[fR]=arr1[i];fR++;}if(arr1[i]!='0' && arr1[i]!='1' && arr1[i]!='2' && arr1[i]!='3' && arr1[i]!='4' && arr1[i]!='5' && arr1[i]!='6' && arr1[i]!='7' && arr1[i]!='8' && arr1[i]!='9' && arr1[i]!='-' && arr1[i]!='.'){fR++;break;}}
-                    int A_temp=int.Parse(new string(num));
-                    x=x+fR;
-                    num=new char[8];fR=0;for(int i=x;i<x+7 && i<arr1.Length;i++){if(arr1[i]=='0' || arr1[i]=='1' || arr1[i]=='2' || arr1[i]=='3' || arr1[i]=='4' || arr1[i]=='5' || arr1[i]=='6' || arr1[i]=='7' || arr1[i]=='8' || arr1[i]=='9' || arr1[i]=='-' || arr1[i]=='.'){num[fR]=arr1[i];fR++;}if(arr1[i]!='0' && arr1[i]!='1' && arr1[i]!='2' && arr1[i]!='3' && arr1[i]!='4' && arr1[i]!='5' && arr1[i]!='6' && arr1[i]!='7' && arr1[i]!='8' && arr1[i]!='9' && arr1[i]!='-' && arr1[i]!='.'){break;}}
+                    x=x+fieldLen;
+                    num=new char[3];fieldLen=0;for(int i=x;i<x+4 && i<lineChars.Length;i++){if(lineChars[i]>='0' && lineChars[i]<='9'){num[fieldLen]=lineChars[i];fieldLen++;}if(lineChars[i]!='0' && lineChars[i]!='1' && lineChars[i]!='2' && lineChars[i]!='3' && lineChars[i]!='4' && lineChars[i]!='5' && lineChars[i]!='6' && lineChars[i]!='7' && lineChars[i]!='8' && lineChars[i]!='9' && lineChars[i]!='-' && lineChars[i]!='.'){fieldLen++;break;}}
+                    int N_temp=int.Parse(new string(num));
+                    x=x+fieldLen;
+                    num=new char[8];fieldLen=0;for(int i=x;i<x+7 && i<lineChars.Length;i++){if(lineChars[i]=='0' || lineChars[i]=='1' || lineChars[i]=='2' || lineChars[i]=='3' || lineChars[i]=='4' || lineChars[i]=='5' || lineChars[i]=='6' || lineChars[i]=='7' || lineChars[i]=='8' || lineChars[i]=='9' || lineChars[i]=='-' || lineChars[i]=='.'){num[fieldLen]=lineChars[i];fieldLen++;}if(lineChars[i]!='0' && lineChars[i]!='1' && lineChars[i]!='2' && lineChars[i]!='3' && lineChars[i]!='4' && lineChars[i]!='5' && lineChars[i]!='6' && lineChars[i]!='7' && lineChars[i]!='8' && lineChars[i]!='9' && lineChars[i]!='-' && lineChars[i]!='.'){break;}}
                     // The file value is taken in MeV and scaled to keV (x1000). Adding u_keV for
                     // each nucleon gives a total mass, not a mass excess. The second column acts
-                    // as N: Z_temp+A_temp is the nucleon count, and the chart lookup below matches
+                    // as N: Z_temp+N_temp is the nucleon count, and the chart lookup below matches
                     // AA-ZZ against this index.
-                    massTable[Z_temp,A_temp]=double.Parse(new string(num), CultureInfo.InvariantCulture)*1000+u_keV*(Z_temp+A_temp);
+                    massTable[Z_temp,N_temp]=double.Parse(new string(num), CultureInfo.InvariantCulture)*1000+u_keV*(Z_temp+N_temp);
                 }
             }
         }
