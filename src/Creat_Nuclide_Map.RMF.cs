@@ -24,10 +24,10 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             }
         }
 
-        // AME_Data Mass is added to u_keV here, so it is read as a mass excess in keV. u is then
+        // AME_Data Mass is added to u_keV here, so it is read as a mass excess in keV. mn is then
         // the free neutron mass in keV and mp the hydrogen atomic mass, which makes the later
         // differences between atomic masses balance their electrons.
-        double u = double.Parse(AME_Data[n_AMELocation].Mass, CultureInfo.InvariantCulture) + u_keV; //中子质量（keV/c2)
+        double mn = double.Parse(AME_Data[n_AMELocation].Mass, CultureInfo.InvariantCulture) + u_keV; //中子质量（keV/c2)
         double mp = double.Parse(AME_Data[p_AMELocation].Mass, CultureInfo.InvariantCulture) + u_keV;  //质子质量（keV/c2）
 
         // Every line of the RMF text is scanned. Lines that do not start with a positive Z, such
@@ -126,7 +126,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             {
                 // Both masses must exist; a neighbour holding the 1.0 marker does not.
                 if (Sp[i, j] > 0.1 * u_keV && Sp[i, j - 1] > 0.1 * u_keV)
-                    Sn[i, j] = Sp[i, j - 1] + u - Sp[i, j];
+                    Sn[i, j] = Sp[i, j - 1] + mn - Sp[i, j];
                 if (Sp[i, j] < 0.1 * u_keV) Sn[i, j] = -1.0f;
             }
         }
@@ -380,7 +380,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             for (int j = 2; j < 300; j++)
             {
                 if (Sp[i, j] > 0.1 * u_keV && Sp[i, j - 2] > 0.1 * u_keV)
-                    Sn[i, j] = Sp[i, j - 2] + 2 * u - Sp[i, j];
+                    Sn[i, j] = Sp[i, j - 2] + 2 * mn - Sp[i, j];
                 if (Sp[i, j] < 0.1 * u_keV) Sn[i, j] = -1.0f;
             }
         }
