@@ -33,20 +33,20 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         // Every line of the RMF text is scanned. Lines that do not start with a positive Z, such
         // as headers or blank lines, are skipped by the Zr > 0 test below.
         string[] text_split = RMF.text.Split('\n');
-        int temp = 0, Zr = 0;
+        int pos = 0, Zr = 0;
         char[] c = text_split[0].ToCharArray();
         char[] ch = new char[5];
 
         foreach (string str in text_split)
         {
             c = str.ToCharArray();
-            temp = 0;
+            pos = 0;
             ch = new char[3];
             int n = 0;
             // The first field is read from at most 4 characters. Digits are collected, and the
             // first character that is not a digit, '-' or '.' ends the field and is counted in n,
-            // so temp + n steps past the separator.
-            for (int j = temp; j < temp + 4 && j < c.Length; j++)
+            // so pos + n steps past the separator.
+            for (int j = pos; j < pos + 4 && j < c.Length; j++)
             {
                 if (c[j] >= '0' && c[j] <= '9') { ch[n] = c[j]; n++; }
                 if (c[j] != '0' && c[j] != '1' && c[j] != '2' && c[j] != '3' && c[j] != '4'
@@ -63,10 +63,10 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             {
                 // N starts right after the separator that ended Z and is read by the same rule,
                 // with only digits kept.
-                temp = temp + n;
+                pos = pos + n;
                 ch = new char[3];
                 n = 0;
-                for (int j = temp; j < temp + 4 && j < c.Length; j++)
+                for (int j = pos; j < pos + 4 && j < c.Length; j++)
                 {
                     if (c[j] == '0' || c[j] == '1' || c[j] == '2' || c[j] == '3' || c[j] == '4'
                         || c[j] == '5' || c[j] == '6' || c[j] == '7' || c[j] == '8' || c[j] == '9')
@@ -84,13 +84,13 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 // The mass field is taken to begin 7 characters after the start of N. This offset
                 // is tied to the column layout of the RMF file, and changing the file's spacing
                 // moves this field.
-                temp = temp + 7;
+                pos = pos + 7;
                 ch = new char[20];
                 n = 0;
                 // Up to 10 characters of the mass are read, keeping digits, '-' and '.', and the
                 // first other character ends it. The buffer holds 20 characters, so a 10-character
                 // value fits.
-                for (int j = temp; j < temp + 10 && j < c.Length; j++)
+                for (int j = pos; j < pos + 10 && j < c.Length; j++)
                 {
                     if (c[j] == '0' || c[j] == '1' || c[j] == '2' || c[j] == '3' || c[j] == '4'
                         || c[j] == '5' || c[j] == '6' || c[j] == '7' || c[j] == '8' || c[j] == '9'
