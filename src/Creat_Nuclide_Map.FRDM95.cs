@@ -716,18 +716,17 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 
         AddNumber = 0;
         State = 0;
-        // The loop names are swapped for the proton side: FRDM95_Mass[NValue, ZValue] is [Z, N].
-        // The outer variable runs over N and the inner over Z. The search therefore takes the
-        // lowest N with an unbound nucleus for 9 <= Z < 30.
-        for (int ZValue = 0; ZValue < 30; ZValue++)
+        // The loops are swapped for the proton side: the outer variable runs over N and the inner
+        // over Z. The search therefore takes the lowest N with an unbound nucleus for 9 <= Z < 30.
+        for (int NValue = 0; NValue < 30; NValue++)
         {
             bool Have_Started = false;
-            for (int NValue = 9; NValue < 30; NValue++)
+            for (int ZValue = 9; ZValue < 30; ZValue++)
             {
-                if (FRDM95_Mass[NValue, ZValue] > 0.1 * u_keV && Sn[NValue, ZValue] < 0)
+                if (FRDM95_Mass[ZValue, NValue] > 0.1 * u_keV && Sn[ZValue, NValue] < 0)
                 {
-                    NowZvalue = NValue;
-                    NowNvalue = ZValue;
+                    NowZvalue = ZValue;
+                    NowNvalue = NValue;
                     for (int k = 0; k < NuclideMap_father.transform.childCount; k++)
                     {
                         if (NuclideMap_father.transform.GetChild(k).GetComponent<Show_Name>() != null)
@@ -736,10 +735,10 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                             int Z = NuclideMap_father.transform.GetChild(k).GetComponent<Show_Name>().Z;
                             // The match is written with the swapped names: A - Z equals the outer
                             // loop value (N), and Z equals the inner loop value.
-                            if (A - Z == ZValue && Z == NValue)
+                            if (A - Z == NValue && Z == ZValue)
                             {
-                                OldZvalue = NValue;
-                                OldNvalue = ZValue;
+                                OldZvalue = ZValue;
+                                OldNvalue = NValue;
                                 OldPosition.x = NuclideMap_father.transform.GetChild(k).transform.position.x;
                                 OldPosition.y = NuclideMap_father.transform.GetChild(k).transform.position.y;
                                 OldPosition.z = -.3f;
@@ -981,26 +980,26 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 
         AddNumber = 0;
         State = 0;
-        for (int ZValue = 0; ZValue < 30; ZValue++)
+        for (int NValue = 0; NValue < 30; NValue++)
         {
             bool Have_Started = false;
-            // The S2p search starts at Z = 12. As in the Sp search, the loop names are swapped.
-            for (int NValue = 12; NValue < 30; NValue++)
+            // The S2p search starts at Z = 12. As in the Sp search, the loops are swapped.
+            for (int ZValue = 12; ZValue < 30; ZValue++)
             {
-                if (FRDM95_Mass[NValue, ZValue] > 0.1 * u_keV && Sn[NValue, ZValue] < 0)
+                if (FRDM95_Mass[ZValue, NValue] > 0.1 * u_keV && Sn[ZValue, NValue] < 0)
                 {
-                    NowZvalue = NValue;
-                    NowNvalue = ZValue;
+                    NowZvalue = ZValue;
+                    NowNvalue = NValue;
                     for (int k = 0; k < NuclideMap_father.transform.childCount; k++)
                     {
                         if (NuclideMap_father.transform.GetChild(k).GetComponent<Show_Name>() != null)
                         {
                             int A = NuclideMap_father.transform.GetChild(k).GetComponent<Show_Name>().A;
                             int Z = NuclideMap_father.transform.GetChild(k).GetComponent<Show_Name>().Z;
-                            if (A - Z == ZValue && Z == NValue)
+                            if (A - Z == NValue && Z == ZValue)
                             {
-                                OldZvalue = NValue;
-                                OldNvalue = ZValue;
+                                OldZvalue = ZValue;
+                                OldNvalue = NValue;
                                 OldPosition.x = NuclideMap_father.transform.GetChild(k).transform.position.x;
                                 OldPosition.y = NuclideMap_father.transform.GetChild(k).transform.position.y;
                                 // -0.31 puts the 2p line at the same depth as the 2n line,
