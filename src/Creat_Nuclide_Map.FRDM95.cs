@@ -119,11 +119,11 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                             break;
                         }
                     }
-                    string ZValue_ = new string(ZValue_Char);
+                    string massText = new string(ZValue_Char);
                     // The table value is a mass excess in MeV. Multiplying by 1000 gives keV, and
                     // adding A * u_keV gives a total mass. Example: Z=1, N=1, excess 13.136 gives
                     // 13136 + 2 * u_keV.
-                    FRDM95_Mass[ZValue, NValue] = double.Parse(ZValue_, CultureInfo.InvariantCulture) * 1000 + u_keV*(ZValue + NValue);
+                    FRDM95_Mass[ZValue, NValue] = double.Parse(massText, CultureInfo.InvariantCulture) * 1000 + u_keV*(ZValue + NValue);
                 }
             }
         }
