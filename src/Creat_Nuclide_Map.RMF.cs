@@ -105,12 +105,12 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     }
 
                 }
-                string t = string.Concat(ch);
+                string massText = string.Concat(ch);
 
                 // The table value is in MeV and is turned into an atomic mass in keV by adding A *
                 // u_keV. For example, a value of 8.071 at Z = 0, N = 1 stores 8071 + u_keV. A
                 // later line with the same Z and N overwrites the earlier one.
-                Sp[Zr, Nr] = (double.Parse(t, CultureInfo.InvariantCulture) * 1000 + u_keV * (Zr + Nr));
+                Sp[Zr, Nr] = (double.Parse(massText, CultureInfo.InvariantCulture) * 1000 + u_keV * (Zr + Nr));
             }
         }
 
