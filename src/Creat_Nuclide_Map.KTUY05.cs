@@ -18,65 +18,65 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         for(int i=1;i<300;i++){
             massTable[j,i]=1;
         }}
-        // p1 and p2 are the neutron and proton masses in the same keV units as massTable, so they
+        // nMass and pMass are the neutron and proton masses in the same keV units as massTable, so they
         // can be added directly to table entries.
-        double p1=double.Parse(AME_Data[n_AMELocation].Mass, CultureInfo.InvariantCulture)+u_keV;
-        double p2=double.Parse(AME_Data[p_AMELocation].Mass, CultureInfo.InvariantCulture)+u_keV;
+        double nMass=double.Parse(AME_Data[n_AMELocation].Mass, CultureInfo.InvariantCulture)+u_keV;
+        double pMass=double.Parse(AME_Data[p_AMELocation].Mass, CultureInfo.InvariantCulture)+u_keV;
 
-        // Now Sp[i,j]>0 means that nucleus is stable, whereas Sp[i,j]<0 means otherwise.
+        // Now Sn[i,j]>0 means that nucleus is stable, whereas Sn[i,j]<0 means otherwise.
         foreach (string line in KTUY05.text.Split('\n')){
-            char[] arr1=line.ToCharArray();
+            char[] lineChars=line.ToCharArray();
             char[] num=new char[5];
             int x=0;
-            if(x<arr1.Length){
+            if(x<lineChars.Length){
                 // Reads Z from at most four characters. Digits go into num and a non-numeric
-                // character ends the field, so fR counts the digits plus the one separator
+                // character ends the field, so fieldLen counts the digits plus the one separator
                 // consumed.
-                int fR=0;num=new char[3];fR=0;for(int i=x;i<x+4 && i<arr1.Length;i++){if(arr1[i]>='0' && arr1[i]<='9'){num[fR]=arr1[i];fR++;}if(arr1[i]!='0' && arr1[i]!='1' && arr1[i]!='2' && arr1[i]!='3' && arr1[i]!='4' && arr1[i]!='5' && arr1[i]!='6' && arr1[i]!='7' && arr1[i]!='8' && arr1[i]!='9' && arr1[i]!='-' && arr1[i]!='.'){fR++;break;}}
+                int fieldLen=0;num=new char[3];fieldLen=0;for(int i=x;i<x+4 && i<lineChars.Length;i++){if(lineChars[i]>='0' && lineChars[i]<='9'){num[fieldLen]=lineChars[i];fieldLen++;}if(lineChars[i]!='0' && lineChars[i]!='1' && lineChars[i]!='2' && lineChars[i]!='3' && lineChars[i]!='4' && lineChars[i]!='5' && lineChars[i]!='6' && lineChars[i]!='7' && lineChars[i]!='8' && lineChars[i]!='9' && lineChars[i]!='-' && lineChars[i]!='.'){fieldLen++;break;}}
                 int Z_temp=-1;
-                // fR>1 needs a digit followed by a separator or a second digit. A line that starts
-                // with text gives fR==1 and is skipped, so header or comment lines never reach
+                // fieldLen>1 needs a digit followed by a separator or a second digit. A line that starts
+                // with text gives fieldLen==1 and is skipped, so header or comment lines never reach
                 // int.Parse.
-                if(fR>1){
+                if(fieldLen>1){
                     Z_temp=int.Parse(new string(num));
                 }
                 if(Z_temp>0){
-                    x=x+fR;
-                    num=new char[3];fR=0;for(int i=x;i<x+4 && i<arr1.Length;i++){if(arr1[i]>='0' && arr1[i]<='9'){num[fR]=arr1[i];fR++;}if(arr1[i]!='0' && arr1[i]!='1' && arr1[i]!='2' && arr1[i]!='3' && arr1[i]!='4' && arr1[i]!='5' && arr1[i]!='6' && arr1[i]!='7' && arr1[i]!='8' && arr1[i]!='9' && arr1[i]!='-' && arr1[i]!='.'){fR++;break;}}
-                    int A_temp=int.Parse(new string(num));
-                    x=x+fR;
-                    num=new char[8];fR=0;for(int i=x;i<x+7 && i<arr1.Length;i++){if(arr1[i]=='0' || arr1[i]=='1' || arr1[i]=='2' || arr1[i]=='3' || arr1[i]=='4' || arr1[i]=='5' || arr1[i]=='6' || arr1[i]=='7' || arr1[i]=='8' || arr1[i]=='9' || arr1[i]=='-' || arr1[i]=='.'){num[fR]=arr1[i];fR++;}if(arr1[i]!='0' && arr1[i]!='1' && arr1[i]!='2' && arr1[i]!='3' && arr1[i]!='4' && arr1[i]!='5' && arr1[i]!='6' && arr1[i]!='7' && arr1[i]!='8' && arr1[i]!='9' && arr1[i]!='-' && arr1[i]!='.'){break;}}
+                    x=x+fieldLen;
+                    num=new char[3];fieldLen=0;for(int i=x;i<x+4 && i<lineChars.Length;i++){if(lineChars[i]>='0' && lineChars[i]<='9'){num[fieldLen]=lineChars[i];fieldLen++;}if(lineChars[i]!='0' && lineChars[i]!='1' && lineChars[i]!='2' && lineChars[i]!='3' && lineChars[i]!='4' && lineChars[i]!='5' && lineChars[i]!='6' && lineChars[i]!='7' && lineChars[i]!='8' && lineChars[i]!='9' && lineChars[i]!='-' && lineChars[i]!='.'){fieldLen++;break;}}
+                    int N_temp=int.Parse(new string(num));
+                    x=x+fieldLen;
+                    num=new char[8];fieldLen=0;for(int i=x;i<x+7 && i<lineChars.Length;i++){if(lineChars[i]=='0' || lineChars[i]=='1' || lineChars[i]=='2' || lineChars[i]=='3' || lineChars[i]=='4' || lineChars[i]=='5' || lineChars[i]=='6' || lineChars[i]=='7' || lineChars[i]=='8' || lineChars[i]=='9' || lineChars[i]=='-' || lineChars[i]=='.'){num[fieldLen]=lineChars[i];fieldLen++;}if(lineChars[i]!='0' && lineChars[i]!='1' && lineChars[i]!='2' && lineChars[i]!='3' && lineChars[i]!='4' && lineChars[i]!='5' && lineChars[i]!='6' && lineChars[i]!='7' && lineChars[i]!='8' && lineChars[i]!='9' && lineChars[i]!='-' && lineChars[i]!='.'){break;}}
                     // The file value is taken in MeV and scaled to keV (x1000). Adding u_keV for
                     // each nucleon gives a total mass, not a mass excess. The second column acts
-                    // as N: Z_temp+A_temp is the nucleon count, and the chart lookup below matches
+                    // as N: Z_temp+N_temp is the nucleon count, and the chart lookup below matches
                     // AA-ZZ against this index.
-                    massTable[Z_temp,A_temp]=double.Parse(new string(num), CultureInfo.InvariantCulture)*1000+u_keV*(Z_temp+A_temp);
+                    massTable[Z_temp,N_temp]=double.Parse(new string(num), CultureInfo.InvariantCulture)*1000+u_keV*(Z_temp+N_temp);
                 }
             }
         }
 
         // ----- Neutron Dripline ----- //
-        double[,] Sp=new double [300,300];
+        double[,] Sn=new double [300,300];
         for(int j=0;j<300;j++){
         for(int i=1;i<300;i++){
-            // S(Z,N) = M(Z,N-1) + p1 - M(Z,N). For example, M(Z,N-1)=a and M(Z,N)=a+p1-b gives
+            // S(Z,N) = M(Z,N-1) + nMass - M(Z,N). For example, M(Z,N-1)=a and M(Z,N)=a+nMass-b gives
             // S=b; it is negative once removing one neutron releases energy.
             if(massTable[j,i]>0.1*u_keV && massTable[j,i-1]>0.1*u_keV){
-                Sp[j,i]=massTable[j,i-1]+p1-massTable[j,i];
+                Sn[j,i]=massTable[j,i-1]+nMass-massTable[j,i];
             }
             // Nuclei with no data are forced to -1 so the tracer treats them as unbound. Cells
             // that have data but lack the neighbour keep 0, which is neither <0 nor >0 in the walk
             // tests.
             if(massTable[j,i]<0.1*u_keV){
-                Sp[j,i]=-1;
+                Sn[j,i]=-1;
             }
         }}
-            GameObject One_Proton_Dripline_KTUY05=new GameObject();
-            One_Proton_Dripline_KTUY05.transform.parent=NuclideMap_father.transform;
-            One_Proton_Dripline_KTUY05.name="Sn Dripline(KTUY05)";
+            GameObject One_Neutron_Dripline_KTUY05=new GameObject();
+            One_Neutron_Dripline_KTUY05.transform.parent=NuclideMap_father.transform;
+            One_Neutron_Dripline_KTUY05.name="Sn Dripline(KTUY05)";
         // Positions are local to the new object and drawn in the chart's own plane, so the line
         // moves with NuclideMap_father.
-        LineRenderer Gizmos1=One_Proton_Dripline_KTUY05.AddComponent<LineRenderer>();
+        LineRenderer Gizmos1=One_Neutron_Dripline_KTUY05.AddComponent<LineRenderer>();
             Gizmos1.useWorldSpace=false;
             Gizmos1.startWidth =0.25f;
             Gizmos1.endWidth =0.25f;
@@ -96,7 +96,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         for(int j=2;j<30;j++){
             bool find=false;
             for(int i=5;i<30;i++){
-                if(massTable[j,i]>u_keV*0.1 && Sp[j,i]<0){
+                if(massTable[j,i]>u_keV*0.1 && Sn[j,i]<0){
                     Azi=j;
                     Zi=i;
                     // The world position comes from the drawn cell with the same Z and N. Every
@@ -150,7 +150,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         for(int k=0;k<=2000 && Azi<=118;k++){
             if(direction==2){
                 // The cell above is still unbound, so keep climbing and add its upper-left corner.
-                if(massTable[Azi+1,Zi]>0 && Sp[Azi+1,Zi]<0){
+                if(massTable[Azi+1,Zi]>0 && Sn[Azi+1,Zi]<0){
                     int DA_temp=Zi;
                     int DZ_temp=Azi+1;
                     Vector3 tc;
@@ -164,7 +164,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Zi=DA_temp;
                     direction=2;
                 }
-                else if(massTable[Azi+1,Zi]>0 && Sp[Azi+1,Zi]>0){
+                else if(massTable[Azi+1,Zi]>0 && Sn[Azi+1,Zi]>0){
                     int DA_temp=Zi;
                     int DZ_temp=Azi;
                     Vector3 tc;
@@ -181,7 +181,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             }
             if(direction==3){
                 // The cell diagonally up-right is unbound, so step onto it and climb again.
-                if(massTable[Azi+1,Zi+1]>0 && Sp[Azi+1,Zi+1]<0){
+                if(massTable[Azi+1,Zi+1]>0 && Sn[Azi+1,Zi+1]<0){
                     int DA_temp=Zi+1;
                     int DZ_temp=Azi+1;
                     Vector3 tc;
@@ -195,10 +195,10 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Zi=DA_temp;
                     direction=2;
                 }
-                else if(massTable[Azi+1,Zi+1]>0 && Sp[Azi+1,Zi+1]>0){
+                else if(massTable[Azi+1,Zi+1]>0 && Sn[Azi+1,Zi+1]>0){
                     // This is not an else of the next test. Azi and Zi may already have moved
                     // here, and the following test then reads the new cell's neighbour.
-                    if(massTable[Azi,Zi+1]>0 && Sp[Azi,Zi+1]<0){
+                    if(massTable[Azi,Zi+1]>0 && Sn[Azi,Zi+1]<0){
                         int DA_temp=Zi+1;
                         int DZ_temp=Azi;
                         Vector3 tc;
@@ -214,7 +214,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     }
                     // Bound to the right as well, so turn down along the right edge of the current
                     // cell.
-                    if(massTable[Azi,Zi+1]>0 && Sp[Azi,Zi+1]>0){
+                    if(massTable[Azi,Zi+1]>0 && Sn[Azi,Zi+1]>0){
                         int DA_temp=Zi;
                         int DZ_temp=Azi;
                         Vector3 tc;
@@ -232,8 +232,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             }
             if(direction==4){
                 // Descend while the cell below is unbound and the one below-right is bound.
-                if(massTable[Azi-1,Zi+1]>0 && Sp[Azi-1,Zi+1]>0){
-                    if(massTable[Azi-1,Zi]>0 && Sp[Azi-1,Zi]<0){
+                if(massTable[Azi-1,Zi+1]>0 && Sn[Azi-1,Zi+1]>0){
+                    if(massTable[Azi-1,Zi]>0 && Sn[Azi-1,Zi]<0){
                         int DA_temp=Zi;
                         int DZ_temp=Azi-1;
                         Vector3 tc;
@@ -249,7 +249,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     }
                 }
                 else for(int l=2;Zi+l<300;l++){
-                    if( massTable[Azi,Zi+l]>0 && Sp[Azi,Zi+l]<0 ){
+                    if( massTable[Azi,Zi+l]>0 && Sn[Azi,Zi+l]<0 ){
                         int DA_temp=Zi+l;
                         int DZ_temp=Azi;
                         Vector3 tc;
@@ -274,22 +274,22 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             }
         }
             // ----- S2n ----- //
-            double[,] Sp_S2p=new double [300,300];
+            double[,] S2n=new double [300,300];
             for(int j=0;j<300;j++){
             for(int i=2;i<300;i++){
-                // S2(Z,N) = M(Z,N-2) + 2*p1 - M(Z,N). It uses the same "no data" marks as the
+                // S2(Z,N) = M(Z,N-2) + 2*nMass - M(Z,N). It uses the same "no data" marks as the
                 // one-neutron case, starting at N=2 so N-2 stays in range.
                 if(massTable[j,i]>0.1*u_keV && massTable[j,i-2]>0.1*u_keV){
-                    Sp_S2p[j,i]=massTable[j,i-2]+2*p1-massTable[j,i];
+                    S2n[j,i]=massTable[j,i-2]+2*nMass-massTable[j,i];
                 }
                 if(massTable[j,i]<0.1*u_keV){
-                    Sp_S2p[j,i]=-1;
+                    S2n[j,i]=-1;
                 }
             }}
-            GameObject Two_Proton_Dripline_KTUY=new GameObject();
-            Two_Proton_Dripline_KTUY.transform.parent=NuclideMap_father.transform;
-            Two_Proton_Dripline_KTUY.name="S2n Dripline(KTUY05)";
-            LineRenderer Gizmos_3=Two_Proton_Dripline_KTUY.AddComponent<LineRenderer>();
+            GameObject Two_Neutron_Dripline_KTUY=new GameObject();
+            Two_Neutron_Dripline_KTUY.transform.parent=NuclideMap_father.transform;
+            Two_Neutron_Dripline_KTUY.name="S2n Dripline(KTUY05)";
+            LineRenderer Gizmos_3=Two_Neutron_Dripline_KTUY.AddComponent<LineRenderer>();
                 Gizmos_3.useWorldSpace=false;
                 Gizmos_3.startWidth =0.3f;
                 Gizmos_3.endWidth =0.3f;
@@ -305,7 +305,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             for(int j=0;j<30;j++){
                 bool find=false;
                 for(int i=5;i<30;i++){
-                    if(massTable[j,i]>u_keV*0.1 && Sp_S2p[j,i]<0){
+                    if(massTable[j,i]>u_keV*0.1 && S2n[j,i]<0){
                         Azi=j;
                         Zi=i;
                         for(int k=0;k<NuclideMap_father.transform.childCount;k++){
@@ -344,7 +344,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             }
             for(int k=0;k<=2000 && Azi<=118;k++){
                 if(direction==2){
-                    if(massTable[Azi+1,Zi]>0 && Sp_S2p[Azi+1,Zi]<0){
+                    if(massTable[Azi+1,Zi]>0 && S2n[Azi+1,Zi]<0){
                         int DA_temp=Zi;
                         int DZ_temp=Azi+1;
                         Vector3 tc;
@@ -360,7 +360,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Zi=DA_temp;
                         direction=2;
                     }
-                    else if(massTable[Azi+1,Zi]>0 && Sp_S2p[Azi+1,Zi]>0){
+                    else if(massTable[Azi+1,Zi]>0 && S2n[Azi+1,Zi]>0){
                         int DA_temp=Zi;
                         int DZ_temp=Azi;
                         Vector3 tc;
@@ -376,7 +376,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     }
                 }
                 if(direction==3){
-                    if(massTable[Azi+1,Zi+1]>0 && Sp_S2p[Azi+1,Zi+1]<0){
+                    if(massTable[Azi+1,Zi+1]>0 && S2n[Azi+1,Zi+1]<0){
                         int DA_temp=Zi+1;
                         int DZ_temp=Azi+1;
                         Vector3 tc;
@@ -390,8 +390,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Zi=DA_temp;
                         direction=2;
                     }
-                    else if(massTable[Azi+1,Zi+1]>0 && Sp_S2p[Azi+1,Zi+1]>0){
-                        if(massTable[Azi,Zi+1]>0 && Sp_S2p[Azi,Zi+1]<0){
+                    else if(massTable[Azi+1,Zi+1]>0 && S2n[Azi+1,Zi+1]>0){
+                        if(massTable[Azi,Zi+1]>0 && S2n[Azi,Zi+1]<0){
                             int DA_temp=Zi+1;
                             int DZ_temp=Azi;
                             Vector3 tc;
@@ -405,7 +405,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                             Zi=DA_temp;
                             direction=3;
                         }
-                        if(massTable[Azi,Zi+1]>0 && Sp_S2p[Azi,Zi+1]>0){
+                        if(massTable[Azi,Zi+1]>0 && S2n[Azi,Zi+1]>0){
                             int DA_temp=Zi;
                             int DZ_temp=Azi;
                             Vector3 tc;
@@ -422,8 +422,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     }
                 }
                 if(direction==4){
-                    if(massTable[Azi-1,Zi+1]>0 && Sp_S2p[Azi-1,Zi+1]>0){
-                        if(massTable[Azi-1,Zi]>0 && Sp_S2p[Azi-1,Zi]<0){
+                    if(massTable[Azi-1,Zi+1]>0 && S2n[Azi-1,Zi+1]>0){
+                        if(massTable[Azi-1,Zi]>0 && S2n[Azi-1,Zi]<0){
                             int DA_temp=Zi;
                             int DZ_temp=Azi-1;
                             Vector3 tc;
@@ -439,7 +439,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         }
                     }
                     else for(int l=2;Zi+l<300;l++){
-                        if( massTable[Azi,Zi+l]>0 && Sp_S2p[Azi,Zi+l]<0 ){
+                        if( massTable[Azi,Zi+l]>0 && S2n[Azi,Zi+l]<0 ){
                             int DA_temp=Zi+l;
                             int DZ_temp=Azi;
                             Vector3 tc;
@@ -465,23 +465,23 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             }
 
         // ----- Proton Dripline ----- //
-        double[,] Sn=new double [300,300];
-        // The proton table runs along Z: S(Z,N) = M(Z-1,N) + p2 - M(Z,N). Loops are swapped, so i
+        double[,] Sp=new double [300,300];
+        // The proton table runs along Z: S(Z,N) = M(Z-1,N) + pMass - M(Z,N). Loops are swapped, so i
         // is Z and j is N, and row 0 gives the missing neighbour.
         for(int j=1;j<300;j++){
         for(int i=1;i<300;i++){
             if(massTable[i,j]>0.1*u_keV && massTable[i-1,j]>0.1*u_keV){
-                Sn[i,j]=massTable[i-1,j]+p2-massTable[i,j];
+                Sp[i,j]=massTable[i-1,j]+pMass-massTable[i,j];
             }
             if(massTable[i,j]<0.1*u_keV){
-                Sn[i,j]=-1;
+                Sp[i,j]=-1;
             }
         }}
             // ----- Sp ----- //
-            GameObject One_Neutron_Dripline_KTUY05=new GameObject();
-            One_Neutron_Dripline_KTUY05.transform.parent=NuclideMap_father.transform;
-            One_Neutron_Dripline_KTUY05.name="Sp Dripline(KTUY05)";
-        LineRenderer Gizmos2=One_Neutron_Dripline_KTUY05.AddComponent<LineRenderer>();
+            GameObject One_Proton_Dripline_KTUY05=new GameObject();
+            One_Proton_Dripline_KTUY05.transform.parent=NuclideMap_father.transform;
+            One_Proton_Dripline_KTUY05.name="Sp Dripline(KTUY05)";
+        LineRenderer Gizmos2=One_Proton_Dripline_KTUY05.AddComponent<LineRenderer>();
             Gizmos2.useWorldSpace=false;
             Gizmos2.startWidth =0.25f;
             Gizmos2.endWidth =0.25f;
@@ -496,7 +496,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         for(int j=2;j<30;j++){
             bool find=false;
             for(int i=4;i<30;i++){
-                if(massTable[i,j]>u_keV*0.1 && Sn[i,j]<0){
+                if(massTable[i,j]>u_keV*0.1 && Sp[i,j]<0){
                     Azi=i;
                     Zi=j;
                     for(int k=0;k<NuclideMap_father.transform.childCount;k++){
@@ -540,7 +540,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         // 4 steps back in N. Zi<=177 and the 600 limit bound the walk.
         for(int k=0;k<=600 && Zi<=177;k++){
             if(direction==2){
-                if(massTable[Azi,Zi+1]>0 && Sn[Azi,Zi+1]<0){
+                if(massTable[Azi,Zi+1]>0 && Sp[Azi,Zi+1]<0){
                     int DA_temp=Zi+1;
                     int DZ_temp=Azi;
                     Vector3 tc;
@@ -554,7 +554,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Zi=DA_temp;
                     direction=2;
                 }
-                else if(massTable[Azi,Zi+1]>0 && Sn[Azi,Zi+1]>0){
+                else if(massTable[Azi,Zi+1]>0 && Sp[Azi,Zi+1]>0){
                     int DA_temp=Zi;
                     int DZ_temp=Azi;
                     Vector3 tc;
@@ -570,7 +570,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 }
             }
             if(direction==3){
-                if(massTable[Azi+1,Zi+1]>0 && Sn[Azi+1,Zi+1]<0){
+                if(massTable[Azi+1,Zi+1]>0 && Sp[Azi+1,Zi+1]<0){
                     int DA_temp=Zi+1;
                     int DZ_temp=Azi+1;
                     Vector3 tc;
@@ -584,8 +584,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Zi=DA_temp;
                     direction=2;
                 }
-                else if(massTable[Azi+1,Zi+1]>0 && Sn[Azi+1,Zi+1]>0){
-                    if(massTable[Azi+1,Zi]>0 && Sn[Azi+1,Zi]<0){
+                else if(massTable[Azi+1,Zi+1]>0 && Sp[Azi+1,Zi+1]>0){
+                    if(massTable[Azi+1,Zi]>0 && Sp[Azi+1,Zi]<0){
                         int DA_temp=Zi;
                         int DZ_temp=Azi+1;
                         Vector3 tc;
@@ -600,7 +600,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         direction=3;
                     }
                     // As above, this runs after the preceding test may have moved Azi and Zi.
-                    if(massTable[Azi+1,Zi]>0 && Sn[Azi+1,Zi]>0){
+                    if(massTable[Azi+1,Zi]>0 && Sp[Azi+1,Zi]>0){
                         int DA_temp=Zi;
                         int DZ_temp=Azi;
                         Vector3 tc;
@@ -617,8 +617,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 }
             }
             if(direction==4){
-                if(massTable[Azi+1,Zi-1]>0 && Sn[Azi+1,Zi-1]>0){
-                    if(massTable[Azi,Zi-1]>0 && Sn[Azi,Zi-1]<0){
+                if(massTable[Azi+1,Zi-1]>0 && Sp[Azi+1,Zi-1]>0){
+                    if(massTable[Azi,Zi-1]>0 && Sp[Azi,Zi-1]<0){
                         int DA_temp=Zi-1;
                         int DZ_temp=Azi;
                         Vector3 tc;
@@ -634,7 +634,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     }
                 }
                 else for(int l=2;Zi+l<300;l++){
-                    if( massTable[Azi+l,Zi]>0 && Sn[Azi+l,Zi]<0 ){
+                    if( massTable[Azi+l,Zi]>0 && Sp[Azi+l,Zi]<0 ){
                         int DA_temp=Zi;
                         int DZ_temp=Azi+l;
                         Vector3 tc;
@@ -660,22 +660,22 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         }
 
     // ----- S2p ----- //
-        double[,] Sn_S2n=new double [300,300];
+        double[,] S2p=new double [300,300];
         for(int j=1;j<300;j++){
         for(int i=1;i<300;i++){
-            // Two-proton separation: M(Z-2,N) + 2*p2 - M(Z,N). i starts at 1, so i>1 keeps row
+            // Two-proton separation: M(Z-2,N) + 2*pMass - M(Z,N). i starts at 1, so i>1 keeps row
             // i-2 in range.
             if(massTable[i,j]>0.1*u_keV && i>1 && massTable[i-2,j]>0.1*u_keV){
-                Sn_S2n[i,j]=massTable[i-2,j]+2*p2-massTable[i,j];
+                S2p[i,j]=massTable[i-2,j]+2*pMass-massTable[i,j];
             }
             if(massTable[i,j]<0.1*u_keV){
-                Sn_S2n[i,j]=-1;
+                S2p[i,j]=-1;
             }
         }}
-        GameObject Two_Neutron_Dripline_KTUY=new GameObject();
-        Two_Neutron_Dripline_KTUY.transform.parent=NuclideMap_father.transform;
-        Two_Neutron_Dripline_KTUY.name="S2p Dripline(KTUY05)";
-        LineRenderer Gizmos_4=Two_Neutron_Dripline_KTUY.AddComponent<LineRenderer>();
+        GameObject Two_Proton_Dripline_KTUY=new GameObject();
+        Two_Proton_Dripline_KTUY.transform.parent=NuclideMap_father.transform;
+        Two_Proton_Dripline_KTUY.name="S2p Dripline(KTUY05)";
+        LineRenderer Gizmos_4=Two_Proton_Dripline_KTUY.AddComponent<LineRenderer>();
             Gizmos_4.useWorldSpace=false;
             Gizmos_4.startWidth =0.3f;
             Gizmos_4.endWidth =0.3f;
@@ -688,7 +688,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         for(int j=0;j<30;j++){
             bool find=false;
             for(int i=5;i<30;i++){
-                if(massTable[i,j]>u_keV*0.1 && Sn_S2n[i,j]<0){
+                if(massTable[i,j]>u_keV*0.1 && S2p[i,j]<0){
                     Azi=i;
                     Zi=j;
                         for(int k=0;k<NuclideMap_father.transform.childCount;k++){
@@ -727,7 +727,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         }
         for(int k=0;k<=600 && Zi<=177;k++){
             if(direction==2){
-                if(massTable[Azi,Zi+1]>0 && Sn_S2n[Azi,Zi+1]<0){
+                if(massTable[Azi,Zi+1]>0 && S2p[Azi,Zi+1]<0){
                     int DA_temp=Zi+1;
                     int DZ_temp=Azi;
                     Vector3 tc;
@@ -741,7 +741,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Zi=DA_temp;
                     direction=2;
                 }
-                else if(massTable[Azi,Zi+1]>0 && Sn_S2n[Azi,Zi+1]>0){
+                else if(massTable[Azi,Zi+1]>0 && S2p[Azi,Zi+1]>0){
                     int DA_temp=Zi;
                     int DZ_temp=Azi;
                     Vector3 tc;
@@ -757,7 +757,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 }
             }
             if(direction==3){
-                if(massTable[Azi+1,Zi+1]>0 && Sn_S2n[Azi+1,Zi+1]<0){
+                if(massTable[Azi+1,Zi+1]>0 && S2p[Azi+1,Zi+1]<0){
                     int DA_temp=Zi+1;
                     int DZ_temp=Azi+1;
                     Vector3 tc;
@@ -771,8 +771,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Zi=DA_temp;
                     direction=2;
                 }
-                else if(massTable[Azi+1,Zi+1]>0 && Sn_S2n[Azi+1,Zi+1]>0){
-                    if(massTable[Azi+1,Zi]>0 && Sn_S2n[Azi+1,Zi]<0){
+                else if(massTable[Azi+1,Zi+1]>0 && S2p[Azi+1,Zi+1]>0){
+                    if(massTable[Azi+1,Zi]>0 && S2p[Azi+1,Zi]<0){
                         int DA_temp=Zi;
                         int DZ_temp=Azi+1;
                         Vector3 tc;
@@ -786,7 +786,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Zi=DA_temp;
                         direction=3;
                     }
-                    if(massTable[Azi+1,Zi]>0 && Sn_S2n[Azi+1,Zi]>0){
+                    if(massTable[Azi+1,Zi]>0 && S2p[Azi+1,Zi]>0){
                         int DA_temp=Zi;
                         int DZ_temp=Azi;
                         Vector3 tc;
@@ -803,8 +803,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 }
             }
             if(direction==4){
-                if(massTable[Azi+1,Zi-1]>0 && Sn_S2n[Azi+1,Zi-1]>0){
-                    if(massTable[Azi,Zi-1]>0 && Sn_S2n[Azi,Zi-1]<0){
+                if(massTable[Azi+1,Zi-1]>0 && S2p[Azi+1,Zi-1]>0){
+                    if(massTable[Azi,Zi-1]>0 && S2p[Azi,Zi-1]<0){
                         int DA_temp=Zi-1;
                         int DZ_temp=Azi;
                         Vector3 tc;
@@ -820,7 +820,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     }
                 }
                 else for(int l=2;Zi+l<300;l++){
-                    if( massTable[Azi+l,Zi]>0 && Sn_S2n[Azi+l,Zi]<0 ){
+                    if( massTable[Azi+l,Zi]>0 && S2p[Azi+l,Zi]<0 ){
                         int DA_temp=Zi;
                         int DZ_temp=Azi+l;
                         Vector3 tc;
@@ -846,9 +846,9 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         }
         // All four lines are built but start hidden, and only their active state changes to show
         // them.
-        One_Proton_Dripline_KTUY05.SetActive(false);
         One_Neutron_Dripline_KTUY05.SetActive(false);
-        Two_Neutron_Dripline_KTUY.SetActive(false);
+        One_Proton_Dripline_KTUY05.SetActive(false);
         Two_Proton_Dripline_KTUY.SetActive(false);
+        Two_Neutron_Dripline_KTUY.SetActive(false);
     }
 }
