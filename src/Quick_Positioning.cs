@@ -30,8 +30,8 @@ public class Quick_Positioning : MonoBehaviour
     {
         // These two numbers are used only as cell offsets below, so changing them changes which
         // cell the camera lands on.
-        int proton_number = 3;
-        int neutron_number = 1;
+        int neutron_number = 3;
+        int proton_number = 1;
         // Camera-minus-map offset in world space. Adding the cell offset to it and then
         // subtracting the total from the camera cancels the camera's own start. The landing point
         // therefore depends only on the map position, the scale and the two numbers.
@@ -40,10 +40,10 @@ public class Quick_Positioning : MonoBehaviour
         // Uses the scale from before this call, because the map still has its old size here. The
         // zoom further down then stretches this offset along with the map, so this step must stay
         // ahead of the line that writes End_Scale into Zoom.
-        relative_location_x += (20 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
-        relative_location_y += (10 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
-        // Result: camera.x = map.x + (proton_number - 20) * scale and camera.y = map.y +
-        // (neutron_number - 10) * scale, with z kept. Example with the map at the origin, scale 1,
+        relative_location_x += (20 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_y += (10 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        // Result: camera.x = map.x + (neutron_number - 20) * scale and camera.y = map.y +
+        // (proton_number - 10) * scale, with z kept. Example with the map at the origin, scale 1,
         // the camera at (5, 3, -10) and H's 3 and 1: the x offset 5 + 17 = 22 gives x = -17, and
         // the y offset 3 + 9 = 12 gives y = -9, so the camera sits at (-17, -9, -10).
         MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - relative_location_x,
@@ -92,12 +92,12 @@ public class Quick_Positioning : MonoBehaviour
     /// </summary>
     public void Positioning_element_He()
     {
-        int proton_number = 4;
-        int neutron_number = 2;
+        int neutron_number = 4;
+        int proton_number = 2;
         float relative_location_x = MainCamera.transform.position.x - Nuclide_Map.transform.position.x;
         float relative_location_y = MainCamera.transform.position.y - Nuclide_Map.transform.position.y;
-        relative_location_x += (20 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
-        relative_location_y += (10 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_x += (20 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_y += (10 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
         MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - relative_location_x,
         MainCamera.transform.position.y - relative_location_y, MainCamera.transform.position.z);
 
@@ -126,12 +126,12 @@ public class Quick_Positioning : MonoBehaviour
     /// </summary>
     public void Positioning_element_Li()
     {
-        int proton_number = 4;
-        int neutron_number = 3;
+        int neutron_number = 4;
+        int proton_number = 3;
         float relative_location_x = MainCamera.transform.position.x - Nuclide_Map.transform.position.x;
         float relative_location_y = MainCamera.transform.position.y - Nuclide_Map.transform.position.y;
-        relative_location_x += (20 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
-        relative_location_y += (10 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_x += (20 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_y += (10 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
         MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - relative_location_x,
  MainCamera.transform.position.y - relative_location_y, MainCamera.transform.position.z);
 
@@ -159,12 +159,12 @@ public class Quick_Positioning : MonoBehaviour
     /// </summary>
     public void Positioning_element_Be()
     {
-        int proton_number = 5;
-        int neutron_number = 4;
+        int neutron_number = 5;
+        int proton_number = 4;
         float relative_location_x = MainCamera.transform.position.x - Nuclide_Map.transform.position.x;
         float relative_location_y = MainCamera.transform.position.y - Nuclide_Map.transform.position.y;
-        relative_location_x += (20 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
-        relative_location_y += (10 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_x += (20 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_y += (10 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
         MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - relative_location_x,
  MainCamera.transform.position.y - relative_location_y, MainCamera.transform.position.z);
 
@@ -192,12 +192,12 @@ public class Quick_Positioning : MonoBehaviour
     /// </summary>
     public void Positioning_element_B()
     {
-        int proton_number = 6;
-        int neutron_number = 5;
+        int neutron_number = 6;
+        int proton_number = 5;
         float relative_location_x = MainCamera.transform.position.x - Nuclide_Map.transform.position.x;
         float relative_location_y = MainCamera.transform.position.y - Nuclide_Map.transform.position.y;
-        relative_location_x += (20 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
-        relative_location_y += (10 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_x += (20 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_y += (10 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
         MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - relative_location_x,
  MainCamera.transform.position.y - relative_location_y, MainCamera.transform.position.z);
 
@@ -225,12 +225,12 @@ public class Quick_Positioning : MonoBehaviour
     /// </summary>
     public void Positioning_element_C()
     {
-        int proton_number = 7;
-        int neutron_number = 6;
+        int neutron_number = 7;
+        int proton_number = 6;
         float relative_location_x = MainCamera.transform.position.x - Nuclide_Map.transform.position.x;
         float relative_location_y = MainCamera.transform.position.y - Nuclide_Map.transform.position.y;
-        relative_location_x += (20 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
-        relative_location_y += (10 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_x += (20 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_y += (10 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
         MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - relative_location_x,
  MainCamera.transform.position.y - relative_location_y, MainCamera.transform.position.z);
 
@@ -258,12 +258,12 @@ public class Quick_Positioning : MonoBehaviour
     /// </summary>
     public void Positioning_element_N()
     {
-        int proton_number = 10;
-        int neutron_number = 7;
+        int neutron_number = 10;
+        int proton_number = 7;
         float relative_location_x = MainCamera.transform.position.x - Nuclide_Map.transform.position.x;
         float relative_location_y = MainCamera.transform.position.y - Nuclide_Map.transform.position.y;
-        relative_location_x += (20 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
-        relative_location_y += (10 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_x += (20 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_y += (10 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
         MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - relative_location_x,
  MainCamera.transform.position.y - relative_location_y, MainCamera.transform.position.z);
 
@@ -292,12 +292,12 @@ public class Quick_Positioning : MonoBehaviour
     /// </summary>
     public void Positioning_element_O()
     {
-        int proton_number = 10;
-        int neutron_number = 8;
+        int neutron_number = 10;
+        int proton_number = 8;
         float relative_location_x = MainCamera.transform.position.x - Nuclide_Map.transform.position.x;
         float relative_location_y = MainCamera.transform.position.y - Nuclide_Map.transform.position.y;
-        relative_location_x += (20 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
-        relative_location_y += (10 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_x += (20 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_y += (10 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
         MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - relative_location_x,
  MainCamera.transform.position.y - relative_location_y, MainCamera.transform.position.z);
 
@@ -325,12 +325,12 @@ public class Quick_Positioning : MonoBehaviour
     /// </summary>
     public void Positioning_element_F()
     {
-        int proton_number = 10;
-        int neutron_number = 9;
+        int neutron_number = 10;
+        int proton_number = 9;
         float relative_location_x = MainCamera.transform.position.x - Nuclide_Map.transform.position.x;
         float relative_location_y = MainCamera.transform.position.y - Nuclide_Map.transform.position.y;
-        relative_location_x += (20 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
-        relative_location_y += (10 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_x += (20 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_y += (10 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
         MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - relative_location_x,
  MainCamera.transform.position.y - relative_location_y, MainCamera.transform.position.z);
 
@@ -359,12 +359,12 @@ public class Quick_Positioning : MonoBehaviour
     /// </summary>
     public void Positioning_element_Ne()
     {
-        int proton_number = 12;
-        int neutron_number = 10;
+        int neutron_number = 12;
+        int proton_number = 10;
         float relative_location_x = MainCamera.transform.position.x - Nuclide_Map.transform.position.x;
         float relative_location_y = MainCamera.transform.position.y - Nuclide_Map.transform.position.y;
-        relative_location_x += (20 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
-        relative_location_y += (10 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_x += (20 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_y += (10 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
         MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - relative_location_x,
  MainCamera.transform.position.y - relative_location_y, MainCamera.transform.position.z);
 
@@ -392,12 +392,12 @@ public class Quick_Positioning : MonoBehaviour
     /// </summary>
     public void Positioning_element_Na()
     {
-        int proton_number = 12;
-        int neutron_number = 11;
+        int neutron_number = 12;
+        int proton_number = 11;
         float relative_location_x = MainCamera.transform.position.x - Nuclide_Map.transform.position.x;
         float relative_location_y = MainCamera.transform.position.y - Nuclide_Map.transform.position.y;
-        relative_location_x += (20 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
-        relative_location_y += (10 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_x += (20 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_y += (10 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
         MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - relative_location_x,
  MainCamera.transform.position.y - relative_location_y, MainCamera.transform.position.z);
 
@@ -426,12 +426,12 @@ public class Quick_Positioning : MonoBehaviour
     /// </summary>
     public void Positioning_element_Mg()
     {
-        int proton_number = 14;
-        int neutron_number = 12;
+        int neutron_number = 14;
+        int proton_number = 12;
         float relative_location_x = MainCamera.transform.position.x - Nuclide_Map.transform.position.x;
         float relative_location_y = MainCamera.transform.position.y - Nuclide_Map.transform.position.y;
-        relative_location_x += (20 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
-        relative_location_y += (10 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_x += (20 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_y += (10 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
         MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - relative_location_x,
  MainCamera.transform.position.y - relative_location_y, MainCamera.transform.position.z);
 
@@ -464,12 +464,12 @@ public class Quick_Positioning : MonoBehaviour
     /// </summary>
     public void Positioning_element_Al()
     {
-        int proton_number = 14;
-        int neutron_number = 13;
+        int neutron_number = 14;
+        int proton_number = 13;
         float relative_location_x = MainCamera.transform.position.x - Nuclide_Map.transform.position.x;
         float relative_location_y = MainCamera.transform.position.y - Nuclide_Map.transform.position.y;
-        relative_location_x += (20 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
-        relative_location_y += (10 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_x += (20 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_y += (10 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
         MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - relative_location_x,
  MainCamera.transform.position.y - relative_location_y, MainCamera.transform.position.z);
 
@@ -500,12 +500,12 @@ public class Quick_Positioning : MonoBehaviour
     /// </summary>
     public void Positioning_element_Si()
     {
-        int proton_number = 16;
-        int neutron_number = 14;
+        int neutron_number = 16;
+        int proton_number = 14;
         float relative_location_x = MainCamera.transform.position.x - Nuclide_Map.transform.position.x;
         float relative_location_y = MainCamera.transform.position.y - Nuclide_Map.transform.position.y;
-        relative_location_x += (20 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
-        relative_location_y += (10 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_x += (20 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_y += (10 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
         MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - relative_location_x,
  MainCamera.transform.position.y - relative_location_y, MainCamera.transform.position.z);
 
@@ -536,12 +536,12 @@ public class Quick_Positioning : MonoBehaviour
     /// </summary>
     public void Positioning_element_P()
     {
-        int proton_number = 16;
-        int neutron_number = 15;
+        int neutron_number = 16;
+        int proton_number = 15;
         float relative_location_x = MainCamera.transform.position.x - Nuclide_Map.transform.position.x;
         float relative_location_y = MainCamera.transform.position.y - Nuclide_Map.transform.position.y;
-        relative_location_x += (20 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
-        relative_location_y += (10 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_x += (20 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_y += (10 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
         MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - relative_location_x,
  MainCamera.transform.position.y - relative_location_y, MainCamera.transform.position.z);
 
@@ -572,12 +572,12 @@ public class Quick_Positioning : MonoBehaviour
     /// </summary>
     public void Positioning_element_S()
     {
-        int proton_number = 18;
-        int neutron_number = 16;
+        int neutron_number = 18;
+        int proton_number = 16;
         float relative_location_x = MainCamera.transform.position.x - Nuclide_Map.transform.position.x;
         float relative_location_y = MainCamera.transform.position.y - Nuclide_Map.transform.position.y;
-        relative_location_x += (20 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
-        relative_location_y += (10 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_x += (20 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_y += (10 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
         MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - relative_location_x,
  MainCamera.transform.position.y - relative_location_y, MainCamera.transform.position.z);
 
@@ -609,12 +609,12 @@ public class Quick_Positioning : MonoBehaviour
     /// </summary>
     public void Positioning_element_Cl()
     {
-        int proton_number = 20;
-        int neutron_number = 17;
+        int neutron_number = 20;
+        int proton_number = 17;
         float relative_location_x = MainCamera.transform.position.x - Nuclide_Map.transform.position.x;
         float relative_location_y = MainCamera.transform.position.y - Nuclide_Map.transform.position.y;
-        relative_location_x += (20 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
-        relative_location_y += (10 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_x += (20 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_y += (10 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
         MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - relative_location_x,
  MainCamera.transform.position.y - relative_location_y, MainCamera.transform.position.z);
 
@@ -646,12 +646,12 @@ public class Quick_Positioning : MonoBehaviour
     /// </summary>
     public void Positioning_element_Ar()
     {
-        int proton_number = 22;
-        int neutron_number = 18;
+        int neutron_number = 22;
+        int proton_number = 18;
         float relative_location_x = MainCamera.transform.position.x - Nuclide_Map.transform.position.x;
         float relative_location_y = MainCamera.transform.position.y - Nuclide_Map.transform.position.y;
-        relative_location_x += (20 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
-        relative_location_y += (10 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_x += (20 - neutron_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
+        relative_location_y += (10 - proton_number) * Nuclide_Map.transform.GetComponent<Zoom>().scale;
         MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - relative_location_x,
  MainCamera.transform.position.y - relative_location_y, MainCamera.transform.position.z);
 
