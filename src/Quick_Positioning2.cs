@@ -77,7 +77,6 @@ public class Quick_Positioning2 : MonoBehaviour
         // chart is already at 2.6, as on a second jump in a row, the ratio is 1 and step three
         // leaves the camera where step one put it.
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         // Zoom.scale and the localScale set below are given the same value. Step one of the next
         // jump multiplies cell distances by Zoom.scale, so the two have to agree for the next
         // landing point to match the drawn chart.
@@ -85,7 +84,7 @@ public class Quick_Positioning2 : MonoBehaviour
         // The test runs in double. 2.6f widened to double is still above the 0.95 threshold, so
         // with scale_aim at its current value the branch always runs and NoText is cleared. Only a
         // target scale at or below 0.95 would skip it and leave NoText as it was.
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -161,9 +160,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -217,9 +215,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -273,9 +270,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -330,9 +326,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -385,9 +380,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -440,9 +434,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -495,9 +488,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -550,9 +542,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -605,9 +596,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -660,9 +650,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -715,9 +704,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -770,9 +758,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -825,9 +812,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -881,9 +867,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -936,9 +921,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -991,9 +975,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -1046,9 +1029,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -1102,9 +1084,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -1157,9 +1138,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -1212,9 +1192,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -1267,9 +1246,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -1322,9 +1300,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -1377,9 +1354,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -1432,9 +1408,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -1487,9 +1462,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -1542,9 +1516,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -1597,9 +1570,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -1652,9 +1624,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -1708,9 +1679,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -1764,9 +1734,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -1820,9 +1789,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -1876,9 +1844,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -1932,9 +1899,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -1988,9 +1954,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
@@ -2044,9 +2009,8 @@ public class Quick_Positioning2 : MonoBehaviour
 
         float scale_0;
         scale_0 = Nuclide_Map.GetComponent<Zoom>().scale;
-        double scale_ = scale;
         Nuclide_Map.GetComponent<Zoom>().scale = scale;
-        if (scale_ > 0.95)
+        if (scale > 0.95)
         {
             //这里代表关闭了text
             Nuclide_Map.GetComponent<Zoom>().NoText = false;
