@@ -1085,8 +1085,8 @@ public class Show_MoreInformation : MonoBehaviour
             Ion_Detial.transform.GetChild(3).gameObject.SetActive(false);
             ///不同元素
             ///n+1,z-1
-            int n1 = -1, n2 = -1;
-            bool flag1 = false, flag2 = false;
+            int Z_minus_1_Location = -1, Z_minus_2_Location = -1;
+            bool has_Z_minus_1 = false, has_Z_minus_2 = false;
             for (int i = 0; i < Storage_Space.GetComponent<Creat_Nuclide_Map>().Data_Number; i++)
             {
                 if (!Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[i].is_isomers)
@@ -1094,16 +1094,16 @@ public class Show_MoreInformation : MonoBehaviour
                     {
                         if (Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Z - 1 == Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[i].Z)
                         {
-                            n1 = i; flag1 = true;
+                            Z_minus_1_Location = i; has_Z_minus_1 = true;
                         }
                         if (Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Z - 2 == Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[i].Z)
                         {
-                            n2 = i; flag2 = true;
+                            Z_minus_2_Location = i; has_Z_minus_2 = true;
                         }
                     }
                 // The scan stops once both neighbours are found. If a neighbour is never found,
                 // the whole table is scanned.
-                if (flag1 && flag2)
+                if (has_Z_minus_1 && has_Z_minus_2)
                 {
                     break;
                 }
@@ -1349,9 +1349,9 @@ public class Show_MoreInformation : MonoBehaviour
             Text_Name = All_Text.transform.GetComponent<TextMeshProUGUI>();
             // Q(β+) is not stored for this nucleus. It is the sign-flipped Q(β-) of the Z - 1
             // neighbour with the same A.
-            if (flag1)
+            if (has_Z_minus_1)
             {
-                char[] TempStr = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[n1].Q_Beta.ToCharArray();
+                char[] TempStr = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[Z_minus_1_Location].Q_Beta.ToCharArray();
                 bool if_positive = true;
                 // Removes the '-' from a negative value by shifting the text left. A positive
                 // value gets a leading '-' by shifting right; the array shrinks or grows by one.
@@ -1391,7 +1391,7 @@ public class Show_MoreInformation : MonoBehaviour
                 // For example, "-2.5" gives +2.5.
                 double if_negative = -1;
                 int n_int = 0;
-                char[] temp = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[n1].Q_Beta.ToCharArray();
+                char[] temp = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[Z_minus_1_Location].Q_Beta.ToCharArray();
                 for (int i = 0; i < temp.Length; i++)
                 {
                     if (temp[i] == '#' || temp[i] == '(')
@@ -1424,7 +1424,7 @@ public class Show_MoreInformation : MonoBehaviour
                 Allowed_Decay[4, 0] = 1;
                 Allowed_Decay[4, 1] = if_negative * Revalue;
             }
-            if (!flag1)
+            if (!has_Z_minus_1)
             {
                 Text_Name.text = "Q(β+)= unknown";
                 Text_Name.color = Color.black;
@@ -1694,9 +1694,9 @@ public class Show_MoreInformation : MonoBehaviour
             All_Text = Q_2beta_plus;
             Text_Name = All_Text.transform.GetComponent<TextMeshProUGUI>();
             /// Q_2beta+
-            if (flag2)
+            if (has_Z_minus_2)
             {
-                char[] TempStr = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[n2].Q_2Beta.ToCharArray();
+                char[] TempStr = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[Z_minus_2_Location].Q_2Beta.ToCharArray();
                 bool if_positive = true;
                 for (int i = 0; i < TempStr.Length; i++)
                 {
@@ -1730,7 +1730,7 @@ public class Show_MoreInformation : MonoBehaviour
                 bool dFlag = false;
                 double if_negative = -1;
                 int n_int = 0;
-                char[] temp = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[n2].Q_2Beta.ToCharArray();
+                char[] temp = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[Z_minus_2_Location].Q_2Beta.ToCharArray();
                 for (int i = 0; i < temp.Length; i++)
                 {
                     if (temp[i] == '#' || temp[i] == '(')
@@ -1764,7 +1764,7 @@ public class Show_MoreInformation : MonoBehaviour
                 Allowed_Decay[10, 1] = if_negative * Revalue;
 
             }
-            if (!flag2)
+            if (!has_Z_minus_2)
             {
                 Text_Name.text = "Q(2β+)= unknown";
                 Text_Name.color = Color.black;
@@ -1850,11 +1850,11 @@ public class Show_MoreInformation : MonoBehaviour
                     Text_Name.text = "Q(α)=" + Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Q_alpha;
                 if (temp_answer[i] == 3)
                     Text_Name.text = "Q(β-)=" + Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Q_Beta;
-                // Rebuilds the flipped Q(β+) text from n1, because the stored string is the
+                // Rebuilds the flipped Q(β+) text from Z_minus_1_Location, because the stored string is the
                 // neighbour's Q(β-).
                 if (temp_answer[i] == 4)
                 {
-                    char[] TempStr = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[n1].Q_Beta.ToCharArray();
+                    char[] TempStr = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[Z_minus_1_Location].Q_Beta.ToCharArray();
                     bool if_positive = true;
                     for (int j = 0; j < TempStr.Length; j++)
                     {
@@ -1893,7 +1893,7 @@ public class Show_MoreInformation : MonoBehaviour
                     Text_Name.text = "Q(2β-)=" + Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Q_2Beta;
                 if (temp_answer[i] == 10)
                 {
-                    char[] TempStr = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[n2].Q_2Beta.ToCharArray();
+                    char[] TempStr = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[Z_minus_2_Location].Q_2Beta.ToCharArray();
                     bool if_positive = true;
                     for (int j = 0; j < TempStr.Length; j++)
                     {
