@@ -435,17 +435,17 @@ public class Show_MoreInformation : MonoBehaviour
                         {
                             char[] temp = line.ToCharArray();
                             //文章名称保留位数
-                            int FindWord_2 = 14;
+                            int key_Length = 14;
 
                             // The reference field starts at column 54 and is read for up to 25
                             // characters. Only its first 14 kept characters form the match key; up
                             // to 30 form the full title.
-                            int FindWord_3 = 54;
+                            int start_Column = 54;
                             char[] paper_ref = new char[20];
                             int k1 = 0;
                             char[] paper_ref_All = new char[30];
                             int k2 = 0;
-                            for (int k = FindWord_3; k < (FindWord_3 + 25) && k < temp.Length; k++)
+                            for (int k = start_Column; k < (start_Column + 25) && k < temp.Length; k++)
                             {
                                 // A space is kept only when the next character is a letter, digit
                                 // or sign character. Single spaces between words survive; padding
@@ -456,7 +456,7 @@ public class Show_MoreInformation : MonoBehaviour
                                     {
                                         paper_ref_All[k2] = temp[k];
                                         k2++;
-                                        if (k1 < FindWord_2)
+                                        if (k1 < key_Length)
                                         {
                                             paper_ref[k1] = temp[k];
                                             k1++;
@@ -469,7 +469,7 @@ public class Show_MoreInformation : MonoBehaviour
                                 {
                                     paper_ref_All[k2] = temp[k];
                                     k2++;
-                                    if (k1 < FindWord_2)
+                                    if (k1 < key_Length)
                                     {
                                         paper_ref[k1] = temp[k];
                                         k1++;
@@ -499,47 +499,47 @@ public class Show_MoreInformation : MonoBehaviour
                                 }
                                 paper_name[i] = String.Concat(paper_ref_All);
                                 //做上标记
-                                FindWord_3 = 16;
+                                start_Column = 16;
                                 char[] Mark_Astrict = new char[2];
                                 k1 = 0;
-                                for (int k = FindWord_3; k < (FindWord_3 + 1) && k < temp.Length; k++)
+                                for (int k = start_Column; k < (start_Column + 1) && k < temp.Length; k++)
                                 {
                                     Mark_Astrict[k1] = temp[k];
                                     k1++;
                                 }
-                                bool flag = false;
+                                bool skip_Mark = false;
                                 // Lines marked Z, F or W are skipped entirely and never added.
                                 if (Mark_Astrict[0] == 'Z' || Mark_Astrict[0] == 'F' || Mark_Astrict[0] == 'W')
                                 {
-                                    flag = true;
+                                    skip_Mark = true;
                                 }
-                                if (flag == false)
+                                if (skip_Mark == false)
                                 {
-                                    bool is_Add = false;
+                                    bool skip_Paper = false;
                                     // Columns 22–27, with spaces removed, form the paper key.
                                     // Fewer than five non-space characters means the line is not
                                     // added.
-                                    FindWord_3 = 22;
-                                    char[] temp_Array = new char[10];
+                                    start_Column = 22;
+                                    char[] paper_Key = new char[10];
                                     k1 = 0;
-                                    for (int k = FindWord_3; k < (FindWord_3 + 6) && k < temp.Length; k++)
+                                    for (int k = start_Column; k < (start_Column + 6) && k < temp.Length; k++)
                                     {
                                         if (temp[k] != ' ')
                                         {
-                                            temp_Array[k1] = temp[k];
+                                            paper_Key[k1] = temp[k];
                                             k1++;
                                         }
                                     }
                                     if (k1 < 5)
                                     {
-                                        is_Add = true;
+                                        skip_Paper = true;
                                     }
                                     // Columns 31–42 supply the numeric value, keeping only digits,
                                     // '.', '#', '+', '-' and parentheses.
-                                    FindWord_3 = 31;
+                                    start_Column = 31;
                                     char[] T12_value = new char[25];
                                     k1 = 0;
-                                    for (int k = FindWord_3; k < (FindWord_3 + 12) && k < temp.Length; k++)
+                                    for (int k = start_Column; k < (start_Column + 12) && k < temp.Length; k++)
                                     {
                                         if ((temp[k] >= '0' && temp[k] <= '9') || (temp[k] == '.' || temp[k] == '#' || temp[k] == '-' || temp[k] == '+' || temp[k] == '.' || temp[k] == '(' || temp[k] == ')'))
                                         {
@@ -556,8 +556,8 @@ public class Show_MoreInformation : MonoBehaviour
                                         T12_value[k1] = '(';
                                         k1++;
                                         bool is_Find = false;
-                                        FindWord_3 = 44;
-                                        for (int k = FindWord_3; k < (FindWord_3 + 10) && k < temp.Length; k++)
+                                        start_Column = 44;
+                                        for (int k = start_Column; k < (start_Column + 10) && k < temp.Length; k++)
                                         {
                                             if (temp[k] >= '1' && temp[k] <= '9' && is_Find == false)
                                             {
@@ -591,23 +591,23 @@ public class Show_MoreInformation : MonoBehaviour
                                     // Duplicate keys within a source are not added twice. A
                                     // duplicate can only replace the stored mark: when the old
                                     // mark is one of U, W, O, B or C and the new one is not.
-                                    int j_x = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Paper_Number[i];
-                                    for (int j_y = 0; j_y < j_x; j_y++)
-                                        if (String.Compare(String.Concat(temp_Array), Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper[i, j_y]) == 0)
+                                    int paper_Count = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Paper_Number[i];
+                                    for (int j_y = 0; j_y < paper_Count; j_y++)
+                                        if (String.Compare(String.Concat(paper_Key), Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper[i, j_y]) == 0)
                                         {
                                             if (String.Compare(String.Concat(Mark_Astrict), Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y]) != 0)
                                             {
-                                                int H = String.Compare("U", Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y]), W = String.Compare("W", Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y]), O = String.Compare("O", Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y]), B = String.Compare("B", Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y]), C = String.Compare("C", Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y]);
-                                                int H_new = String.Compare("U", String.Concat(Mark_Astrict)), W_new = String.Compare("W", String.Concat(Mark_Astrict)), O_new = String.Compare("O", String.Concat(Mark_Astrict)), B_new = String.Compare("B", String.Concat(Mark_Astrict)), C_new = String.Compare("C", String.Concat(Mark_Astrict));
-                                                if (H == 0 || W == 0 || O == 0 || B == 0 || C == 0)
+                                                int U = String.Compare("U", Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y]), W = String.Compare("W", Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y]), O = String.Compare("O", Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y]), B = String.Compare("B", Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y]), C = String.Compare("C", Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y]);
+                                                int U_new = String.Compare("U", String.Concat(Mark_Astrict)), W_new = String.Compare("W", String.Concat(Mark_Astrict)), O_new = String.Compare("O", String.Concat(Mark_Astrict)), B_new = String.Compare("B", String.Concat(Mark_Astrict)), C_new = String.Compare("C", String.Concat(Mark_Astrict));
+                                                if (U == 0 || W == 0 || O == 0 || B == 0 || C == 0)
                                                 {
-                                                    if (H_new != 0 && W_new != 0 && O_new != 0 && B_new != 0 && C_new != 0)
+                                                    if (U_new != 0 && W_new != 0 && O_new != 0 && B_new != 0 && C_new != 0)
                                                         Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y] = String.Concat(Mark_Astrict);
                                                 }
                                             }
-                                            is_Add = true;
+                                            skip_Paper = true;
                                         }
-                                    if (!is_Add)
+                                    if (!skip_Paper)
                                     {
                                         /***************************判断并添加段***********************************/
                                         bool is_Add_Finsh = false;
@@ -615,9 +615,9 @@ public class Show_MoreInformation : MonoBehaviour
                                         // the [source, paper] arrays.
                                         if (Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Paper_Number[i] < 10 && is_Add_Finsh == false)
                                         {
-                                            Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Value[i, j_x] = String.Concat(T12_value);
-                                            Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper[i, j_x] = String.Concat(temp_Array);
-                                            Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_x] = String.Concat(Mark_Astrict);
+                                            Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Value[i, paper_Count] = String.Concat(T12_value);
+                                            Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper[i, paper_Count] = String.Concat(paper_Key);
+                                            Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, paper_Count] = String.Concat(Mark_Astrict);
                                             Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Paper_Number[i]++;
                                             is_Add_Finsh = true;
                                         }
@@ -626,7 +626,7 @@ public class Show_MoreInformation : MonoBehaviour
                                         if (Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Paper_Number[i] >= 10 && is_Add_Finsh == false)
                                         {
                                             int find_Paper_with_Mark = -1;
-                                            for (int j_x1 = 0; j_x1 < j_x; j_x1++)
+                                            for (int j_x1 = 0; j_x1 < paper_Count; j_x1++)
                                             {
                                                 if (String.Compare(Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_x1], "U") == 0)
                                                 {
@@ -637,7 +637,7 @@ public class Show_MoreInformation : MonoBehaviour
                                             if (find_Paper_with_Mark >= 0)
                                             {
                                                 Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Value[i, find_Paper_with_Mark] = String.Concat(T12_value);
-                                                Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper[i, find_Paper_with_Mark] = String.Concat(temp_Array);
+                                                Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper[i, find_Paper_with_Mark] = String.Concat(paper_Key);
                                                 Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, find_Paper_with_Mark] = String.Concat(Mark_Astrict);
                                             }
                                             is_Add_Finsh = true;
