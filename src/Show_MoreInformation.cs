@@ -1772,25 +1772,25 @@ public class Show_MoreInformation : MonoBehaviour
             // Row 11 is always present with key 0. It marks where the sorted list crosses zero.
             Allowed_Decay[11, 0] = 1;
             Allowed_Decay[11, 1] = 0;
-            int[] temp_answer = new int[20];
-            bool[] temp_answer_check = new bool[20];
+            int[] sorted_Rows = new int[20];
+            bool[] row_Unused = new bool[20];
             /// 统计数量
             int calculate_number = 0;
             // calculate_number counts the known rows, always including row 11. Unknown rows are
             // excluded from the sort.
             for (int i = 0; i < 20; i++)
             {
-                temp_answer[i] = -1;
-                temp_answer_check[i] = true;
+                sorted_Rows[i] = -1;
+                row_Unused[i] = true;
                 calculate_number++;
                 if (Allowed_Decay[i, 0] < 0)
                 {
                     calculate_number--;
-                    temp_answer_check[i] = false;
+                    row_Unused[i] = false;
                 }
             }
             // Selection sort in ascending order of key. Each pass takes the smallest unused row,
-            // and temp_answer holds row indices in display order.
+            // and sorted_Rows holds row indices in display order.
             for (int i = 0; i < calculate_number; i++)
             {
                 int min_number = -1;
@@ -1798,21 +1798,21 @@ public class Show_MoreInformation : MonoBehaviour
                 double min_value = 10000000;
                 for (int j = 0; j < 20; j++)
                 {
-                    if (min_value > Allowed_Decay[j, 1] && temp_answer_check[j] == true)
+                    if (min_value > Allowed_Decay[j, 1] && row_Unused[j] == true)
                     {
                         min_value = Allowed_Decay[j, 1];
                         min_number = j;
                     }
                 }
-                temp_answer_check[min_number] = false;
-                temp_answer[i] = min_number;
+                row_Unused[min_number] = false;
+                sorted_Rows[i] = min_number;
             }
-            // my_vacuum is the display position of the zero line.
-            int my_vacuum = -1;
+            // zero_Row is the display position of the zero line.
+            int zero_Row = -1;
             for (int i = 0; i < calculate_number; i++)
             {
-                if (temp_answer[i] == 11)
-                    my_vacuum = i;
+                if (sorted_Rows[i] == 11)
+                    zero_Row = i;
             }
             Sort_Father.SetActive(true);
             // Sort_Father has 12 children, one per possible row. Hiding all of them first clears
@@ -1842,17 +1842,17 @@ public class Show_MoreInformation : MonoBehaviour
                 // Row width 150 for values, widened to 300 for the zero line.
                 Sort_Father.transform.GetChild(i).gameObject.GetComponent<RectTransform>().sizeDelta = new Vector2(150, 15);
                 Text_Name = Sort_Father.transform.GetChild(i).gameObject.transform.GetComponent<TextMeshProUGUI>();
-                if (temp_answer[i] == 0)
+                if (sorted_Rows[i] == 0)
                     Text_Name.text = "S(n)=" + Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Sn;
-                if (temp_answer[i] == 1)
+                if (sorted_Rows[i] == 1)
                     Text_Name.text = "S(p)=" + Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Sp;
-                if (temp_answer[i] == 2)
+                if (sorted_Rows[i] == 2)
                     Text_Name.text = "Q(α)=" + Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Q_alpha;
-                if (temp_answer[i] == 3)
+                if (sorted_Rows[i] == 3)
                     Text_Name.text = "Q(β-)=" + Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Q_Beta;
                 // Rebuilds the flipped Q(β+) text from Z_minus_1_Location, because the stored string is the
                 // neighbour's Q(β-).
-                if (temp_answer[i] == 4)
+                if (sorted_Rows[i] == 4)
                 {
                     char[] TempStr = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[Z_minus_1_Location].Q_Beta.ToCharArray();
                     bool if_positive = true;
@@ -1881,17 +1881,17 @@ public class Show_MoreInformation : MonoBehaviour
                     string s = String.Concat(TempStr);
                     Text_Name.text = "Q(β+)=" + s;
                 }
-                if (temp_answer[i] == 5)
+                if (sorted_Rows[i] == 5)
                     Text_Name.text = "Q(Ep)=" + Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Q_Ep;
-                if (temp_answer[i] == 6)
+                if (sorted_Rows[i] == 6)
                     Text_Name.text = "Q(β-,n)=" + Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Q_Beta_n;
-                if (temp_answer[i] == 7)
+                if (sorted_Rows[i] == 7)
                     Text_Name.text = "S(2n)=" + Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].S2n;
-                if (temp_answer[i] == 8)
+                if (sorted_Rows[i] == 8)
                     Text_Name.text = "S(2p)=" + Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].S2p;
-                if (temp_answer[i] == 9)
+                if (sorted_Rows[i] == 9)
                     Text_Name.text = "Q(2β-)=" + Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Q_2Beta;
-                if (temp_answer[i] == 10)
+                if (sorted_Rows[i] == 10)
                 {
                     char[] TempStr = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[Z_minus_2_Location].Q_2Beta.ToCharArray();
                     bool if_positive = true;
@@ -1923,7 +1923,7 @@ public class Show_MoreInformation : MonoBehaviour
 
                 // The zero line also shows Jpi and the half-life, then points Text_Name back at
                 // the row so the colouring below applies to it.
-                if (temp_answer[i] == 11)
+                if (sorted_Rows[i] == 11)
                 {
                     Sort_Father.transform.GetChild(i).gameObject.GetComponent<RectTransform>().sizeDelta = new Vector2(300, 15);
                     Text_Name.text = "0__________________________________";
@@ -1937,11 +1937,11 @@ public class Show_MoreInformation : MonoBehaviour
                 }
                 // Rows above the zero line (smaller keys) are dark red, the zero line is black,
                 // and rows below it are green.
-                if (i < my_vacuum)
+                if (i < zero_Row)
                     Text_Name.color = new Color(0.49019608f, 0f, 0f);
-                if (i == my_vacuum)
+                if (i == zero_Row)
                     Text_Name.color = Color.black;
-                if (i > my_vacuum)
+                if (i > zero_Row)
                     Text_Name.color = new Color(0.0f, 0.49019608f, 0f);
 
             }
