@@ -1019,16 +1019,16 @@ public class Show_MoreInformation : MonoBehaviour
             Text_Name.text = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Ex_dEx;
             // The Ex text counts as present only when it contains a digit, '.', '#', a sign, a
             // comparison sign, or a letter from "stbplun". Otherwise " Null " is shown.
-            char[] tempS = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Ex_dEx.ToCharArray();
-            bool flags = true;
-            for (int i = 0; i < tempS.Length; i++)
+            char[] ex_Chars = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Ex_dEx.ToCharArray();
+            bool no_Ex_Value = true;
+            for (int i = 0; i < ex_Chars.Length; i++)
             {
-                if (tempS[i] == '0' || tempS[i] == '1' || tempS[i] == '2' || tempS[i] == '3' || tempS[i] == '4' || tempS[i] == '5' || tempS[i] == '6' || tempS[i] == '7' || tempS[i] == '8' || tempS[i] == '9' || tempS[i] == '.' || tempS[i] == '#' || tempS[i] == 's' || tempS[i] == 't' || tempS[i] == 'b' || tempS[i] == 'l' || tempS[i] == 'p' || tempS[i] == 'u' || tempS[i] == 'n' || tempS[i] == 't' || tempS[i] == '>' || tempS[i] == '<' || tempS[i] == '+' || tempS[i] == '-')
+                if (ex_Chars[i] == '0' || ex_Chars[i] == '1' || ex_Chars[i] == '2' || ex_Chars[i] == '3' || ex_Chars[i] == '4' || ex_Chars[i] == '5' || ex_Chars[i] == '6' || ex_Chars[i] == '7' || ex_Chars[i] == '8' || ex_Chars[i] == '9' || ex_Chars[i] == '.' || ex_Chars[i] == '#' || ex_Chars[i] == 's' || ex_Chars[i] == 't' || ex_Chars[i] == 'b' || ex_Chars[i] == 'l' || ex_Chars[i] == 'p' || ex_Chars[i] == 'u' || ex_Chars[i] == 'n' || ex_Chars[i] == 't' || ex_Chars[i] == '>' || ex_Chars[i] == '<' || ex_Chars[i] == '+' || ex_Chars[i] == '-')
                 {
-                    flags = false;
+                    no_Ex_Value = false;
                 }
             }
-            if (flags)
+            if (no_Ex_Value)
                 Text_Name.text = " Null ";
             if (Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].stable)
                 Text_Name.text = " Null ";
@@ -1064,16 +1064,16 @@ public class Show_MoreInformation : MonoBehaviour
                     Ion_name1 = Ion_Detial.transform.GetChild(1 + i_isomer).gameObject.transform.GetChild(3).gameObject;
                     Text_Name = Ion_name1.transform.GetComponent<TextMeshProUGUI>();
                     Text_Name.text = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location + i_isomer].Ex_dEx;
-                    char[] tempSss = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location + i_isomer].Ex_dEx.ToCharArray();
-                    bool flagss = true;
-                    for (int i = 0; i < tempSss.Length; i++)
+                    char[] isomer_Ex_Chars = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location + i_isomer].Ex_dEx.ToCharArray();
+                    bool no_isomer_Ex_Value = true;
+                    for (int i = 0; i < isomer_Ex_Chars.Length; i++)
                     {
-                        if (tempSss[i] == '0' || tempSss[i] == '1' || tempSss[i] == '2' || tempSss[i] == '3' || tempSss[i] == '4' || tempSss[i] == '5' || tempSss[i] == '6' || tempSss[i] == '7' || tempSss[i] == '8' || tempSss[i] == '9' || tempSss[i] == '.' || tempSss[i] == '#' || tempSss[i] == 's' || tempSss[i] == 't' || tempSss[i] == 'b' || tempSss[i] == 'l' || tempSss[i] == 'p' || tempSss[i] == 'u' || tempSss[i] == 'n' || tempSss[i] == 't' || tempSss[i] == '>' || tempSss[i] == '<' || tempSss[i] == '+' || tempSss[i] == '-')
+                        if (isomer_Ex_Chars[i] == '0' || isomer_Ex_Chars[i] == '1' || isomer_Ex_Chars[i] == '2' || isomer_Ex_Chars[i] == '3' || isomer_Ex_Chars[i] == '4' || isomer_Ex_Chars[i] == '5' || isomer_Ex_Chars[i] == '6' || isomer_Ex_Chars[i] == '7' || isomer_Ex_Chars[i] == '8' || isomer_Ex_Chars[i] == '9' || isomer_Ex_Chars[i] == '.' || isomer_Ex_Chars[i] == '#' || isomer_Ex_Chars[i] == 's' || isomer_Ex_Chars[i] == 't' || isomer_Ex_Chars[i] == 'b' || isomer_Ex_Chars[i] == 'l' || isomer_Ex_Chars[i] == 'p' || isomer_Ex_Chars[i] == 'u' || isomer_Ex_Chars[i] == 'n' || isomer_Ex_Chars[i] == 't' || isomer_Ex_Chars[i] == '>' || isomer_Ex_Chars[i] == '<' || isomer_Ex_Chars[i] == '+' || isomer_Ex_Chars[i] == '-')
                         {
-                            flagss = false;
+                            no_isomer_Ex_Value = false;
                         }
                     }
-                    if (flagss)
+                    if (no_isomer_Ex_Value)
                         Text_Name.text = "  ";
                     if (Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location + i_isomer].stable)
                         Text_Name.text = "  ";
