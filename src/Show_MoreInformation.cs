@@ -352,10 +352,10 @@ public class Show_MoreInformation : MonoBehaviour
                     {
                         if (!Storage_Space.GetComponent<User>().Mobile_Version || (Storage_Space.GetComponent<User>().Mobile_Version && Screen.width > Screen.height))
                         {
-                            Transform temp = Source_Primary.transform.parent.Find("Source").Find("Degree");
-                            temp.gameObject.SetActive(true);
-                            Transform temp2 = temp.Find("Degree");
-                            Text_Name = temp2.transform.GetComponent<TextMeshProUGUI>();
+                            Transform degree = Source_Primary.transform.parent.Find("Source").Find("Degree");
+                            degree.gameObject.SetActive(true);
+                            Transform degree_Value = degree.Find("Degree");
+                            Text_Name = degree_Value.transform.GetComponent<TextMeshProUGUI>();
                             Text_Name.text = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].MassDegree.ToString();
                         }
                     }
@@ -877,8 +877,8 @@ public class Show_MoreInformation : MonoBehaviour
                         float c = -122;
                         if (paper_i[0] >= 4)
                         {
-                            float temp = 113.6f;
-                            Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition = new Vector3(temp, -300, 0);
+                            float row_x = 113.6f;
+                            Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition = new Vector3(row_x, -300, 0);
                             Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(2).gameObject.transform.localPosition = new Vector3(64.1f, -70, 0);
                             Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(3).gameObject.transform.localScale = new Vector3(1.6f, 1.6f, 1);
                             if (paper_i[0] > 4)
@@ -895,7 +895,7 @@ public class Show_MoreInformation : MonoBehaviour
                             // and their values 15–19 are laid out below the first five.
                             if (paper_i[0] > 5)
                             {
-                                Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition = new Vector3(temp, -300 + ((paper_i[0] - 5) * -11), 0);
+                                Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition = new Vector3(row_x, -300 + ((paper_i[0] - 5) * -11), 0);
                                 Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(2).gameObject.transform.localPosition = new Vector3(64.1f, -70 + ((paper_i[0] - 5) * -12), 0);
                                 Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(3).gameObject.transform.GetChild(5).gameObject.transform.localPosition = new Vector3(0, -50.5f, 0);
                                 Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(3).gameObject.transform.GetChild(6).gameObject.transform.localPosition = new Vector3(0, -60.6f, 0);
@@ -935,8 +935,8 @@ public class Show_MoreInformation : MonoBehaviour
                             float c = -122;
                             if (paper_i[0] >= 4)
                             {
-                                float temp = 113.6f;
-                                Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition = new Vector3(temp, -270, 0);
+                                float row_x = 113.6f;
+                                Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition = new Vector3(row_x, -270, 0);
                                 Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(2).gameObject.transform.localPosition = new Vector3(64.1f, -70, 0);
                                 Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(3).gameObject.transform.localScale = new Vector3(1.6f, 1.6f, 1);
                                 if (paper_i[0] > 4)
@@ -950,7 +950,7 @@ public class Show_MoreInformation : MonoBehaviour
                                 Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(3).gameObject.transform.GetChild(14).gameObject.transform.localPosition = new Vector3(c / 1.6f, -39.1f, 0);
                                 if (paper_i[0] > 5)
                                 {
-                                    Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition = new Vector3(temp, -300 + ((paper_i[0] - 5) * -11), 0);
+                                    Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition = new Vector3(row_x, -300 + ((paper_i[0] - 5) * -11), 0);
                                     Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(2).gameObject.transform.localPosition = new Vector3(64.1f, -70 + ((paper_i[0] - 5) * -12), 0);
                                     Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(3).gameObject.transform.GetChild(5).gameObject.transform.localPosition = new Vector3(0, -50.5f, 0);
                                     Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(3).gameObject.transform.GetChild(6).gameObject.transform.localPosition = new Vector3(0, -60.6f, 0);
@@ -963,7 +963,7 @@ public class Show_MoreInformation : MonoBehaviour
                                     Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(3).gameObject.transform.GetChild(18).gameObject.transform.localPosition = new Vector3(c / 1.6f, -80.8f, 0);
                                     Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(3).gameObject.transform.GetChild(19).gameObject.transform.localPosition = new Vector3(c / 1.6f, -90.9f, 0);
                                 }
-                                Source_Primary.transform.GetChild(4).gameObject.transform.transform.localPosition = new Vector3(temp, Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition.y - 55, 0);
+                                Source_Primary.transform.GetChild(4).gameObject.transform.transform.localPosition = new Vector3(row_x, Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition.y - 55, 0);
                             }
                             if (paper_i[1] >= 4)
                             {
@@ -979,8 +979,8 @@ public class Show_MoreInformation : MonoBehaviour
                                 Source_Primary.transform.GetChild(3).gameObject.transform.GetChild(3).gameObject.transform.GetChild(12).gameObject.transform.localPosition = new Vector3(c / 1.6f, -18.9f, 0);
                                 Source_Primary.transform.GetChild(3).gameObject.transform.GetChild(3).gameObject.transform.GetChild(13).gameObject.transform.localPosition = new Vector3(c / 1.6f, -29f, 0);
                                 Source_Primary.transform.GetChild(3).gameObject.transform.GetChild(3).gameObject.transform.GetChild(14).gameObject.transform.localPosition = new Vector3(c / 1.6f, -39.1f, 0);
-                                float temp = 113.6f;
-                                Source_Primary.transform.GetChild(4).gameObject.transform.transform.localPosition = new Vector3(temp, Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition.y - 110, 0);
+                                float row_x = 113.6f;
+                                Source_Primary.transform.GetChild(4).gameObject.transform.transform.localPosition = new Vector3(row_x, Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition.y - 110, 0);
                             }
 
                         }
