@@ -16,7 +16,7 @@ public class Open_NSR : MonoBehaviour
     {
         // The codes are read from the nuclide selected in MoreInformation, not from AMELOCATION.
         int index = MoreInformation.GetComponent<MoreInformation>().AME_Location;// 注意转码问题
-        string p1= "https://www.nndc.bnl.gov/nsr/?search-type=keynumber&key=";
+        string nsr_Search_URL= "https://www.nndc.bnl.gov/nsr/?search-type=keynumber&key=";
         bool flag1 = false;
         //重编码
         char[] S1 = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[index].Data_source_nsr[0].ToCharArray();
@@ -57,8 +57,8 @@ public class Open_NSR : MonoBehaviour
             C1[1] = '0';
             flag1 = true;
         }
-        string s1 = new string(C1);  //转化为string
-        string url = p1 + s1;        //拼接超链接
+        string nsr_Key = new string(C1);  //转化为string
+        string url = nsr_Search_URL + nsr_Key;        //拼接超链接
         // The link opens only if the code had exactly 6 alphanumerics and a valid year; otherwise
         // the call does nothing.
         if (flag1 == true && j == 8)
@@ -70,7 +70,7 @@ public class Open_NSR : MonoBehaviour
     public void open_URL_1()//AME2016为空，AME2020不为空
     {
         int index = MoreInformation.GetComponent<MoreInformation>().AME_Location;// 注意转码问题
-        string p1 = "https://www.nndc.bnl.gov/nsr/?search-type=keynumber&key=";
+        string nsr_Search_URL = "https://www.nndc.bnl.gov/nsr/?search-type=keynumber&key=";
         bool flag1 = false;
         //重编码
         char[] S1 = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[index].Data_source_nsr[1].ToCharArray();
@@ -110,8 +110,8 @@ public class Open_NSR : MonoBehaviour
             C1[1] = '0';
             flag1 = true;
         }
-        string s1 = new string(C1);  //转化为string
-        string url = p1 + s1;        //拼接超链接
+        string nsr_Key = new string(C1);  //转化为string
+        string url = nsr_Search_URL + nsr_Key;        //拼接超链接
         if (flag1 == true && j == 8)
         {
             Application.OpenURL(url);
@@ -121,7 +121,7 @@ public class Open_NSR : MonoBehaviour
     public void open_URL_2()//AME2016，AME2020为空，AME2003不为空
     {
         int index = MoreInformation.GetComponent<MoreInformation>().AME_Location;// 注意转码问题
-        string p1 = "https://www.nndc.bnl.gov/nsr/?search-type=keynumber&key=";
+        string nsr_Search_URL = "https://www.nndc.bnl.gov/nsr/?search-type=keynumber&key=";
         bool flag1 = false;
         //重编码
         char[] S1 = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[index].Data_source_nsr[2].ToCharArray();
@@ -159,8 +159,8 @@ public class Open_NSR : MonoBehaviour
             C1[1] = '0';
             flag1 = true;
         }
-        string s1 = new string(C1);  //转化为string
-        string url = p1 + s1;        //拼接超链接
+        string nsr_Key = new string(C1);  //转化为string
+        string url = nsr_Search_URL + nsr_Key;        //拼接超链接
         if (flag1 == true && j == 8)
         {
             Application.OpenURL(url);
@@ -170,7 +170,7 @@ public class Open_NSR : MonoBehaviour
     public void open_URL_3()
     {
         int index = MoreInformation.GetComponent<MoreInformation>().AME_Location;// 注意转码问题
-        string p1 = "https://www.nndc.bnl.gov/nsr/?search-type=keynumber&key=";
+        string nsr_Search_URL = "https://www.nndc.bnl.gov/nsr/?search-type=keynumber&key=";
         bool flag1 = false;
         //重编码
         char[] S1 = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[index].Data_source_nsr[3].ToCharArray();
@@ -208,8 +208,8 @@ public class Open_NSR : MonoBehaviour
             C1[1] = '0';
             flag1 = true;
         }
-        string s1 = new string(C1);  //转化为string
-        string url = p1 + s1;        //拼接超链接
+        string nsr_Key = new string(C1);  //转化为string
+        string url = nsr_Search_URL + nsr_Key;        //拼接超链接
         if (flag1 == true && j == 8)
         {
             Application.OpenURL(url);
@@ -219,7 +219,7 @@ public class Open_NSR : MonoBehaviour
     public void open_URL_4()
     {
         int index = MoreInformation.GetComponent<MoreInformation>().AME_Location;// 注意转码问题
-        string p1 = "https://www.nndc.bnl.gov/nsr/?search-type=keynumber&key=";
+        string nsr_Search_URL = "https://www.nndc.bnl.gov/nsr/?search-type=keynumber&key=";
         bool flag1 = false;
         //重编码
         char[] S1 = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[index].Data_source_nsr[4].ToCharArray();
@@ -257,8 +257,8 @@ public class Open_NSR : MonoBehaviour
             C1[1] = '0';
             flag1 = true;
         }
-        string s1 = new string(C1);  //转化为string
-        string url = p1 + s1;        //拼接超链接
+        string nsr_Key = new string(C1);  //转化为string
+        string url = nsr_Search_URL + nsr_Key;        //拼接超链接
         if (flag1 == true && j == 8)
         {
             Application.OpenURL(url);
@@ -268,7 +268,7 @@ public class Open_NSR : MonoBehaviour
     public void open_PrimaryURL()
     {
         int index = MoreInformation.GetComponent<MoreInformation>().AME_Location;// 注意转码问题
-        string p1 = "https://www.nndc.bnl.gov/nsr/?search-type=keynumber&key=";
+        string nsr_Search_URL = "https://www.nndc.bnl.gov/nsr/?search-type=keynumber&key=";
         bool flag1 = false;
         //重编码
         char[] S1 = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[index].Source_paper[DATASOURCE,PAPERNUMBER].ToCharArray();
@@ -302,8 +302,8 @@ public class Open_NSR : MonoBehaviour
             C1[1] = '0';
             flag1 = true;
         }
-        string s1 = new string(C1);  //转化为string
-        string url = p1 + s1;        //拼接超链接
+        string nsr_Key = new string(C1);  //转化为string
+        string url = nsr_Search_URL + nsr_Key;        //拼接超链接
         if (flag1 == true && j == 8)
         {
             Application.OpenURL(url);
