@@ -352,10 +352,10 @@ public class Show_MoreInformation : MonoBehaviour
                     {
                         if (!Storage_Space.GetComponent<User>().Mobile_Version || (Storage_Space.GetComponent<User>().Mobile_Version && Screen.width > Screen.height))
                         {
-                            Transform temp = Source_Primary.transform.parent.Find("Source").Find("Degree");
-                            temp.gameObject.SetActive(true);
-                            Transform temp2 = temp.Find("Degree");
-                            Text_Name = temp2.transform.GetComponent<TextMeshProUGUI>();
+                            Transform degree = Source_Primary.transform.parent.Find("Source").Find("Degree");
+                            degree.gameObject.SetActive(true);
+                            Transform degree_Value = degree.Find("Degree");
+                            Text_Name = degree_Value.transform.GetComponent<TextMeshProUGUI>();
                             Text_Name.text = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].MassDegree.ToString();
                         }
                     }
@@ -435,17 +435,17 @@ public class Show_MoreInformation : MonoBehaviour
                         {
                             char[] temp = line.ToCharArray();
                             //文章名称保留位数
-                            int FindWord_2 = 14;
+                            int key_Length = 14;
 
                             // The reference field starts at column 54 and is read for up to 25
                             // characters. Only its first 14 kept characters form the match key; up
                             // to 30 form the full title.
-                            int FindWord_3 = 54;
+                            int start_Column = 54;
                             char[] paper_ref = new char[20];
                             int k1 = 0;
                             char[] paper_ref_All = new char[30];
                             int k2 = 0;
-                            for (int k = FindWord_3; k < (FindWord_3 + 25) && k < temp.Length; k++)
+                            for (int k = start_Column; k < (start_Column + 25) && k < temp.Length; k++)
                             {
                                 // A space is kept only when the next character is a letter, digit
                                 // or sign character. Single spaces between words survive; padding
@@ -456,7 +456,7 @@ public class Show_MoreInformation : MonoBehaviour
                                     {
                                         paper_ref_All[k2] = temp[k];
                                         k2++;
-                                        if (k1 < FindWord_2)
+                                        if (k1 < key_Length)
                                         {
                                             paper_ref[k1] = temp[k];
                                             k1++;
@@ -469,7 +469,7 @@ public class Show_MoreInformation : MonoBehaviour
                                 {
                                     paper_ref_All[k2] = temp[k];
                                     k2++;
-                                    if (k1 < FindWord_2)
+                                    if (k1 < key_Length)
                                     {
                                         paper_ref[k1] = temp[k];
                                         k1++;
@@ -499,47 +499,47 @@ public class Show_MoreInformation : MonoBehaviour
                                 }
                                 paper_name[i] = String.Concat(paper_ref_All);
                                 //做上标记
-                                FindWord_3 = 16;
+                                start_Column = 16;
                                 char[] Mark_Astrict = new char[2];
                                 k1 = 0;
-                                for (int k = FindWord_3; k < (FindWord_3 + 1) && k < temp.Length; k++)
+                                for (int k = start_Column; k < (start_Column + 1) && k < temp.Length; k++)
                                 {
                                     Mark_Astrict[k1] = temp[k];
                                     k1++;
                                 }
-                                bool flag = false;
+                                bool skip_Mark = false;
                                 // Lines marked Z, F or W are skipped entirely and never added.
                                 if (Mark_Astrict[0] == 'Z' || Mark_Astrict[0] == 'F' || Mark_Astrict[0] == 'W')
                                 {
-                                    flag = true;
+                                    skip_Mark = true;
                                 }
-                                if (flag == false)
+                                if (skip_Mark == false)
                                 {
-                                    bool is_Add = false;
+                                    bool skip_Paper = false;
                                     // Columns 22–27, with spaces removed, form the paper key.
                                     // Fewer than five non-space characters means the line is not
                                     // added.
-                                    FindWord_3 = 22;
-                                    char[] temp_Array = new char[10];
+                                    start_Column = 22;
+                                    char[] paper_Key = new char[10];
                                     k1 = 0;
-                                    for (int k = FindWord_3; k < (FindWord_3 + 6) && k < temp.Length; k++)
+                                    for (int k = start_Column; k < (start_Column + 6) && k < temp.Length; k++)
                                     {
                                         if (temp[k] != ' ')
                                         {
-                                            temp_Array[k1] = temp[k];
+                                            paper_Key[k1] = temp[k];
                                             k1++;
                                         }
                                     }
                                     if (k1 < 5)
                                     {
-                                        is_Add = true;
+                                        skip_Paper = true;
                                     }
                                     // Columns 31–42 supply the numeric value, keeping only digits,
                                     // '.', '#', '+', '-' and parentheses.
-                                    FindWord_3 = 31;
+                                    start_Column = 31;
                                     char[] T12_value = new char[25];
                                     k1 = 0;
-                                    for (int k = FindWord_3; k < (FindWord_3 + 12) && k < temp.Length; k++)
+                                    for (int k = start_Column; k < (start_Column + 12) && k < temp.Length; k++)
                                     {
                                         if ((temp[k] >= '0' && temp[k] <= '9') || (temp[k] == '.' || temp[k] == '#' || temp[k] == '-' || temp[k] == '+' || temp[k] == '.' || temp[k] == '(' || temp[k] == ')'))
                                         {
@@ -556,8 +556,8 @@ public class Show_MoreInformation : MonoBehaviour
                                         T12_value[k1] = '(';
                                         k1++;
                                         bool is_Find = false;
-                                        FindWord_3 = 44;
-                                        for (int k = FindWord_3; k < (FindWord_3 + 10) && k < temp.Length; k++)
+                                        start_Column = 44;
+                                        for (int k = start_Column; k < (start_Column + 10) && k < temp.Length; k++)
                                         {
                                             if (temp[k] >= '1' && temp[k] <= '9' && is_Find == false)
                                             {
@@ -591,23 +591,23 @@ public class Show_MoreInformation : MonoBehaviour
                                     // Duplicate keys within a source are not added twice. A
                                     // duplicate can only replace the stored mark: when the old
                                     // mark is one of U, W, O, B or C and the new one is not.
-                                    int j_x = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Paper_Number[i];
-                                    for (int j_y = 0; j_y < j_x; j_y++)
-                                        if (String.Compare(String.Concat(temp_Array), Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper[i, j_y]) == 0)
+                                    int paper_Count = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Paper_Number[i];
+                                    for (int j_y = 0; j_y < paper_Count; j_y++)
+                                        if (String.Compare(String.Concat(paper_Key), Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper[i, j_y]) == 0)
                                         {
                                             if (String.Compare(String.Concat(Mark_Astrict), Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y]) != 0)
                                             {
-                                                int H = String.Compare("U", Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y]), W = String.Compare("W", Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y]), O = String.Compare("O", Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y]), B = String.Compare("B", Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y]), C = String.Compare("C", Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y]);
-                                                int H_new = String.Compare("U", String.Concat(Mark_Astrict)), W_new = String.Compare("W", String.Concat(Mark_Astrict)), O_new = String.Compare("O", String.Concat(Mark_Astrict)), B_new = String.Compare("B", String.Concat(Mark_Astrict)), C_new = String.Compare("C", String.Concat(Mark_Astrict));
-                                                if (H == 0 || W == 0 || O == 0 || B == 0 || C == 0)
+                                                int U = String.Compare("U", Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y]), W = String.Compare("W", Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y]), O = String.Compare("O", Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y]), B = String.Compare("B", Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y]), C = String.Compare("C", Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y]);
+                                                int U_new = String.Compare("U", String.Concat(Mark_Astrict)), W_new = String.Compare("W", String.Concat(Mark_Astrict)), O_new = String.Compare("O", String.Concat(Mark_Astrict)), B_new = String.Compare("B", String.Concat(Mark_Astrict)), C_new = String.Compare("C", String.Concat(Mark_Astrict));
+                                                if (U == 0 || W == 0 || O == 0 || B == 0 || C == 0)
                                                 {
-                                                    if (H_new != 0 && W_new != 0 && O_new != 0 && B_new != 0 && C_new != 0)
+                                                    if (U_new != 0 && W_new != 0 && O_new != 0 && B_new != 0 && C_new != 0)
                                                         Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_y] = String.Concat(Mark_Astrict);
                                                 }
                                             }
-                                            is_Add = true;
+                                            skip_Paper = true;
                                         }
-                                    if (!is_Add)
+                                    if (!skip_Paper)
                                     {
                                         /***************************判断并添加段***********************************/
                                         bool is_Add_Finsh = false;
@@ -615,9 +615,9 @@ public class Show_MoreInformation : MonoBehaviour
                                         // the [source, paper] arrays.
                                         if (Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Paper_Number[i] < 10 && is_Add_Finsh == false)
                                         {
-                                            Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Value[i, j_x] = String.Concat(T12_value);
-                                            Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper[i, j_x] = String.Concat(temp_Array);
-                                            Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_x] = String.Concat(Mark_Astrict);
+                                            Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Value[i, paper_Count] = String.Concat(T12_value);
+                                            Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper[i, paper_Count] = String.Concat(paper_Key);
+                                            Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, paper_Count] = String.Concat(Mark_Astrict);
                                             Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Paper_Number[i]++;
                                             is_Add_Finsh = true;
                                         }
@@ -626,7 +626,7 @@ public class Show_MoreInformation : MonoBehaviour
                                         if (Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Paper_Number[i] >= 10 && is_Add_Finsh == false)
                                         {
                                             int find_Paper_with_Mark = -1;
-                                            for (int j_x1 = 0; j_x1 < j_x; j_x1++)
+                                            for (int j_x1 = 0; j_x1 < paper_Count; j_x1++)
                                             {
                                                 if (String.Compare(Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, j_x1], "U") == 0)
                                                 {
@@ -637,7 +637,7 @@ public class Show_MoreInformation : MonoBehaviour
                                             if (find_Paper_with_Mark >= 0)
                                             {
                                                 Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Value[i, find_Paper_with_Mark] = String.Concat(T12_value);
-                                                Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper[i, find_Paper_with_Mark] = String.Concat(temp_Array);
+                                                Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper[i, find_Paper_with_Mark] = String.Concat(paper_Key);
                                                 Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Source_paper_Mark[i, find_Paper_with_Mark] = String.Concat(Mark_Astrict);
                                             }
                                             is_Add_Finsh = true;
@@ -877,8 +877,8 @@ public class Show_MoreInformation : MonoBehaviour
                         float c = -122;
                         if (paper_i[0] >= 4)
                         {
-                            float temp = 113.6f;
-                            Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition = new Vector3(temp, -300, 0);
+                            float row_x = 113.6f;
+                            Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition = new Vector3(row_x, -300, 0);
                             Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(2).gameObject.transform.localPosition = new Vector3(64.1f, -70, 0);
                             Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(3).gameObject.transform.localScale = new Vector3(1.6f, 1.6f, 1);
                             if (paper_i[0] > 4)
@@ -895,7 +895,7 @@ public class Show_MoreInformation : MonoBehaviour
                             // and their values 15–19 are laid out below the first five.
                             if (paper_i[0] > 5)
                             {
-                                Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition = new Vector3(temp, -300 + ((paper_i[0] - 5) * -11), 0);
+                                Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition = new Vector3(row_x, -300 + ((paper_i[0] - 5) * -11), 0);
                                 Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(2).gameObject.transform.localPosition = new Vector3(64.1f, -70 + ((paper_i[0] - 5) * -12), 0);
                                 Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(3).gameObject.transform.GetChild(5).gameObject.transform.localPosition = new Vector3(0, -50.5f, 0);
                                 Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(3).gameObject.transform.GetChild(6).gameObject.transform.localPosition = new Vector3(0, -60.6f, 0);
@@ -935,8 +935,8 @@ public class Show_MoreInformation : MonoBehaviour
                             float c = -122;
                             if (paper_i[0] >= 4)
                             {
-                                float temp = 113.6f;
-                                Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition = new Vector3(temp, -270, 0);
+                                float row_x = 113.6f;
+                                Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition = new Vector3(row_x, -270, 0);
                                 Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(2).gameObject.transform.localPosition = new Vector3(64.1f, -70, 0);
                                 Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(3).gameObject.transform.localScale = new Vector3(1.6f, 1.6f, 1);
                                 if (paper_i[0] > 4)
@@ -950,7 +950,7 @@ public class Show_MoreInformation : MonoBehaviour
                                 Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(3).gameObject.transform.GetChild(14).gameObject.transform.localPosition = new Vector3(c / 1.6f, -39.1f, 0);
                                 if (paper_i[0] > 5)
                                 {
-                                    Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition = new Vector3(temp, -300 + ((paper_i[0] - 5) * -11), 0);
+                                    Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition = new Vector3(row_x, -300 + ((paper_i[0] - 5) * -11), 0);
                                     Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(2).gameObject.transform.localPosition = new Vector3(64.1f, -70 + ((paper_i[0] - 5) * -12), 0);
                                     Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(3).gameObject.transform.GetChild(5).gameObject.transform.localPosition = new Vector3(0, -50.5f, 0);
                                     Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(3).gameObject.transform.GetChild(6).gameObject.transform.localPosition = new Vector3(0, -60.6f, 0);
@@ -963,7 +963,7 @@ public class Show_MoreInformation : MonoBehaviour
                                     Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(3).gameObject.transform.GetChild(18).gameObject.transform.localPosition = new Vector3(c / 1.6f, -80.8f, 0);
                                     Source_Primary.transform.GetChild(2).gameObject.transform.GetChild(3).gameObject.transform.GetChild(19).gameObject.transform.localPosition = new Vector3(c / 1.6f, -90.9f, 0);
                                 }
-                                Source_Primary.transform.GetChild(4).gameObject.transform.transform.localPosition = new Vector3(temp, Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition.y - 55, 0);
+                                Source_Primary.transform.GetChild(4).gameObject.transform.transform.localPosition = new Vector3(row_x, Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition.y - 55, 0);
                             }
                             if (paper_i[1] >= 4)
                             {
@@ -979,8 +979,8 @@ public class Show_MoreInformation : MonoBehaviour
                                 Source_Primary.transform.GetChild(3).gameObject.transform.GetChild(3).gameObject.transform.GetChild(12).gameObject.transform.localPosition = new Vector3(c / 1.6f, -18.9f, 0);
                                 Source_Primary.transform.GetChild(3).gameObject.transform.GetChild(3).gameObject.transform.GetChild(13).gameObject.transform.localPosition = new Vector3(c / 1.6f, -29f, 0);
                                 Source_Primary.transform.GetChild(3).gameObject.transform.GetChild(3).gameObject.transform.GetChild(14).gameObject.transform.localPosition = new Vector3(c / 1.6f, -39.1f, 0);
-                                float temp = 113.6f;
-                                Source_Primary.transform.GetChild(4).gameObject.transform.transform.localPosition = new Vector3(temp, Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition.y - 110, 0);
+                                float row_x = 113.6f;
+                                Source_Primary.transform.GetChild(4).gameObject.transform.transform.localPosition = new Vector3(row_x, Source_Primary.transform.GetChild(3).gameObject.transform.transform.localPosition.y - 110, 0);
                             }
 
                         }
@@ -1019,16 +1019,16 @@ public class Show_MoreInformation : MonoBehaviour
             Text_Name.text = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Ex_dEx;
             // The Ex text counts as present only when it contains a digit, '.', '#', a sign, a
             // comparison sign, or a letter from "stbplun". Otherwise " Null " is shown.
-            char[] tempS = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Ex_dEx.ToCharArray();
-            bool flags = true;
-            for (int i = 0; i < tempS.Length; i++)
+            char[] ex_Chars = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Ex_dEx.ToCharArray();
+            bool no_Ex_Value = true;
+            for (int i = 0; i < ex_Chars.Length; i++)
             {
-                if (tempS[i] == '0' || tempS[i] == '1' || tempS[i] == '2' || tempS[i] == '3' || tempS[i] == '4' || tempS[i] == '5' || tempS[i] == '6' || tempS[i] == '7' || tempS[i] == '8' || tempS[i] == '9' || tempS[i] == '.' || tempS[i] == '#' || tempS[i] == 's' || tempS[i] == 't' || tempS[i] == 'b' || tempS[i] == 'l' || tempS[i] == 'p' || tempS[i] == 'u' || tempS[i] == 'n' || tempS[i] == 't' || tempS[i] == '>' || tempS[i] == '<' || tempS[i] == '+' || tempS[i] == '-')
+                if (ex_Chars[i] == '0' || ex_Chars[i] == '1' || ex_Chars[i] == '2' || ex_Chars[i] == '3' || ex_Chars[i] == '4' || ex_Chars[i] == '5' || ex_Chars[i] == '6' || ex_Chars[i] == '7' || ex_Chars[i] == '8' || ex_Chars[i] == '9' || ex_Chars[i] == '.' || ex_Chars[i] == '#' || ex_Chars[i] == 's' || ex_Chars[i] == 't' || ex_Chars[i] == 'b' || ex_Chars[i] == 'l' || ex_Chars[i] == 'p' || ex_Chars[i] == 'u' || ex_Chars[i] == 'n' || ex_Chars[i] == 't' || ex_Chars[i] == '>' || ex_Chars[i] == '<' || ex_Chars[i] == '+' || ex_Chars[i] == '-')
                 {
-                    flags = false;
+                    no_Ex_Value = false;
                 }
             }
-            if (flags)
+            if (no_Ex_Value)
                 Text_Name.text = " Null ";
             if (Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].stable)
                 Text_Name.text = " Null ";
@@ -1064,16 +1064,16 @@ public class Show_MoreInformation : MonoBehaviour
                     Ion_name1 = Ion_Detial.transform.GetChild(1 + i_isomer).gameObject.transform.GetChild(3).gameObject;
                     Text_Name = Ion_name1.transform.GetComponent<TextMeshProUGUI>();
                     Text_Name.text = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location + i_isomer].Ex_dEx;
-                    char[] tempSss = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location + i_isomer].Ex_dEx.ToCharArray();
-                    bool flagss = true;
-                    for (int i = 0; i < tempSss.Length; i++)
+                    char[] isomer_Ex_Chars = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location + i_isomer].Ex_dEx.ToCharArray();
+                    bool no_isomer_Ex_Value = true;
+                    for (int i = 0; i < isomer_Ex_Chars.Length; i++)
                     {
-                        if (tempSss[i] == '0' || tempSss[i] == '1' || tempSss[i] == '2' || tempSss[i] == '3' || tempSss[i] == '4' || tempSss[i] == '5' || tempSss[i] == '6' || tempSss[i] == '7' || tempSss[i] == '8' || tempSss[i] == '9' || tempSss[i] == '.' || tempSss[i] == '#' || tempSss[i] == 's' || tempSss[i] == 't' || tempSss[i] == 'b' || tempSss[i] == 'l' || tempSss[i] == 'p' || tempSss[i] == 'u' || tempSss[i] == 'n' || tempSss[i] == 't' || tempSss[i] == '>' || tempSss[i] == '<' || tempSss[i] == '+' || tempSss[i] == '-')
+                        if (isomer_Ex_Chars[i] == '0' || isomer_Ex_Chars[i] == '1' || isomer_Ex_Chars[i] == '2' || isomer_Ex_Chars[i] == '3' || isomer_Ex_Chars[i] == '4' || isomer_Ex_Chars[i] == '5' || isomer_Ex_Chars[i] == '6' || isomer_Ex_Chars[i] == '7' || isomer_Ex_Chars[i] == '8' || isomer_Ex_Chars[i] == '9' || isomer_Ex_Chars[i] == '.' || isomer_Ex_Chars[i] == '#' || isomer_Ex_Chars[i] == 's' || isomer_Ex_Chars[i] == 't' || isomer_Ex_Chars[i] == 'b' || isomer_Ex_Chars[i] == 'l' || isomer_Ex_Chars[i] == 'p' || isomer_Ex_Chars[i] == 'u' || isomer_Ex_Chars[i] == 'n' || isomer_Ex_Chars[i] == 't' || isomer_Ex_Chars[i] == '>' || isomer_Ex_Chars[i] == '<' || isomer_Ex_Chars[i] == '+' || isomer_Ex_Chars[i] == '-')
                         {
-                            flagss = false;
+                            no_isomer_Ex_Value = false;
                         }
                     }
-                    if (flagss)
+                    if (no_isomer_Ex_Value)
                         Text_Name.text = "  ";
                     if (Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location + i_isomer].stable)
                         Text_Name.text = "  ";
@@ -1085,8 +1085,8 @@ public class Show_MoreInformation : MonoBehaviour
             Ion_Detial.transform.GetChild(3).gameObject.SetActive(false);
             ///不同元素
             ///n+1,z-1
-            int n1 = -1, n2 = -1;
-            bool flag1 = false, flag2 = false;
+            int Z_minus_1_Location = -1, Z_minus_2_Location = -1;
+            bool has_Z_minus_1 = false, has_Z_minus_2 = false;
             for (int i = 0; i < Storage_Space.GetComponent<Creat_Nuclide_Map>().Data_Number; i++)
             {
                 if (!Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[i].is_isomers)
@@ -1094,16 +1094,16 @@ public class Show_MoreInformation : MonoBehaviour
                     {
                         if (Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Z - 1 == Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[i].Z)
                         {
-                            n1 = i; flag1 = true;
+                            Z_minus_1_Location = i; has_Z_minus_1 = true;
                         }
                         if (Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Z - 2 == Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[i].Z)
                         {
-                            n2 = i; flag2 = true;
+                            Z_minus_2_Location = i; has_Z_minus_2 = true;
                         }
                     }
                 // The scan stops once both neighbours are found. If a neighbour is never found,
                 // the whole table is scanned.
-                if (flag1 && flag2)
+                if (has_Z_minus_1 && has_Z_minus_2)
                 {
                     break;
                 }
@@ -1349,9 +1349,9 @@ public class Show_MoreInformation : MonoBehaviour
             Text_Name = All_Text.transform.GetComponent<TextMeshProUGUI>();
             // Q(β+) is not stored for this nucleus. It is the sign-flipped Q(β-) of the Z - 1
             // neighbour with the same A.
-            if (flag1)
+            if (has_Z_minus_1)
             {
-                char[] TempStr = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[n1].Q_Beta.ToCharArray();
+                char[] TempStr = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[Z_minus_1_Location].Q_Beta.ToCharArray();
                 bool if_positive = true;
                 // Removes the '-' from a negative value by shifting the text left. A positive
                 // value gets a leading '-' by shifting right; the array shrinks or grows by one.
@@ -1391,7 +1391,7 @@ public class Show_MoreInformation : MonoBehaviour
                 // For example, "-2.5" gives +2.5.
                 double if_negative = -1;
                 int n_int = 0;
-                char[] temp = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[n1].Q_Beta.ToCharArray();
+                char[] temp = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[Z_minus_1_Location].Q_Beta.ToCharArray();
                 for (int i = 0; i < temp.Length; i++)
                 {
                     if (temp[i] == '#' || temp[i] == '(')
@@ -1424,7 +1424,7 @@ public class Show_MoreInformation : MonoBehaviour
                 Allowed_Decay[4, 0] = 1;
                 Allowed_Decay[4, 1] = if_negative * Revalue;
             }
-            if (!flag1)
+            if (!has_Z_minus_1)
             {
                 Text_Name.text = "Q(β+)= unknown";
                 Text_Name.color = Color.black;
@@ -1694,9 +1694,9 @@ public class Show_MoreInformation : MonoBehaviour
             All_Text = Q_2beta_plus;
             Text_Name = All_Text.transform.GetComponent<TextMeshProUGUI>();
             /// Q_2beta+
-            if (flag2)
+            if (has_Z_minus_2)
             {
-                char[] TempStr = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[n2].Q_2Beta.ToCharArray();
+                char[] TempStr = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[Z_minus_2_Location].Q_2Beta.ToCharArray();
                 bool if_positive = true;
                 for (int i = 0; i < TempStr.Length; i++)
                 {
@@ -1730,7 +1730,7 @@ public class Show_MoreInformation : MonoBehaviour
                 bool dFlag = false;
                 double if_negative = -1;
                 int n_int = 0;
-                char[] temp = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[n2].Q_2Beta.ToCharArray();
+                char[] temp = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[Z_minus_2_Location].Q_2Beta.ToCharArray();
                 for (int i = 0; i < temp.Length; i++)
                 {
                     if (temp[i] == '#' || temp[i] == '(')
@@ -1764,7 +1764,7 @@ public class Show_MoreInformation : MonoBehaviour
                 Allowed_Decay[10, 1] = if_negative * Revalue;
 
             }
-            if (!flag2)
+            if (!has_Z_minus_2)
             {
                 Text_Name.text = "Q(2β+)= unknown";
                 Text_Name.color = Color.black;
@@ -1772,25 +1772,25 @@ public class Show_MoreInformation : MonoBehaviour
             // Row 11 is always present with key 0. It marks where the sorted list crosses zero.
             Allowed_Decay[11, 0] = 1;
             Allowed_Decay[11, 1] = 0;
-            int[] temp_answer = new int[20];
-            bool[] temp_answer_check = new bool[20];
+            int[] sorted_Rows = new int[20];
+            bool[] row_Unused = new bool[20];
             /// 统计数量
             int calculate_number = 0;
             // calculate_number counts the known rows, always including row 11. Unknown rows are
             // excluded from the sort.
             for (int i = 0; i < 20; i++)
             {
-                temp_answer[i] = -1;
-                temp_answer_check[i] = true;
+                sorted_Rows[i] = -1;
+                row_Unused[i] = true;
                 calculate_number++;
                 if (Allowed_Decay[i, 0] < 0)
                 {
                     calculate_number--;
-                    temp_answer_check[i] = false;
+                    row_Unused[i] = false;
                 }
             }
             // Selection sort in ascending order of key. Each pass takes the smallest unused row,
-            // and temp_answer holds row indices in display order.
+            // and sorted_Rows holds row indices in display order.
             for (int i = 0; i < calculate_number; i++)
             {
                 int min_number = -1;
@@ -1798,21 +1798,21 @@ public class Show_MoreInformation : MonoBehaviour
                 double min_value = 10000000;
                 for (int j = 0; j < 20; j++)
                 {
-                    if (min_value > Allowed_Decay[j, 1] && temp_answer_check[j] == true)
+                    if (min_value > Allowed_Decay[j, 1] && row_Unused[j] == true)
                     {
                         min_value = Allowed_Decay[j, 1];
                         min_number = j;
                     }
                 }
-                temp_answer_check[min_number] = false;
-                temp_answer[i] = min_number;
+                row_Unused[min_number] = false;
+                sorted_Rows[i] = min_number;
             }
-            // my_vacuum is the display position of the zero line.
-            int my_vacuum = -1;
+            // zero_Row is the display position of the zero line.
+            int zero_Row = -1;
             for (int i = 0; i < calculate_number; i++)
             {
-                if (temp_answer[i] == 11)
-                    my_vacuum = i;
+                if (sorted_Rows[i] == 11)
+                    zero_Row = i;
             }
             Sort_Father.SetActive(true);
             // Sort_Father has 12 children, one per possible row. Hiding all of them first clears
@@ -1842,19 +1842,19 @@ public class Show_MoreInformation : MonoBehaviour
                 // Row width 150 for values, widened to 300 for the zero line.
                 Sort_Father.transform.GetChild(i).gameObject.GetComponent<RectTransform>().sizeDelta = new Vector2(150, 15);
                 Text_Name = Sort_Father.transform.GetChild(i).gameObject.transform.GetComponent<TextMeshProUGUI>();
-                if (temp_answer[i] == 0)
+                if (sorted_Rows[i] == 0)
                     Text_Name.text = "S(n)=" + Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Sn;
-                if (temp_answer[i] == 1)
+                if (sorted_Rows[i] == 1)
                     Text_Name.text = "S(p)=" + Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Sp;
-                if (temp_answer[i] == 2)
+                if (sorted_Rows[i] == 2)
                     Text_Name.text = "Q(α)=" + Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Q_alpha;
-                if (temp_answer[i] == 3)
+                if (sorted_Rows[i] == 3)
                     Text_Name.text = "Q(β-)=" + Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Q_Beta;
-                // Rebuilds the flipped Q(β+) text from n1, because the stored string is the
+                // Rebuilds the flipped Q(β+) text from Z_minus_1_Location, because the stored string is the
                 // neighbour's Q(β-).
-                if (temp_answer[i] == 4)
+                if (sorted_Rows[i] == 4)
                 {
-                    char[] TempStr = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[n1].Q_Beta.ToCharArray();
+                    char[] TempStr = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[Z_minus_1_Location].Q_Beta.ToCharArray();
                     bool if_positive = true;
                     for (int j = 0; j < TempStr.Length; j++)
                     {
@@ -1881,19 +1881,19 @@ public class Show_MoreInformation : MonoBehaviour
                     string s = String.Concat(TempStr);
                     Text_Name.text = "Q(β+)=" + s;
                 }
-                if (temp_answer[i] == 5)
+                if (sorted_Rows[i] == 5)
                     Text_Name.text = "Q(Ep)=" + Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Q_Ep;
-                if (temp_answer[i] == 6)
+                if (sorted_Rows[i] == 6)
                     Text_Name.text = "Q(β-,n)=" + Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Q_Beta_n;
-                if (temp_answer[i] == 7)
+                if (sorted_Rows[i] == 7)
                     Text_Name.text = "S(2n)=" + Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].S2n;
-                if (temp_answer[i] == 8)
+                if (sorted_Rows[i] == 8)
                     Text_Name.text = "S(2p)=" + Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].S2p;
-                if (temp_answer[i] == 9)
+                if (sorted_Rows[i] == 9)
                     Text_Name.text = "Q(2β-)=" + Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[AME_Location].Q_2Beta;
-                if (temp_answer[i] == 10)
+                if (sorted_Rows[i] == 10)
                 {
-                    char[] TempStr = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[n2].Q_2Beta.ToCharArray();
+                    char[] TempStr = Storage_Space.GetComponent<Creat_Nuclide_Map>().AME_Data[Z_minus_2_Location].Q_2Beta.ToCharArray();
                     bool if_positive = true;
                     for (int j = 0; j < TempStr.Length; j++)
                     {
@@ -1923,7 +1923,7 @@ public class Show_MoreInformation : MonoBehaviour
 
                 // The zero line also shows Jpi and the half-life, then points Text_Name back at
                 // the row so the colouring below applies to it.
-                if (temp_answer[i] == 11)
+                if (sorted_Rows[i] == 11)
                 {
                     Sort_Father.transform.GetChild(i).gameObject.GetComponent<RectTransform>().sizeDelta = new Vector2(300, 15);
                     Text_Name.text = "0__________________________________";
@@ -1937,11 +1937,11 @@ public class Show_MoreInformation : MonoBehaviour
                 }
                 // Rows above the zero line (smaller keys) are dark red, the zero line is black,
                 // and rows below it are green.
-                if (i < my_vacuum)
+                if (i < zero_Row)
                     Text_Name.color = new Color(0.49019608f, 0f, 0f);
-                if (i == my_vacuum)
+                if (i == zero_Row)
                     Text_Name.color = Color.black;
-                if (i > my_vacuum)
+                if (i > zero_Row)
                     Text_Name.color = new Color(0.0f, 0.49019608f, 0f);
 
             }
