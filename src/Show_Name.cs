@@ -299,10 +299,10 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
     /// </summary>
     private void ShowSeparationEnergies(Creat_Nuclide_Map map)
     {
-        int location_n = -1;
-        int location_p = -1;
-        bool has_write1 = false;
-        bool has_write2 = false;
+        int location_z1 = -1;
+        int location_z2 = -1;
+        bool found_z1 = false;
+        bool found_z2 = false;
         for (int i = 0; i < map.Data_Number; i++)
         {
             if (map.AME_Data[i].is_isomers == false)
@@ -311,16 +311,16 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
                 {
                     if (map.AME_Data[AME_Location].Z - 1 == map.AME_Data[i].Z)
                     {
-                        location_n = i;
-                        has_write1 = true;
+                        location_z1 = i;
+                        found_z1 = true;
                     }
                     if (map.AME_Data[AME_Location].Z - 2 == map.AME_Data[i].Z)
                     {
-                        location_p = i;
-                        has_write2 = true;
+                        location_z2 = i;
+                        found_z2 = true;
                     }
                 }
-                if (has_write1 == true && has_write2 == true)
+                if (found_z1 == true && found_z2 == true)
                 {
                     break;
                 }
@@ -333,14 +333,14 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
         ShowEnergy(SPE_e_Vertical, current.Has_Q_BetaData, "Q(β-)=" + current.Q_Beta, current.Cloud_Q_Beta, "Q(β-)= unknown");
         // Q(β+) is not stored for this nucleus. It is shown as the β- Q-value of the isobar one
         // charge lower, with its sign flipped.
-        ShowReversedQ(SPE_B_Vertical, has_write1, has_write1 ? map.AME_Data[location_n].Q_Beta : null, "Q(β+)=");
+        ShowReversedQ(SPE_B_Vertical, found_z1, found_z1 ? map.AME_Data[location_z1].Q_Beta : null, "Q(β+)=");
         ShowEnergy(SPE_Ep_Vertical, current.Has_Q_EpData, "Q(Ep)=" + current.Q_Ep, current.Cloud_Q_Ep, "Q(Ep)= unknown");
         ShowEnergy(SPE_en_Vertical, current.Has_Q_Beta_nData, "Q(β-,n)=" + current.Q_Beta_n, current.Cloud_Q_Beta_n, "Q(β-,n)= unknown");
         ShowEnergy(SPE_2n_Vertical, current.Has_S2nData, "S(2n)=" + current.S2n, current.Cloud_S2n, "S(2n)= unknown");
         ShowEnergy(SPE_2p_Vertical, current.Has_S2pData, "S(2p)=" + current.S2p, current.Cloud_S2p, "S(2p)= unknown");
         ShowEnergy(SPE_2e_Vertical, current.Has_Q_2BetaData, "Q(2β-)=" + current.Q_2Beta, current.Cloud_Q_2Beta, "Q(2β-)= unknown");
         // Q(2β+) comes from the 2β- Q-value of the Z-2 isobar, sign-flipped in the same way.
-        ShowReversedQ(SPE_2B_Vertical, has_write2, has_write2 ? map.AME_Data[location_p].Q_2Beta : null, "Q(2β+)=");
+        ShowReversedQ(SPE_2B_Vertical, found_z2, found_z2 ? map.AME_Data[location_z2].Q_2Beta : null, "Q(2β+)=");
     }
 
     /// <summary>
