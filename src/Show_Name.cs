@@ -89,7 +89,7 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
         Show_Allotropic_state.GetComponent<Show_Detail>().Z = Z;
         int[] Isomer = new int[20];
         int j = 0;
-        int same = 0;
+        int flagged = 0;
         for (int i = 0; i < map.Data_Number; i++)
         {
             if (map.AME_Data[i].A == A && map.AME_Data[i].Z == Z)
@@ -98,7 +98,7 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
                 j++;
                 if (map.AME_Data[i].Stable_isomer == true)
                 {
-                    same++;
+                    flagged++;
                 }
             }
             // Assumes AME_Data is sorted by A, so the scan ends once a larger A appears. Isomer
@@ -110,14 +110,14 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
         }
         // The horizontal view stores the count of entries flagged Stable_isomer. The vertical view
         // stores the total count j instead.
-        map.AME_Data[Isomer[0]].isomers_number = same;
+        map.AME_Data[Isomer[0]].isomers_number = flagged;
         Text_Name = Detial_Name.transform.GetComponent<TextMeshProUGUI>();
         Text_Name.text = A.ToString();
         Text_Name.text += " ";
         Text_Name.text += map.AME_Data[Isomer[0]].Name;
         Text_Name = Isomer_Number.transform.GetComponent<TextMeshProUGUI>();
         // Displays one less than the flagged count, never below 0.
-        Text_Name.text = same > 1 ? (same - 1).ToString() : "0";
+        Text_Name.text = flagged > 1 ? (flagged - 1).ToString() : "0";
         Text_Name = Z_obj.transform.GetComponent<TextMeshProUGUI>();
         Text_Name.text = zLabel + map.AME_Data[Isomer[0]].Z.ToString();
         Text_Name = n_obj.transform.GetComponent<TextMeshProUGUI>();
@@ -281,15 +281,15 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
     /// </summary>
     private static bool HasNoValue(string text)
     {
-        bool has_same = true;
+        bool noValue = true;
         foreach (char c in text.ToCharArray())
         {
             if (ValueChars.IndexOf(c) >= 0)
             {
-                has_same = false;
+                noValue = false;
             }
         }
-        return has_same;
+        return noValue;
     }
 
     /// <summary>
@@ -373,12 +373,12 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
         if (found)
         {
             char[] data = value.ToCharArray();
-            bool same = true;
+            bool noMinus = true;
             for (int i = 0; i < data.Length; i++)
             {
                 if (data[i] == '-')
                 {
-                    same = false;
+                    noMinus = false;
                     for (int j = i + 1; j < data.Length; j++)
                     {
                         data[j - 1] = data[j];
@@ -387,7 +387,7 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
                     break;
                 }
             }
-            if (same == true)
+            if (noMinus == true)
             {
                 System.Array.Resize(ref data, data.Length + 1);
                 for (int j = data.Length - 1; j > 0; j--)
@@ -400,7 +400,7 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
             Text_Name.text = label + data_read;
             // The colour follows the sign as shown: dark red when the result is negative, dark
             // green when a minus was removed.
-            Text_Name.color = same ? DarkRed : DarkGreen;
+            Text_Name.color = noMinus ? DarkRed : DarkGreen;
         }
         else
         {
