@@ -396,8 +396,7 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
                 }
                 data[0] = '-';
             }
-            string data_read = new string(data);
-            Text_Name.text = label + data_read;
+            Text_Name.text = label + new string(data);
             // The colour follows the sign as shown: dark red when the result is negative, dark
             // green when a minus was removed.
             Text_Name.color = noMinus ? DarkRed : DarkGreen;
