@@ -42,16 +42,16 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
             }
         }
         // While the map is zoomed out, a left click centres this nucleus and zooms in; no detail
-        // panel opens. Di is the neutron number N = A - Z.
+        // panel opens. N is the neutron number, A - Z.
         if (transform.parent.GetComponent<Zoom>().NoText == true && eventData.button == PointerEventData.InputButton.Left)
         {
-            int Di = A - Z;
+            int N = A - Z;
             float _x = MainCamera.transform.position.x - NucileMap.transform.position.x;
             float _y = MainCamera.transform.position.y - NucileMap.transform.position.y;
             // Shifts the camera so that the point (N = 20, Z = 10) maps onto this cell at the
             // current scale. For example, at scale 0.5 with N = 30, x moves by (20 - 30) * 0.5 =
             // -5.
-            _x += (20 - Di) * NucileMap.transform.GetComponent<Zoom>().scale;
+            _x += (20 - N) * NucileMap.transform.GetComponent<Zoom>().scale;
             _y += (10 - Z) * NucileMap.transform.GetComponent<Zoom>().scale;
             MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - _x, MainCamera.transform.position.y - _y, MainCamera.transform.position.z);
 
