@@ -46,32 +46,32 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
         if (transform.parent.GetComponent<Zoom>().NoText == true && eventData.button == PointerEventData.InputButton.Left)
         {
             int N = A - Z;
-            float _x = MainCamera.transform.position.x - NucileMap.transform.position.x;
-            float _y = MainCamera.transform.position.y - NucileMap.transform.position.y;
+            float offsetX = MainCamera.transform.position.x - NucileMap.transform.position.x;
+            float offsetY = MainCamera.transform.position.y - NucileMap.transform.position.y;
             // Shifts the camera so that the point (N = 20, Z = 10) maps onto this cell at the
             // current scale. For example, at scale 0.5 with N = 30, x moves by (20 - 30) * 0.5 =
             // -5.
-            _x += (20 - N) * NucileMap.transform.GetComponent<Zoom>().scale;
-            _y += (10 - Z) * NucileMap.transform.GetComponent<Zoom>().scale;
-            MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - _x, MainCamera.transform.position.y - _y, MainCamera.transform.position.z);
+            offsetX += (20 - N) * NucileMap.transform.GetComponent<Zoom>().scale;
+            offsetY += (10 - Z) * NucileMap.transform.GetComponent<Zoom>().scale;
+            MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - offsetX, MainCamera.transform.position.y - offsetY, MainCamera.transform.position.z);
 
-            float x0 = NucileMap.GetComponent<Zoom>().scale;
-            float x1 = 1.5f;
-            NucileMap.GetComponent<Zoom>().scale = x1;
-            // Labels reappear only above a scale of 0.95. Since x1 is fixed at 1.5, this branch is
+            float oldScale = NucileMap.GetComponent<Zoom>().scale;
+            float newScale = 1.5f;
+            NucileMap.GetComponent<Zoom>().scale = newScale;
+            // Labels reappear only above a scale of 0.95. Since newScale is fixed at 1.5, this branch is
             // always taken.
-            if(x1 > 0.95)
+            if(newScale > 0.95)
             {
                 NucileMap.GetComponent<Zoom>().NoText = false;
             }
-            NucileMap.transform.localScale = new Vector3(x1, x1, x1);
+            NucileMap.transform.localScale = new Vector3(newScale, newScale, newScale);
             // Rescales the camera's offset from the map by new/old scale so the same point stays
-            // centred. For example, x0 = 0.5 and an offset of 10 give 10 * 1.5 / 0.5 = 30.
-            float x_ = (MainCamera.transform.localPosition.x - NucileMap.transform.localPosition.x) * x1 / x0;
-            float y_ = (MainCamera.transform.localPosition.y - NucileMap.transform.localPosition.y) * x1 / x0;
-            float z_ = (MainCamera.transform.localPosition.z - NucileMap.transform.localPosition.z) * x1 / x0;
-            Vector3 add = new Vector3(NucileMap.transform.localPosition.x + x_, NucileMap.transform.localPosition.y + y_, NucileMap.transform.localPosition.z + z_);
-            MainCamera.transform.localPosition = add;
+            // centred. For example, oldScale = 0.5 and an offset of 10 give 10 * 1.5 / 0.5 = 30.
+            float scaledX = (MainCamera.transform.localPosition.x - NucileMap.transform.localPosition.x) * newScale / oldScale;
+            float scaledY = (MainCamera.transform.localPosition.y - NucileMap.transform.localPosition.y) * newScale / oldScale;
+            float scaledZ = (MainCamera.transform.localPosition.z - NucileMap.transform.localPosition.z) * newScale / oldScale;
+            Vector3 cameraPosition = new Vector3(NucileMap.transform.localPosition.x + scaledX, NucileMap.transform.localPosition.y + scaledY, NucileMap.transform.localPosition.z + scaledZ);
+            MainCamera.transform.localPosition = cameraPosition;
         }
     }
 
