@@ -347,9 +347,9 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
     /// A value with data is dark green when the cloud flag is set and dark red otherwise. Missing
     /// data shows the unknown text in black.
     /// </summary>
-    private void ShowEnergy(GameObject child_obj, bool hasData, string text, bool cloud, string unknownText)
+    private void ShowEnergy(GameObject textObject, bool hasData, string text, bool cloud, string unknownText)
     {
-        Text_Name = child_obj.transform.GetComponent<TextMeshProUGUI>();
+        Text_Name = textObject.transform.GetComponent<TextMeshProUGUI>();
         if (hasData)
         {
             Text_Name.text = text;
@@ -367,9 +367,9 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
     /// removed and the characters after it shift left. Otherwise the characters shift right and a
     /// leading '-' is written, so the text grows or shrinks by one.
     /// </summary>
-    private void ShowReversedQ(GameObject child_obj, bool found, string value, string label)
+    private void ShowReversedQ(GameObject textObject, bool found, string value, string label)
     {
-        Text_Name = child_obj.transform.GetComponent<TextMeshProUGUI>();
+        Text_Name = textObject.transform.GetComponent<TextMeshProUGUI>();
         if (found)
         {
             char[] data = value.ToCharArray();
