@@ -42,36 +42,36 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
             }
         }
         // While the map is zoomed out, a left click centres this nucleus and zooms in; no detail
-        // panel opens. Di is the neutron number N = A - Z.
+        // panel opens. N is the neutron number, A - Z.
         if (transform.parent.GetComponent<Zoom>().NoText == true && eventData.button == PointerEventData.InputButton.Left)
         {
-            int Di = A - Z;
-            float _x = MainCamera.transform.position.x - NucileMap.transform.position.x;
-            float _y = MainCamera.transform.position.y - NucileMap.transform.position.y;
+            int N = A - Z;
+            float offsetX = MainCamera.transform.position.x - NucileMap.transform.position.x;
+            float offsetY = MainCamera.transform.position.y - NucileMap.transform.position.y;
             // Shifts the camera so that the point (N = 20, Z = 10) maps onto this cell at the
             // current scale. For example, at scale 0.5 with N = 30, x moves by (20 - 30) * 0.5 =
             // -5.
-            _x += (20 - Di) * NucileMap.transform.GetComponent<Zoom>().scale;
-            _y += (10 - Z) * NucileMap.transform.GetComponent<Zoom>().scale;
-            MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - _x, MainCamera.transform.position.y - _y, MainCamera.transform.position.z);
+            offsetX += (20 - N) * NucileMap.transform.GetComponent<Zoom>().scale;
+            offsetY += (10 - Z) * NucileMap.transform.GetComponent<Zoom>().scale;
+            MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - offsetX, MainCamera.transform.position.y - offsetY, MainCamera.transform.position.z);
 
-            float x0 = NucileMap.GetComponent<Zoom>().scale;
-            float x1 = 1.5f;
-            NucileMap.GetComponent<Zoom>().scale = x1;
-            // Labels reappear only above a scale of 0.95. Since x1 is fixed at 1.5, this branch is
+            float oldScale = NucileMap.GetComponent<Zoom>().scale;
+            float newScale = 1.5f;
+            NucileMap.GetComponent<Zoom>().scale = newScale;
+            // Labels reappear only above a scale of 0.95. Since newScale is fixed at 1.5, this branch is
             // always taken.
-            if(x1 > 0.95)
+            if(newScale > 0.95)
             {
                 NucileMap.GetComponent<Zoom>().NoText = false;
             }
-            NucileMap.transform.localScale = new Vector3(x1, x1, x1);
+            NucileMap.transform.localScale = new Vector3(newScale, newScale, newScale);
             // Rescales the camera's offset from the map by new/old scale so the same point stays
-            // centred. For example, x0 = 0.5 and an offset of 10 give 10 * 1.5 / 0.5 = 30.
-            float x_ = (MainCamera.transform.localPosition.x - NucileMap.transform.localPosition.x) * x1 / x0;
-            float y_ = (MainCamera.transform.localPosition.y - NucileMap.transform.localPosition.y) * x1 / x0;
-            float z_ = (MainCamera.transform.localPosition.z - NucileMap.transform.localPosition.z) * x1 / x0;
-            Vector3 add = new Vector3(NucileMap.transform.localPosition.x + x_, NucileMap.transform.localPosition.y + y_, NucileMap.transform.localPosition.z + z_);
-            MainCamera.transform.localPosition = add;
+            // centred. For example, oldScale = 0.5 and an offset of 10 give 10 * 1.5 / 0.5 = 30.
+            float scaledX = (MainCamera.transform.localPosition.x - NucileMap.transform.localPosition.x) * newScale / oldScale;
+            float scaledY = (MainCamera.transform.localPosition.y - NucileMap.transform.localPosition.y) * newScale / oldScale;
+            float scaledZ = (MainCamera.transform.localPosition.z - NucileMap.transform.localPosition.z) * newScale / oldScale;
+            Vector3 cameraPosition = new Vector3(NucileMap.transform.localPosition.x + scaledX, NucileMap.transform.localPosition.y + scaledY, NucileMap.transform.localPosition.z + scaledZ);
+            MainCamera.transform.localPosition = cameraPosition;
         }
     }
 
@@ -89,7 +89,7 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
         Show_Allotropic_state.GetComponent<Show_Detail>().Z = Z;
         int[] Isomer = new int[20];
         int j = 0;
-        int same = 0;
+        int flagged = 0;
         for (int i = 0; i < map.Data_Number; i++)
         {
             if (map.AME_Data[i].A == A && map.AME_Data[i].Z == Z)
@@ -98,7 +98,7 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
                 j++;
                 if (map.AME_Data[i].Stable_isomer == true)
                 {
-                    same++;
+                    flagged++;
                 }
             }
             // Assumes AME_Data is sorted by A, so the scan ends once a larger A appears. Isomer
@@ -110,14 +110,14 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
         }
         // The horizontal view stores the count of entries flagged Stable_isomer. The vertical view
         // stores the total count j instead.
-        map.AME_Data[Isomer[0]].isomers_number = same;
+        map.AME_Data[Isomer[0]].isomers_number = flagged;
         Text_Name = Detial_Name.transform.GetComponent<TextMeshProUGUI>();
         Text_Name.text = A.ToString();
         Text_Name.text += " ";
         Text_Name.text += map.AME_Data[Isomer[0]].Name;
         Text_Name = Isomer_Number.transform.GetComponent<TextMeshProUGUI>();
         // Displays one less than the flagged count, never below 0.
-        Text_Name.text = same > 1 ? (same - 1).ToString() : "0";
+        Text_Name.text = flagged > 1 ? (flagged - 1).ToString() : "0";
         Text_Name = Z_obj.transform.GetComponent<TextMeshProUGUI>();
         Text_Name.text = zLabel + map.AME_Data[Isomer[0]].Z.ToString();
         Text_Name = n_obj.transform.GetComponent<TextMeshProUGUI>();
@@ -281,15 +281,15 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
     /// </summary>
     private static bool HasNoValue(string text)
     {
-        bool has_same = true;
+        bool noValue = true;
         foreach (char c in text.ToCharArray())
         {
             if (ValueChars.IndexOf(c) >= 0)
             {
-                has_same = false;
+                noValue = false;
             }
         }
-        return has_same;
+        return noValue;
     }
 
     /// <summary>
@@ -299,10 +299,10 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
     /// </summary>
     private void ShowSeparationEnergies(Creat_Nuclide_Map map)
     {
-        int location_n = -1;
-        int location_p = -1;
-        bool has_write1 = false;
-        bool has_write2 = false;
+        int location_z1 = -1;
+        int location_z2 = -1;
+        bool found_z1 = false;
+        bool found_z2 = false;
         for (int i = 0; i < map.Data_Number; i++)
         {
             if (map.AME_Data[i].is_isomers == false)
@@ -311,16 +311,16 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
                 {
                     if (map.AME_Data[AME_Location].Z - 1 == map.AME_Data[i].Z)
                     {
-                        location_n = i;
-                        has_write1 = true;
+                        location_z1 = i;
+                        found_z1 = true;
                     }
                     if (map.AME_Data[AME_Location].Z - 2 == map.AME_Data[i].Z)
                     {
-                        location_p = i;
-                        has_write2 = true;
+                        location_z2 = i;
+                        found_z2 = true;
                     }
                 }
-                if (has_write1 == true && has_write2 == true)
+                if (found_z1 == true && found_z2 == true)
                 {
                     break;
                 }
@@ -333,23 +333,23 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
         ShowEnergy(SPE_e_Vertical, current.Has_Q_BetaData, "Q(β-)=" + current.Q_Beta, current.Cloud_Q_Beta, "Q(β-)= unknown");
         // Q(β+) is not stored for this nucleus. It is shown as the β- Q-value of the isobar one
         // charge lower, with its sign flipped.
-        ShowReversedQ(SPE_B_Vertical, has_write1, has_write1 ? map.AME_Data[location_n].Q_Beta : null, "Q(β+)=");
+        ShowReversedQ(SPE_B_Vertical, found_z1, found_z1 ? map.AME_Data[location_z1].Q_Beta : null, "Q(β+)=");
         ShowEnergy(SPE_Ep_Vertical, current.Has_Q_EpData, "Q(Ep)=" + current.Q_Ep, current.Cloud_Q_Ep, "Q(Ep)= unknown");
         ShowEnergy(SPE_en_Vertical, current.Has_Q_Beta_nData, "Q(β-,n)=" + current.Q_Beta_n, current.Cloud_Q_Beta_n, "Q(β-,n)= unknown");
         ShowEnergy(SPE_2n_Vertical, current.Has_S2nData, "S(2n)=" + current.S2n, current.Cloud_S2n, "S(2n)= unknown");
         ShowEnergy(SPE_2p_Vertical, current.Has_S2pData, "S(2p)=" + current.S2p, current.Cloud_S2p, "S(2p)= unknown");
         ShowEnergy(SPE_2e_Vertical, current.Has_Q_2BetaData, "Q(2β-)=" + current.Q_2Beta, current.Cloud_Q_2Beta, "Q(2β-)= unknown");
         // Q(2β+) comes from the 2β- Q-value of the Z-2 isobar, sign-flipped in the same way.
-        ShowReversedQ(SPE_2B_Vertical, has_write2, has_write2 ? map.AME_Data[location_p].Q_2Beta : null, "Q(2β+)=");
+        ShowReversedQ(SPE_2B_Vertical, found_z2, found_z2 ? map.AME_Data[location_z2].Q_2Beta : null, "Q(2β+)=");
     }
 
     /// <summary>
     /// A value with data is dark green when the cloud flag is set and dark red otherwise. Missing
     /// data shows the unknown text in black.
     /// </summary>
-    private void ShowEnergy(GameObject child_obj, bool hasData, string text, bool cloud, string unknownText)
+    private void ShowEnergy(GameObject textObject, bool hasData, string text, bool cloud, string unknownText)
     {
-        Text_Name = child_obj.transform.GetComponent<TextMeshProUGUI>();
+        Text_Name = textObject.transform.GetComponent<TextMeshProUGUI>();
         if (hasData)
         {
             Text_Name.text = text;
@@ -367,18 +367,18 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
     /// removed and the characters after it shift left. Otherwise the characters shift right and a
     /// leading '-' is written, so the text grows or shrinks by one.
     /// </summary>
-    private void ShowReversedQ(GameObject child_obj, bool found, string value, string label)
+    private void ShowReversedQ(GameObject textObject, bool found, string value, string label)
     {
-        Text_Name = child_obj.transform.GetComponent<TextMeshProUGUI>();
+        Text_Name = textObject.transform.GetComponent<TextMeshProUGUI>();
         if (found)
         {
             char[] data = value.ToCharArray();
-            bool same = true;
+            bool noMinus = true;
             for (int i = 0; i < data.Length; i++)
             {
                 if (data[i] == '-')
                 {
-                    same = false;
+                    noMinus = false;
                     for (int j = i + 1; j < data.Length; j++)
                     {
                         data[j - 1] = data[j];
@@ -387,7 +387,7 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
                     break;
                 }
             }
-            if (same == true)
+            if (noMinus == true)
             {
                 System.Array.Resize(ref data, data.Length + 1);
                 for (int j = data.Length - 1; j > 0; j--)
@@ -396,11 +396,10 @@ public partial class Show_Name : MonoBehaviour, IPointerClickHandler
                 }
                 data[0] = '-';
             }
-            string data_read = new string(data);
-            Text_Name.text = label + data_read;
+            Text_Name.text = label + new string(data);
             // The colour follows the sign as shown: dark red when the result is negative, dark
             // green when a minus was removed.
-            Text_Name.color = same ? DarkRed : DarkGreen;
+            Text_Name.color = noMinus ? DarkRed : DarkGreen;
         }
         else
         {
