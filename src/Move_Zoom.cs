@@ -35,25 +35,25 @@ public class Move_Zoom : MonoBehaviour
                 // The frame rate is capped at 30 whenever the right button is held, and nothing in
                 // this class sets it back.
                 Application.targetFrameRate = 30;
-                AOTIScreen = Camera.main.WorldToScreenPoint(gameObject.transform.position);
+                ObjectScreen = Camera.main.WorldToScreenPoint(gameObject.transform.position);
 
                 // On the first frame of the press the start point equals the current point, so the
                 // drag starts with no jump.
                 if (Input.GetMouseButtonDown(1))//鼠标右键按下的瞬间，记录鼠标的起始位置
                 {
-                    MouseStartScreen = new Vector3(Input.mousePosition.x, Input.mousePosition.y, AOTIScreen.z);//这里需要用到屏幕坐标系，因为鼠标的位置信息只有XY坐标轴，缺少Z坐标轴
+                    MouseStartScreen = new Vector3(Input.mousePosition.x, Input.mousePosition.y, ObjectScreen.z);//这里需要用到屏幕坐标系，因为鼠标的位置信息只有XY坐标轴，缺少Z坐标轴
                 }
 
-                MouseNewScreen = new Vector3(Input.mousePosition.x, Input.mousePosition.y, AOTIScreen.z);
+                MouseNewScreen = new Vector3(Input.mousePosition.x, Input.mousePosition.y, ObjectScreen.z);
 
 
                 if (MouseNewScreen != MouseStartScreen)  //在鼠标右键按住不放的情况下，鼠标移动了位置
                 {
-                    valueScreen = MouseNewScreen - MouseStartScreen;    //对比获得鼠标位置的变化
-                    valueScreen = new Vector3(-valueScreen.x, -valueScreen.y, valueScreen.z);//世界坐标系与屏幕坐标系渲染形式相反故按需调整,Z轴不发生变化代表在这个坐标系统下没有发生转动
+                    MouseDeltaScreen = MouseNewScreen - MouseStartScreen;    //对比获得鼠标位置的变化
+                    MouseDeltaScreen = new Vector3(-MouseDeltaScreen.x, -MouseDeltaScreen.y, MouseDeltaScreen.z);//世界坐标系与屏幕坐标系渲染形式相反故按需调整,Z轴不发生变化代表在这个坐标系统下没有发生转动
                     // The offset is applied to this object's own screen position, so the view
                     // follows the cursor by the distance it moved since the last frame.
-                    gameObject.transform.position = Camera.main.ScreenToWorldPoint(AOTIScreen + valueScreen);
+                    gameObject.transform.position = Camera.main.ScreenToWorldPoint(ObjectScreen + MouseDeltaScreen);
                 }
 
                 // The reference point moves each frame, so every frame applies only the change
@@ -67,10 +67,10 @@ public class Move_Zoom : MonoBehaviour
             }
         }
     }
-    Vector3 AOTIScreen;
+    Vector3 ObjectScreen;
     Vector3 MouseStartScreen;
     Vector3 MouseNewScreen;
-    Vector3 valueScreen;
+    Vector3 MouseDeltaScreen;
 
     void Move_Update()
     {
@@ -85,18 +85,18 @@ public class Move_Zoom : MonoBehaviour
                     // The pan speed follows the map's zoom, clamped to 0.4..1.5 so it stays usable
                     // when zoomed far in or out; for example, with scale 3, a 100 px drag moves
                     // 100*0.012*1.5 = 1.8 units.
-                    float scale_10 = zoom_obj.GetComponent<Zoom>().scale;
+                    float pan_scale = zoom_obj.GetComponent<Zoom>().scale;
                     //限定一下坐标系的缩放
-                    if (scale_10 >= 1.5f)
+                    if (pan_scale >= 1.5f)
                     {
-                        scale_10 = 1.5f;
+                        pan_scale = 1.5f;
                     }
-                    if (scale_10 <= 0.4f)
+                    if (pan_scale <= 0.4f)
                     {
-                        scale_10 = 0.4f;
+                        pan_scale = 0.4f;
                     }
                     Vector2 distance = Input.GetTouch(0).deltaPosition;
-                    transform.Translate(new Vector3(-distance.x * speed2 * scale_10, -distance.y * speed2 * scale_10, 0f), Space.World);
+                    transform.Translate(new Vector3(-distance.x * speed2 * pan_scale, -distance.y * speed2 * pan_scale, 0f), Space.World);
                     user.GetComponent<User>().Preventing_accidental_contact = true;
                 }
             }
