@@ -67,25 +67,25 @@ public class Zoom : MonoBehaviour
                     firstTouch = Input.touches[0].position;
                     secondTouch = Input.touches[1].position;
                     twoTouchDistance = Vector2.Distance(firstTouch, secondTouch);
-                    float Last_To_Distance_Scale = 0f;
+                    float scale_Step = 0f;
 
                     // At scale 0.5 or below, the same finger travel gives half the scale change.
                     if (scale > 0.5)
                     {
-                        Last_To_Distance_Scale = (twoTouchDistance - lastDistance) / scale_Speed;
+                        scale_Step = (twoTouchDistance - lastDistance) / scale_Speed;
                     }
                     if (scale <= 0.5)
                     {
-                        Last_To_Distance_Scale = (twoTouchDistance - lastDistance) / (2f * scale_Speed);
+                        scale_Step = (twoTouchDistance - lastDistance) / (2f * scale_Speed);
                     }
 
                     // Cap one frame's step at 30% of the current scale, keeping its sign. Example:
                     // at scale 1 with speed 200, a 100 px spread gives 0.5, which is cut to 0.3.
-                    if (Mathf.Abs(Last_To_Distance_Scale) > 0.3f * scale)
+                    if (Mathf.Abs(scale_Step) > 0.3f * scale)
                     {
-                        Last_To_Distance_Scale = Last_To_Distance_Scale / Mathf.Abs(Last_To_Distance_Scale) * 0.3f * scale;
+                        scale_Step = scale_Step / Mathf.Abs(scale_Step) * 0.3f * scale;
                     }
-                    scale += Last_To_Distance_Scale;
+                    scale += scale_Step;
 
                     scale = Mathf.Clamp(scale, MinScale, MaxScale);
 
