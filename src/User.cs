@@ -43,12 +43,12 @@ public class User : MonoBehaviour
     public int showIonNumber;
 
     public bool Preventing_accidental_contact;
-    private bool show_IonNumber;
+    private bool Showing_IonNumber;
     public bool SecondaryInterface_Has_Open;
     public bool InputText_Now;
 
     private int Screen_HW_Rate;
-    private float Time_fllow;
+    private float Protection_Time;
     private int Min_FPS = 10;
     private int Mobile_FPS = 30;
     public int Z_odd_even, N_odd_even;
@@ -157,11 +157,11 @@ public class User : MonoBehaviour
     {
         if (Preventing_accidental_contact)
         {
-            Time_fllow += Time.deltaTime;
+            Protection_Time += Time.deltaTime;
             // Waits for more than 1/Min_FPS + 0.2 seconds, which is 0.1 + 0.2 = 0.3 s with Min_FPS
             // at 10, before restoring the normal frame rate and clearing the flag, so the
             // protection lasts at least that long after it is raised.
-            if (Time_fllow > (1.0f / Min_FPS + 0.2))
+            if (Protection_Time > (1.0f / Min_FPS + 0.2))
             {
                 if (!Mobile_Version)
                 {
@@ -172,7 +172,7 @@ public class User : MonoBehaviour
                     Application.targetFrameRate = Mobile_FPS;
                 }
                 Preventing_accidental_contact = false;
-                Time_fllow = 0.0f;
+                Protection_Time = 0.0f;
             }
         }
         //如果不是PC版本,即手机竖屏的时候跑这段代码
@@ -250,16 +250,16 @@ public class User : MonoBehaviour
             ShowDetail_Vertical.GetComponent<Show_Detail>().Screen_H_Old = Screen.height;
         }
         //数字显示开关
-        if (show_IonNumber == false && MapFather.GetComponent<Zoom>().NoText)
+        if (Showing_IonNumber == false && MapFather.GetComponent<Zoom>().NoText)
         {
             obj_show_Number.SetActive(true);
-            show_IonNumber = true;
+            Showing_IonNumber = true;
         }
 
-        if (show_IonNumber == true && MapFather.GetComponent<Zoom>().NoText == false)
+        if (Showing_IonNumber == true && MapFather.GetComponent<Zoom>().NoText == false)
         {
             obj_show_Number.SetActive(false);
-            show_IonNumber = false;
+            Showing_IonNumber = false;
         }
 
         //PC版本可用的快捷键操作
@@ -281,7 +281,7 @@ public class User : MonoBehaviour
         if (InputText_Now == false)
         {
             //防止Note打开后,同时按下Esc都能执行命令,执行退出程序命令
-            bool Bool_N = false;
+            bool exitPrompt_Cancelled = false;
             // While the exit prompt is open, Y confirms quitting and N cancels. The other
             // shortcuts below still run in the same frame.
             if (Esc_obj.transform.GetComponent<Note_Button>().Note_detial_Open)
@@ -293,7 +293,7 @@ public class User : MonoBehaviour
                 if (Input.GetKeyDown(KeyCode.N))
                 {
                     Esc_obj.transform.GetComponent<Note_Button>().Close_Note();
-                    Bool_N = true;
+                    exitPrompt_Cancelled = true;
                 }
             }
 
@@ -359,7 +359,7 @@ public class User : MonoBehaviour
             }
 
             //画奇偶N 防止Note打开后,同时按下N能执行画奇偶N命令
-            if (Input.GetKeyDown(KeyCode.N) && (Bool_N == false))
+            if (Input.GetKeyDown(KeyCode.N) && (exitPrompt_Cancelled == false))
             {
                 Change_n_odd_even();
             }
