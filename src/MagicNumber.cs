@@ -416,8 +416,8 @@ public class MagicNumber : MonoBehaviour {
 				// Vertical mode rescales the row's X and the centre's Y, the axes swapped from
 				// horizontal mode. Start divided the row's X by the factor, so it is rescaled the
 				// inverse way.
-				float go_Y_Location = go0.transform.localPosition.x * camera_size_hor_0 / camera_size_hor_Old;            // My List_Main
-				go0.transform.localPosition = new Vector3(go_Y_Location, go0.transform.localPosition.y, go0.transform.localPosition.z);
+				float row_X_Location = go0.transform.localPosition.x * camera_size_hor_0 / camera_size_hor_Old;            // My List_Main
+				go0.transform.localPosition = new Vector3(row_X_Location, go0.transform.localPosition.y, go0.transform.localPosition.z);
 				go.transform.localPosition = new Vector3(go.transform.localPosition.x, go.transform.localPosition.y / camera_size_hor_0 * camera_size_hor_Old, go.transform.localPosition.z);
 				go0 = gameObject.transform.GetChild(0).gameObject;            //  2
 				float go_X_Location = go0.transform.localPosition.x;
@@ -609,37 +609,37 @@ public class MagicNumber : MonoBehaviour {
 		if (N_MagicNumber == false) {
 			// Vertical pan rate follows screen height each frame, the same as the horizontal one.
 			SalceRate_y = Screen.height / 1080f * SalceRate_y_0;
-			// Holds the camera's Y travel since the last frame, despite the name. The stored Y is
+			// Holds the camera's Y travel since the last frame. The stored Y is
 			// then advanced.
-			float move_X = Main_Camera.transform.position.y - Y_Location_Main_CameraBegin;  //1.Move X,Y direction
+			float move_Y = Main_Camera.transform.position.y - Y_Location_Main_CameraBegin;  //1.Move X,Y direction
 			Y_Location_Main_CameraBegin = Main_Camera.transform.position.y;       // Location of Main_Camera after Move  
 			float scale_rate = NuclideMap.GetComponent<Zoom>().scale;
 			GameObject go = gameObject.transform.GetChild(0).gameObject;            //  2
 			// Markers move opposite to the camera's Y, by the vertical pan rate.
-			float go_Y_Location = (-move_X) * SalceRate_y + go.transform.position.y;
+			float go_Y_Location = (-move_Y) * SalceRate_y + go.transform.position.y;
 			// X and Z are kept, so vertical panning never shifts markers sideways.
 			go.transform.position = new Vector3(go.transform.position.x, go_Y_Location, go.transform.position.z);
 			go = gameObject.transform.GetChild(1).gameObject;            //  8
-			go_Y_Location = (-move_X) * SalceRate_y + go.transform.position.y;
+			go_Y_Location = (-move_Y) * SalceRate_y + go.transform.position.y;
 			go.transform.position = new Vector3(go.transform.position.x, go_Y_Location, go.transform.position.z);
 			go = gameObject.transform.GetChild(2).gameObject;            //  20
-			go_Y_Location = (-move_X) * SalceRate_y + go.transform.position.y;
+			go_Y_Location = (-move_Y) * SalceRate_y + go.transform.position.y;
 			go.transform.position = new Vector3(go.transform.position.x, go_Y_Location, go.transform.position.z);
 			go = gameObject.transform.GetChild(3).gameObject;            //  28
-			go_Y_Location = (-move_X) * SalceRate_y + go.transform.position.y;
+			go_Y_Location = (-move_Y) * SalceRate_y + go.transform.position.y;
 			go.transform.position = new Vector3(go.transform.position.x, go_Y_Location, go.transform.position.z);
 			go = gameObject.transform.GetChild(4).gameObject;            //  50
-			go_Y_Location = (-move_X) * SalceRate_y + go.transform.position.y;
+			go_Y_Location = (-move_Y) * SalceRate_y + go.transform.position.y;
 			go.transform.position = new Vector3(go.transform.position.x, go_Y_Location, go.transform.position.z);
 			go = gameObject.transform.GetChild(5).gameObject;            //  82
-			go_Y_Location = (-move_X) * SalceRate_y + go.transform.position.y;
+			go_Y_Location = (-move_Y) * SalceRate_y + go.transform.position.y;
 			go.transform.position = new Vector3(go.transform.position.x, go_Y_Location, go.transform.position.z);
 			go = gameObject.transform.GetChild(6).gameObject;            //  126
-			go_Y_Location = (-move_X) * SalceRate_y + go.transform.position.y;
+			go_Y_Location = (-move_Y) * SalceRate_y + go.transform.position.y;
 			go.transform.position = new Vector3(go.transform.position.x, go_Y_Location, go.transform.position.z);
 			go = Center_obj;             //  center
 			// The centre is panned too, since vertical zoom layout measures from its local Y.
-			go_Y_Location = (-move_X) * SalceRate_y + go.transform.position.y;
+			go_Y_Location = (-move_Y) * SalceRate_y + go.transform.position.y;
 			go.transform.position = new Vector3(go.transform.position.x, go_Y_Location, go.transform.position.z);
 			//------2.节点间距----------
 			if (scale_rate != Scale_Old_y) {
