@@ -306,8 +306,8 @@ public class MagicNumber : MonoBehaviour {
 				if (Screen_old_w > Screen_old_h) { d = 0.5625f * Screen_old_w; }
 				// Aspect factor for the size before the resize. It is divided out below so old
 				// positions can be rescaled to the new factor.
-				float camera_size_hor_0 = (float)Screen_old_h / d * (float)Screen_old_h / d;
-				camera_size_hor_0 = ((float)Screen_old_h * 1920f) / ((float)1080 * Screen_old_w);
+				float camera_size_hor_0 = Screen_old_h / d * Screen_old_h / d;
+				camera_size_hor_0 = (Screen_old_h * 1920f) / ((float)1080 * Screen_old_w);
 				float d1 = 1; // There is a difference in height and width
 				if (Screen.height >= Screen.width) { d1 = 0.5625f * Screen.height; }
 				if (Screen.width > Screen.height) { d1 = 0.5625f * Screen.width; }
@@ -402,8 +402,8 @@ public class MagicNumber : MonoBehaviour {
 				float d = 1;
 				if (Screen_old_h >= Screen_old_w) { d = 0.5625f * Screen_old_h; }
 				if (Screen_old_w > Screen_old_h) { d = 0.5625f * Screen_old_w; }
-				float camera_size_hor_0 = (float)Screen_old_h / d * (float)Screen_old_h / d;
-				camera_size_hor_0 = ((float)Screen_old_h * 1920f) / ((float)1080 * Screen_old_w);
+				float camera_size_hor_0 = Screen_old_h / d * Screen_old_h / d;
+				camera_size_hor_0 = (Screen_old_h * 1920f) / ((float)1080 * Screen_old_w);
 
 				float d1 = 1; // There is a difference in height and width
 				if (Screen.height >= Screen.width) { d1 = 0.5625f * Screen.height; }
