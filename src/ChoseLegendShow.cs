@@ -46,7 +46,7 @@ public class ChoseLegendShow : MonoBehaviour
             ischange = true;
             Player_Setting.gameObject.GetComponent<User>().Show_Mode_Child[Switch] = false;
             // Grey marks a hidden entry, and white in the other branch marks it shown again.
-            transform.GetChild(0).GetChild(0).transform.GetComponent<Text>().color = Color.grey;
+            transform.GetChild(Switch).GetChild(0).transform.GetComponent<Text>().color = Color.grey;
             // After every call, Mode_Disable holds the opposite of Show_Mode_Child for this
             // category.
             Player_Setting.gameObject.GetComponent<User>().Mode_Disable[Switch] = true;
@@ -55,7 +55,7 @@ public class ChoseLegendShow : MonoBehaviour
         {
             ischange = true;
             Player_Setting.gameObject.GetComponent<User>().Show_Mode_Child[Switch] = true;
-            transform.GetChild(0).GetChild(0).transform.GetComponent<Text>().color = Color.white;
+            transform.GetChild(Switch).GetChild(0).transform.GetComponent<Text>().color = Color.white;
             Player_Setting.gameObject.GetComponent<User>().Mode_Disable[Switch] = false;
         }
     }
@@ -111,7 +111,7 @@ public class ChoseLegendShow : MonoBehaviour
         {
             ischange = true;
             Player_Setting.gameObject.GetComponent<User>().Show_Mode_Child[Switch] = false;
-            Player_Setting.gameObject.GetComponent<User>().Color_old[Switch] = transform.GetChild(2).transform.GetComponent<Image>().color;//记录这个离子的颜色，用于显示时赋值
+            Player_Setting.gameObject.GetComponent<User>().Color_old[Switch] = transform.GetChild(Switch).transform.GetComponent<Image>().color;//记录这个离子的颜色，用于显示时赋值
             transform.GetChild(Switch).transform.GetComponent<Image>().color = Color.grey;
             transform.GetChild(Switch).GetChild(0).transform.GetComponent<Text>().color = Color.grey;
             Player_Setting.gameObject.GetComponent<User>().Mode_Disable[Switch] = true;
@@ -138,7 +138,7 @@ public class ChoseLegendShow : MonoBehaviour
         {
             ischange = true;
             Player_Setting.gameObject.GetComponent<User>().Show_Mode_Child[Switch] = false;
-            Player_Setting.gameObject.GetComponent<User>().Color_old[Switch] = transform.GetChild(3).transform.GetComponent<Image>().color;//记录这个离子的颜色，用于显示时赋值
+            Player_Setting.gameObject.GetComponent<User>().Color_old[Switch] = transform.GetChild(Switch).transform.GetComponent<Image>().color;//记录这个离子的颜色，用于显示时赋值
             transform.GetChild(Switch).transform.GetComponent<Image>().color = Color.grey;
             transform.GetChild(Switch).GetChild(0).transform.GetComponent<Text>().color = Color.grey;
             Player_Setting.gameObject.GetComponent<User>().Mode_Disable[Switch] = true;
@@ -165,7 +165,7 @@ public class ChoseLegendShow : MonoBehaviour
         {
             ischange = true;
             Player_Setting.gameObject.GetComponent<User>().Show_Mode_Child[Switch] = false;
-            Player_Setting.gameObject.GetComponent<User>().Color_old[Switch] = transform.GetChild(4).transform.GetComponent<Image>().color;//记录这个离子的颜色，用于显示时赋值
+            Player_Setting.gameObject.GetComponent<User>().Color_old[Switch] = transform.GetChild(Switch).transform.GetComponent<Image>().color;//记录这个离子的颜色，用于显示时赋值
             transform.GetChild(Switch).transform.GetComponent<Image>().color = Color.grey;
             transform.GetChild(Switch).GetChild(0).transform.GetComponent<Text>().color = Color.grey;
             Player_Setting.gameObject.GetComponent<User>().Mode_Disable[Switch] = true;
@@ -192,7 +192,7 @@ public class ChoseLegendShow : MonoBehaviour
         {
             ischange = true;
             Player_Setting.gameObject.GetComponent<User>().Show_Mode_Child[Switch] = false;
-            Player_Setting.gameObject.GetComponent<User>().Color_old[5] = transform.GetChild(5).transform.GetComponent<Image>().color;//记录这个离子的颜色，用于显示时赋值
+            Player_Setting.gameObject.GetComponent<User>().Color_old[Switch] = transform.GetChild(Switch).transform.GetComponent<Image>().color;//记录这个离子的颜色，用于显示时赋值
             transform.GetChild(Switch).transform.GetComponent<Image>().color = Color.grey;
             transform.GetChild(Switch).GetChild(0).transform.GetComponent<Text>().color = Color.grey;
             Player_Setting.gameObject.GetComponent<User>().Mode_Disable[Switch] = true;
@@ -201,7 +201,7 @@ public class ChoseLegendShow : MonoBehaviour
         {
             ischange = true;
             Player_Setting.gameObject.GetComponent<User>().Show_Mode_Child[Switch] = true;
-            transform.GetChild(Switch).transform.GetComponent<Image>().color = Player_Setting.gameObject.GetComponent<User>().Color_old[5];
+            transform.GetChild(Switch).transform.GetComponent<Image>().color = Player_Setting.gameObject.GetComponent<User>().Color_old[Switch];
             transform.GetChild(Switch).GetChild(0).transform.GetComponent<Text>().color = Color.white;
             Player_Setting.gameObject.GetComponent<User>().Mode_Disable[Switch] = false;
         }
@@ -219,7 +219,7 @@ public class ChoseLegendShow : MonoBehaviour
         {
             ischange = true;
             Player_Setting.gameObject.GetComponent<User>().Show_Mode_Child[Switch] = false;
-            Player_Setting.gameObject.GetComponent<User>().Color_old[Switch] = transform.GetChild(6).transform.GetComponent<Image>().color;//记录这个离子的颜色，用于显示时赋值
+            Player_Setting.gameObject.GetComponent<User>().Color_old[Switch] = transform.GetChild(Switch).transform.GetComponent<Image>().color;//记录这个离子的颜色，用于显示时赋值
             transform.GetChild(Switch).transform.GetComponent<Image>().color = Color.grey;
             transform.GetChild(Switch).GetChild(0).transform.GetComponent<Text>().color = Color.grey;
             Player_Setting.gameObject.GetComponent<User>().Mode_Disable[Switch] = true;
@@ -246,7 +246,7 @@ public class ChoseLegendShow : MonoBehaviour
         {
             ischange = true;
             Player_Setting.gameObject.GetComponent<User>().Show_Mode_Child[Switch] = false;
-            Player_Setting.gameObject.GetComponent<User>().Color_old[Switch] = transform.GetChild(7).transform.GetComponent<Image>().color;//记录这个离子的颜色，用于显示时赋值
+            Player_Setting.gameObject.GetComponent<User>().Color_old[Switch] = transform.GetChild(Switch).transform.GetComponent<Image>().color;//记录这个离子的颜色，用于显示时赋值
             transform.GetChild(Switch).transform.GetComponent<Image>().color = Color.grey;
             transform.GetChild(Switch).GetChild(0).transform.GetComponent<Text>().color = Color.grey;
             Player_Setting.gameObject.GetComponent<User>().Mode_Disable[Switch] = true;
@@ -273,7 +273,7 @@ public class ChoseLegendShow : MonoBehaviour
         {
             ischange = true;
             Player_Setting.gameObject.GetComponent<User>().Show_Mode_Child[Switch] = false;
-            Player_Setting.gameObject.GetComponent<User>().Color_old[Switch] = transform.GetChild(8).transform.GetComponent<Image>().color;//记录这个离子的颜色，用于显示时赋值
+            Player_Setting.gameObject.GetComponent<User>().Color_old[Switch] = transform.GetChild(Switch).transform.GetComponent<Image>().color;//记录这个离子的颜色，用于显示时赋值
             transform.GetChild(Switch).transform.GetComponent<Image>().color = Color.grey;
             transform.GetChild(Switch).GetChild(0).transform.GetComponent<Text>().color = Color.grey;
             Player_Setting.gameObject.GetComponent<User>().Mode_Disable[Switch] = true;
@@ -300,7 +300,7 @@ public class ChoseLegendShow : MonoBehaviour
         {
             ischange = true;
             Player_Setting.gameObject.GetComponent<User>().Show_Mode_Child[Switch] = false;
-            Player_Setting.gameObject.GetComponent<User>().Color_old[Switch] = transform.GetChild(9).transform.GetComponent<Image>().color;//记录这个离子的颜色，用于显示时赋值
+            Player_Setting.gameObject.GetComponent<User>().Color_old[Switch] = transform.GetChild(Switch).transform.GetComponent<Image>().color;//记录这个离子的颜色，用于显示时赋值
             transform.GetChild(Switch).transform.GetComponent<Image>().color = Color.grey;
             transform.GetChild(Switch).GetChild(0).transform.GetComponent<Text>().color = Color.grey;
             Player_Setting.gameObject.GetComponent<User>().Mode_Disable[Switch] = true;
@@ -327,7 +327,7 @@ public class ChoseLegendShow : MonoBehaviour
         {
             ischange = true;
             Player_Setting.gameObject.GetComponent<User>().Show_Mode_Child[Switch] = false;
-            Player_Setting.gameObject.GetComponent<User>().Color_old[Switch] = transform.GetChild(10).transform.GetComponent<Image>().color;//记录这个离子的颜色，用于显示时赋值
+            Player_Setting.gameObject.GetComponent<User>().Color_old[Switch] = transform.GetChild(Switch).transform.GetComponent<Image>().color;//记录这个离子的颜色，用于显示时赋值
             transform.GetChild(Switch).transform.GetComponent<Image>().color = Color.grey;
             transform.GetChild(Switch).GetChild(0).transform.GetComponent<Text>().color = Color.grey;
             Player_Setting.gameObject.GetComponent<User>().Mode_Disable[Switch] = true;
@@ -354,7 +354,7 @@ public class ChoseLegendShow : MonoBehaviour
         {
             ischange = true;
             Player_Setting.gameObject.GetComponent<User>().Show_Mode_Child[Switch] = false;
-            Player_Setting.gameObject.GetComponent<User>().Color_old[Switch] = transform.GetChild(11).transform.GetComponent<Image>().color;//记录这个离子的颜色，用于显示时赋值
+            Player_Setting.gameObject.GetComponent<User>().Color_old[Switch] = transform.GetChild(Switch).transform.GetComponent<Image>().color;//记录这个离子的颜色，用于显示时赋值
             transform.GetChild(Switch).transform.GetComponent<Image>().color = Color.grey;
             transform.GetChild(Switch).GetChild(0).transform.GetComponent<Text>().color = Color.grey;
             Player_Setting.gameObject.GetComponent<User>().Mode_Disable[Switch] = true;
@@ -382,7 +382,7 @@ public class ChoseLegendShow : MonoBehaviour
         {
             ischange = true;
             Player_Setting.gameObject.GetComponent<User>().Show_Mode_Child[Switch] = false;
-            Player_Setting.gameObject.GetComponent<User>().Color_old[Switch] = transform.GetChild(12).transform.GetComponent<Image>().color;//记录这个离子的颜色，用于显示时赋值
+            Player_Setting.gameObject.GetComponent<User>().Color_old[Switch] = transform.GetChild(Switch).transform.GetComponent<Image>().color;//记录这个离子的颜色，用于显示时赋值
             transform.GetChild(Switch).transform.GetComponent<Image>().color = Color.grey;
             transform.GetChild(Switch).GetChild(0).transform.GetComponent<Text>().color = Color.grey;
             Player_Setting.gameObject.GetComponent<User>().Mode_Disable[Switch] = true;
