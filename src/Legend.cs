@@ -243,24 +243,24 @@ public class Legend : MonoBehaviour
             to_macrography = false;
             // Locate Center
             int N = Center_N, Z = Center_Z;
-            float dit_x = MainCamera.transform.position.x - Nuclide_Map.transform.position.x;
-            float dit_y = MainCamera.transform.position.y - Nuclide_Map.transform.position.y;
+            float offset_x = MainCamera.transform.position.x - Nuclide_Map.transform.position.x;
+            float offset_y = MainCamera.transform.position.y - Nuclide_Map.transform.position.y;
             // Puts the camera on nuclide (Center_N, Center_Z), relative to the map origin offset
             // (20, 10) in unscaled units, e.g. N=147 at scale 0.12 shifts x by -15.24.
-            dit_x += (20-N)*Nuclide_Map.transform.GetComponent<Zoom>().scale;
-            dit_y += (10-Z)*Nuclide_Map.transform.GetComponent<Zoom>().scale;
-            MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - dit_x, MainCamera.transform.position.y - dit_y, MainCamera.transform.position.z);
+            offset_x += (20-N)*Nuclide_Map.transform.GetComponent<Zoom>().scale;
+            offset_y += (10-Z)*Nuclide_Map.transform.GetComponent<Zoom>().scale;
+            MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - offset_x, MainCamera.transform.position.y - offset_y, MainCamera.transform.position.z);
         }
 
         // Portrait view
         if (Nuclide_Map.GetComponent<Zoom>().scale == Nuclide_Map.GetComponent<Zoom>().MinScale){
             // Locate Center
             int N = Center_N, Z = Center_Z;
-            float dit_x = MainCamera.transform.position.x - Nuclide_Map.transform.position.x;
-            float dit_y = MainCamera.transform.position.y - Nuclide_Map.transform.position.y;
-            dit_x += (20-N)*Nuclide_Map.transform.GetComponent<Zoom>().scale;
-            dit_y += (10-Z)*Nuclide_Map.transform.GetComponent<Zoom>().scale;
-            MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - dit_x, MainCamera.transform.position.y - dit_y, MainCamera.transform.position.z);
+            float offset_x = MainCamera.transform.position.x - Nuclide_Map.transform.position.x;
+            float offset_y = MainCamera.transform.position.y - Nuclide_Map.transform.position.y;
+            offset_x += (20-N)*Nuclide_Map.transform.GetComponent<Zoom>().scale;
+            offset_y += (10-Z)*Nuclide_Map.transform.GetComponent<Zoom>().scale;
+            MainCamera.transform.position = new Vector3(MainCamera.transform.position.x - offset_x, MainCamera.transform.position.y - offset_y, MainCamera.transform.position.z);
         }
 
     }
@@ -309,10 +309,10 @@ public class Legend : MonoBehaviour
         }
         Nuclide_Map.transform.localScale = new Vector3(scale, scale, scale);
         // Locate Center
-        float dit_x = (MainCamera.transform.localPosition.x - Nuclide_Map.transform.localPosition.x)*scale/scale_raw;
-        float dit_y = (MainCamera.transform.localPosition.y - Nuclide_Map.transform.localPosition.y)*scale/scale_raw;
-        float dit_z = (MainCamera.transform.localPosition.z - Nuclide_Map.transform.localPosition.z)*scale/scale_raw;
-        Vector3 locate = new Vector3(Nuclide_Map.transform.localPosition.x + dit_x, Nuclide_Map.transform.localPosition.y + dit_y, Nuclide_Map.transform.localPosition.z + dit_z);
+        float offset_x = (MainCamera.transform.localPosition.x - Nuclide_Map.transform.localPosition.x)*scale/scale_raw;
+        float offset_y = (MainCamera.transform.localPosition.y - Nuclide_Map.transform.localPosition.y)*scale/scale_raw;
+        float offset_z = (MainCamera.transform.localPosition.z - Nuclide_Map.transform.localPosition.z)*scale/scale_raw;
+        Vector3 locate = new Vector3(Nuclide_Map.transform.localPosition.x + offset_x, Nuclide_Map.transform.localPosition.y + offset_y, Nuclide_Map.transform.localPosition.z + offset_z);
         MainCamera.transform.localPosition = locate;
 
         // stop
