@@ -76,7 +76,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 // Otherwise Z stays -1 and the line is ignored.
                 if (len > 1)
                 {
-                    Z = int.Parse(new string(nuclide_str));//中子数
+                    Z = int.Parse(new string(nuclide_str));//质子数
                 }
                 // Blank or trailing lines give Z = -1 and are skipped. This keeps them from
                 // writing into HFB.
@@ -99,7 +99,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                             break;
                         }
                     }
-                    int N = int.Parse(new string(nuclide_str));//质子数
+                    int N = int.Parse(new string(nuclide_str));//中子数
                     start += len;
                     nuclide_str = new char[8];
                     len = 0;
