@@ -243,16 +243,16 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     if (!finish && HFB[new_Z + 1, new_N] > 0 && pn[new_Z + 1, new_N] < 0)
                     {
                         finish = true;
-                        int z = new_N;
-                        int n = new_Z + 1;
+                        int n = new_N;
+                        int z = new_Z + 1;
                         Neutron_Drip_linerenderer.positionCount = num_graph + 1;
                         // Offsets are measured in whole cells from the start cell. Example: for a
                         // cell two steps right and three up from the start, with X_step = Y_step =
                         // 1, the upper-left corner is posi + (2 - 0.5, 3 + 0.5).
-                        Neutron_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (z - temp_N) * X_step - 0.5f * X_step, posi.y + (n - temp_Z) * Y_step + 0.5f * Y_step, -0.3f));
+                        Neutron_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (n - temp_N) * X_step - 0.5f * X_step, posi.y + (z - temp_Z) * Y_step + 0.5f * Y_step, -0.3f));
                         num_graph++;
-                        new_Z = n;
-                        new_N = z;
+                        new_Z = z;
+                        new_N = n;
                         record_dir = 2;
                     }
                     // The cell above is bound, so the edge turns right along the top of the
@@ -260,13 +260,13 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     if (!finish && HFB[new_Z + 1, new_N] > 0 && pn[new_Z + 1, new_N] > 0)
                     {
                         finish = true;
-                        int z = new_N;
-                        int n = new_Z;
+                        int n = new_N;
+                        int z = new_Z;
                         Neutron_Drip_linerenderer.positionCount = num_graph + 1;
-                        Neutron_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (z - temp_N) * X_step + 0.5f * X_step, posi.y + (n - temp_Z) * Y_step + 0.5f * Y_step, -0.3f));
+                        Neutron_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (n - temp_N) * X_step + 0.5f * X_step, posi.y + (z - temp_Z) * Y_step + 0.5f * Y_step, -0.3f));
                         num_graph++;
-                        new_Z = n;
-                        new_N = z;
+                        new_Z = z;
+                        new_N = n;
                         record_dir = 3;
                     }
                 }
@@ -279,13 +279,13 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     if (!finish && HFB[new_Z + 1, new_N + 1] > 0 && pn[new_Z + 1, new_N + 1] < 0)
                     {
                         finish = true;
-                        int z = new_N + 1;
-                        int n = new_Z + 1;
+                        int n = new_N + 1;
+                        int z = new_Z + 1;
                         Neutron_Drip_linerenderer.positionCount = num_graph + 1;
-                        Neutron_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (z - temp_N) * X_step - 0.5f * X_step, posi.y + (n - temp_Z) * Y_step + 0.5f * Y_step, -0.3f));
+                        Neutron_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (n - temp_N) * X_step - 0.5f * X_step, posi.y + (z - temp_Z) * Y_step + 0.5f * Y_step, -0.3f));
                         num_graph++;
-                        new_Z = n;
-                        new_N = z;
+                        new_Z = z;
+                        new_N = n;
                         record_dir = 2;
                     }
                     if (!finish && HFB[new_Z + 1, new_N + 1] > 0 && pn[new_Z + 1, new_N + 1] > 0)
@@ -296,13 +296,13 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         // edge runs on along the top of that right cell.
                         if (HFB[new_Z, new_N + 1] > 0 && pn[new_Z, new_N + 1] < 0)
                         {
-                            int z = new_N + 1;
-                            int n = new_Z;
+                            int n = new_N + 1;
+                            int z = new_Z;
                             Neutron_Drip_linerenderer.positionCount = num_graph + 1;
-                            Neutron_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (z - temp_N) * X_step + 0.5f * X_step, posi.y + (n - temp_Z) * Y_step + 0.5f * Y_step, -0.3f));
+                            Neutron_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (n - temp_N) * X_step + 0.5f * X_step, posi.y + (z - temp_Z) * Y_step + 0.5f * Y_step, -0.3f));
                             num_graph++;
-                            new_Z = n;
-                            new_N = z;
+                            new_Z = z;
+                            new_N = n;
                             record_dir = 3;
                         }
                         // The cell to the right is bound as well. The edge turns down the right
@@ -311,13 +311,13 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         {
                             // The "+ 0" keeps this cell in place. The point belongs to the current
                             // cell, not to its right neighbour.
-                            int z = new_N + 0;
-                            int n = new_Z;
+                            int n = new_N + 0;
+                            int z = new_Z;
                             Neutron_Drip_linerenderer.positionCount = num_graph + 1;
-                            Neutron_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (z - temp_N) * X_step + 0.5f * X_step, posi.y + (n - temp_Z) * Y_step - 0.5f * Y_step, -0.3f));
+                            Neutron_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (n - temp_N) * X_step + 0.5f * X_step, posi.y + (z - temp_Z) * Y_step - 0.5f * Y_step, -0.3f));
                             num_graph++;
-                            new_Z = n;
-                            new_N = z;
+                            new_Z = z;
+                            new_N = n;
                             record_dir = 4;
                         }
                     }
@@ -334,13 +334,13 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         finish = true;
                         if (HFB[new_Z - 1, new_N] > 0 && pn[new_Z - 1, new_N] < 0)
                         {
-                            int z = new_N + 0;
-                            int n = new_Z - 1;
+                            int n = new_N + 0;
+                            int z = new_Z - 1;
                             Neutron_Drip_linerenderer.positionCount = num_graph + 1;
-                            Neutron_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (z - temp_N) * X_step + 0.5f * X_step, posi.y + (n - temp_Z) * Y_step - 0.5f * Y_step, -0.3f));
+                            Neutron_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (n - temp_N) * X_step + 0.5f * X_step, posi.y + (z - temp_Z) * Y_step - 0.5f * Y_step, -0.3f));
                             num_graph++;
-                            new_Z = n;
-                            new_N = z;
+                            new_Z = z;
+                            new_N = n;
                             record_dir = 4;
                         }
 
@@ -355,16 +355,16 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         if (!finish && HFB[new_Z, new_N + i] > 0 && pn[new_Z, new_N + i] < 0)
                         {
                             finish = true;
-                            int z = new_N + i;
-                            int n = new_Z;
+                            int n = new_N + i;
+                            int z = new_Z;
                             Neutron_Drip_linerenderer.positionCount = num_graph + 1;
-                            Neutron_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (z - temp_N) * X_step - 0.5f * X_step, posi.y + (n - temp_Z) * Y_step - 0.5f * Y_step, -0.3f));
+                            Neutron_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (n - temp_N) * X_step - 0.5f * X_step, posi.y + (z - temp_Z) * Y_step - 0.5f * Y_step, -0.3f));
                             num_graph++;
                             Neutron_Drip_linerenderer.positionCount = num_graph + 1;
-                            Neutron_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (z - temp_N) * X_step - 0.5f * X_step, posi.y + (n - temp_Z) * Y_step + 0.5f * Y_step, -0.3f));
+                            Neutron_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (n - temp_N) * X_step - 0.5f * X_step, posi.y + (z - temp_Z) * Y_step + 0.5f * Y_step, -0.3f));
                             num_graph++;
-                            new_Z = n;
-                            new_N = z;
+                            new_Z = z;
+                            new_N = n;
                             record_dir = 2;
                             break;
                         }
@@ -464,25 +464,25 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     if (!finish && HFB[new_Z + 1, new_N] > 0 && pn[new_Z + 1, new_N] < 0)
                     {
                         finish = true;
-                        int z = new_N;
-                        int n = new_Z + 1;
+                        int n = new_N;
+                        int z = new_Z + 1;
                         S2NN_Drip_linerenderer.positionCount = num_graph + 1;
-                        S2NN_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (z - temp_N) * X_step - 0.5f * X_step, posi.y + (n - temp_Z) * Y_step + 0.5f * Y_step, posi.z));
+                        S2NN_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (n - temp_N) * X_step - 0.5f * X_step, posi.y + (z - temp_Z) * Y_step + 0.5f * Y_step, posi.z));
                         num_graph++;
-                        new_Z = n;
-                        new_N = z;
+                        new_Z = z;
+                        new_N = n;
                         record_dir = 2;
                     }
                     if (!finish && HFB[new_Z + 1, new_N] > 0 && pn[new_Z + 1, new_N] > 0)
                     {
                         finish = true;
-                        int z = new_N;
-                        int n = new_Z;
+                        int n = new_N;
+                        int z = new_Z;
                         S2NN_Drip_linerenderer.positionCount = num_graph + 1;
-                        S2NN_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (z - temp_N) * X_step + 0.5f * X_step, posi.y + (n - temp_Z) * Y_step + 0.5f * Y_step, posi.z));
+                        S2NN_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (n - temp_N) * X_step + 0.5f * X_step, posi.y + (z - temp_Z) * Y_step + 0.5f * Y_step, posi.z));
                         num_graph++;
-                        new_Z = n;
-                        new_N = z;
+                        new_Z = z;
+                        new_N = n;
                         record_dir = 3;
                     }
                 }
@@ -493,13 +493,13 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     if (!finish && HFB[new_Z + 1, new_N + 1] > 0 && pn[new_Z + 1, new_N + 1] < 0)
                     {
                         finish = true;
-                        int z = new_N + 1;
-                        int n = new_Z + 1;
+                        int n = new_N + 1;
+                        int z = new_Z + 1;
                         S2NN_Drip_linerenderer.positionCount = num_graph + 1;
-                        S2NN_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (z - temp_N) * X_step - 0.5f * X_step, posi.y + (n - temp_Z) * Y_step + 0.5f * Y_step, posi.z));
+                        S2NN_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (n - temp_N) * X_step - 0.5f * X_step, posi.y + (z - temp_Z) * Y_step + 0.5f * Y_step, posi.z));
                         num_graph++;
-                        new_Z = n;
-                        new_N = z;
+                        new_Z = z;
+                        new_N = n;
                         record_dir = 2;
                     }
                     if (!finish && HFB[new_Z + 1, new_N + 1] > 0 && pn[new_Z + 1, new_N + 1] > 0)
@@ -507,24 +507,24 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         finish = true;
                         if (HFB[new_Z, new_N + 1] > 0 && pn[new_Z, new_N + 1] < 0)
                         {
-                            int z = new_N + 1;
-                            int n = new_Z;
+                            int n = new_N + 1;
+                            int z = new_Z;
                             S2NN_Drip_linerenderer.positionCount = num_graph + 1;
-                            S2NN_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (z - temp_N) * X_step + 0.5f * X_step, posi.y + (n - temp_Z) * Y_step + 0.5f * Y_step, posi.z));
+                            S2NN_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (n - temp_N) * X_step + 0.5f * X_step, posi.y + (z - temp_Z) * Y_step + 0.5f * Y_step, posi.z));
                             num_graph++;
-                            new_Z = n;
-                            new_N = z;
+                            new_Z = z;
+                            new_N = n;
                             record_dir = 3;
                         }
                         if (HFB[new_Z, new_N + 1] > 0 && pn[new_Z, new_N + 1] > 0)
                         {
-                            int z = new_N;
-                            int n = new_Z;
+                            int n = new_N;
+                            int z = new_Z;
                             S2NN_Drip_linerenderer.positionCount = num_graph + 1;
-                            S2NN_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (z - temp_N) * X_step + 0.5f * X_step, posi.y + (n - temp_Z) * Y_step - 0.5f * Y_step, posi.z));
+                            S2NN_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (n - temp_N) * X_step + 0.5f * X_step, posi.y + (z - temp_Z) * Y_step - 0.5f * Y_step, posi.z));
                             num_graph++;
-                            new_Z = n;
-                            new_N = z;
+                            new_Z = z;
+                            new_N = n;
                             record_dir = 4;
                         }
                     }
@@ -539,13 +539,13 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         finish = true;
                         if (HFB[new_Z - 1, new_N] > 0 && pn[new_Z - 1, new_N] < 0)
                         {
-                            int z = new_N + 0;
-                            int n = new_Z - 1;
+                            int n = new_N + 0;
+                            int z = new_Z - 1;
                             S2NN_Drip_linerenderer.positionCount = num_graph + 1;
-                            S2NN_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (z - temp_N) * X_step + 0.5f * X_step, posi.y + (n - temp_Z) * Y_step - 0.5f * Y_step, posi.z));
+                            S2NN_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (n - temp_N) * X_step + 0.5f * X_step, posi.y + (z - temp_Z) * Y_step - 0.5f * Y_step, posi.z));
                             num_graph++;
-                            new_Z = n;
-                            new_N = z;
+                            new_Z = z;
+                            new_N = n;
                             record_dir = 4;
                         }
 
@@ -555,16 +555,16 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         if (!finish && HFB[new_Z, new_N + i] > 0 && pn[new_Z, new_N + i] < 0)
                         {
                             finish = true;
-                            int z = new_N + i;
-                            int n = new_Z;
+                            int n = new_N + i;
+                            int z = new_Z;
                             S2NN_Drip_linerenderer.positionCount = num_graph + 1;
-                            S2NN_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (z - temp_N) * X_step - 0.5f * X_step, posi.y + (n - temp_Z) * Y_step - 0.5f * Y_step, posi.z));
+                            S2NN_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (n - temp_N) * X_step - 0.5f * X_step, posi.y + (z - temp_Z) * Y_step - 0.5f * Y_step, posi.z));
                             num_graph++;
                             S2NN_Drip_linerenderer.positionCount = num_graph + 1;
-                            S2NN_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (z - temp_N) * X_step - 0.5f * X_step, posi.y + (n - temp_Z) * Y_step + 0.5f * Y_step, posi.z));
+                            S2NN_Drip_linerenderer.SetPosition(num_graph, new Vector3(posi.x + (n - temp_N) * X_step - 0.5f * X_step, posi.y + (z - temp_Z) * Y_step + 0.5f * Y_step, posi.z));
                             num_graph++;
-                            new_Z = n;
-                            new_N = z;
+                            new_Z = z;
+                            new_N = n;
                             record_dir = 2;
                             break;
                         }
