@@ -13,14 +13,14 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
     public void Dripline_RMF() //根据RMF理论计算并画滴线
     {
         //原子质量
-        double[,] Sp = new double[300, 300]; //单位：keV
+        double[,] mass = new double[300, 300]; //单位：keV
         // Cells with no table entry keep the marker 1.0 (column 0 keeps 0). Later tests treat any
         // mass below 0.1 * u_keV as absent, so the marker only works while u_keV is well above 10.
         for (int i = 0; i < 300; i++)
         {
             for (int j = 1; j < 300; j++)
             {
-                Sp[i, j] = 1.0;
+                mass[i, j] = 1.0;
             }
         }
 
@@ -110,7 +110,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 // The table value is in MeV and is turned into an atomic mass in keV by adding A *
                 // u_keV. For example, a value of 8.071 at Z = 0, N = 1 stores 8071 + u_keV. A
                 // later line with the same Z and N overwrites the earlier one.
-                Sp[Zr, Nr] = (double.Parse(massText, CultureInfo.InvariantCulture) * 1000 + u_keV * (Zr + Nr));
+                mass[Zr, Nr] = (double.Parse(massText, CultureInfo.InvariantCulture) * 1000 + u_keV * (Zr + Nr));
             }
         }
 
@@ -125,9 +125,9 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             for (int j = 1; j < 300; j++)
             {
                 // Both masses must exist; a neighbour holding the 1.0 marker does not.
-                if (Sp[i, j] > 0.1 * u_keV && Sp[i, j - 1] > 0.1 * u_keV)
-                    Sn[i, j] = Sp[i, j - 1] + mn - Sp[i, j];
-                if (Sp[i, j] < 0.1 * u_keV) Sn[i, j] = -1.0f;
+                if (mass[i, j] > 0.1 * u_keV && mass[i, j - 1] > 0.1 * u_keV)
+                    Sn[i, j] = mass[i, j - 1] + mn - mass[i, j];
+                if (mass[i, j] < 0.1 * u_keV) Sn[i, j] = -1.0f;
             }
         }
 
@@ -161,7 +161,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             bool flag = false;
             for (int j = 9; j < 30; j++)
             {
-                if (Sp[i, j] > 0.1 * u_keV && Sn[i, j] < 0.0f)
+                if (mass[i, j] > 0.1 * u_keV && Sn[i, j] < 0.0f)
                 {
                     Z = i; N = j;
                     // The chart cell for (Z, N) is found by matching Show_Name.A - Show_Name.Z to
@@ -223,9 +223,9 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             if (mode == 2)
             {
                 bool flag = false;
-                // Every test reads Sp[Z + 1, ...] or Sp[..., N + 1], so the walk relies on the
+                // Every test reads mass[Z + 1, ...] or mass[..., N + 1], so the walk relies on the
                 // traced boundary staying inside the 300 x 300 grid.
-                if (flag == false && Sp[Z + 1, N] > 0.0f && Sn[Z + 1, N] < 0f)
+                if (flag == false && mass[Z + 1, N] > 0.0f && Sn[Z + 1, N] < 0f)
                 {
                     flag = true;
                     int xz = N, xp = Z + 1;
@@ -241,7 +241,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 }
                 // Exactly zero, which marks a missing neighbour mass, matches neither branch, so
                 // mode does not change in this step.
-                if (flag == false && Sp[Z + 1, N] > 0.0f && Sn[Z + 1, N] > 0.0f)
+                if (flag == false && mass[Z + 1, N] > 0.0f && Sn[Z + 1, N] > 0.0f)
                 {
                     flag = true;
                     int xz = N, xp = Z;
@@ -262,7 +262,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             if (mode == 3)
             {
                 bool flag = false;
-                if (flag == false && Sp[Z + 1, N + 1] > 0.0f && Sn[Z + 1, N + 1] < 0.0f)
+                if (flag == false && mass[Z + 1, N + 1] > 0.0f && Sn[Z + 1, N + 1] < 0.0f)
                 {
                     flag = true;
                     int xz = N + 1, xp = Z + 1;
@@ -279,10 +279,10 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 // The diagonal is bound. If the right neighbour is unbound, the top edge
                 // continues. If it is also bound, the walk turns down the right side of the
                 // current cell.
-                if (flag == false && Sp[Z + 1, N + 1] > 0.0f && Sn[Z + 1, N + 1] > 0.0f)
+                if (flag == false && mass[Z + 1, N + 1] > 0.0f && Sn[Z + 1, N + 1] > 0.0f)
                 {
                     flag = true;
-                    if (Sp[Z, N + 1] > 0.0f && Sn[Z, N + 1] < 0.0f)
+                    if (mass[Z, N + 1] > 0.0f && Sn[Z, N + 1] < 0.0f)
                     {
                         int xz = N + 1, xp = Z;
                         Vector3 p;
@@ -297,7 +297,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     }
                     // This test runs after the branch above may already have moved N, so it looks
                     // at the cell beyond the new position, not the original neighbour.
-                    if (Sp[Z, N + 1] > 0.0f && Sn[Z, N + 1] > 0.0f)
+                    if (mass[Z, N + 1] > 0.0f && Sn[Z, N + 1] > 0.0f)
                     {
                         int xz = N, xp = Z;
                         Vector3 p;
@@ -319,10 +319,10 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             if (mode == 4)
             {
                 bool flag = false;
-                if (flag == false && Sp[Z - 1, N + 1] > 0.0f && Sn[Z - 1, N + 1] > 0.0f)
+                if (flag == false && mass[Z - 1, N + 1] > 0.0f && Sn[Z - 1, N + 1] > 0.0f)
                 {
                     flag = true;
-                    if (Sp[Z - 1, N] > 0.0f && Sn[Z - 1, N] < 0.0f)
+                    if (mass[Z - 1, N] > 0.0f && Sn[Z - 1, N] < 0.0f)
                     {
                         int xz = N, xp = Z - 1;
                         Vector3 p;
@@ -344,7 +344,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 // without drawing.
                 for (w = 2; N + w < 300 && flag == false; w++)
                 {
-                    if (Sp[Z, N + w] > 0.0f && Sn[Z, N + w] < 0.0f)
+                    if (mass[Z, N + w] > 0.0f && Sn[Z, N + w] < 0.0f)
                     {
                         flag = true;
                         int xz = N + w, xp = Z;
@@ -379,9 +379,9 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         {
             for (int j = 2; j < 300; j++)
             {
-                if (Sp[i, j] > 0.1 * u_keV && Sp[i, j - 2] > 0.1 * u_keV)
-                    Sn[i, j] = Sp[i, j - 2] + 2 * mn - Sp[i, j];
-                if (Sp[i, j] < 0.1 * u_keV) Sn[i, j] = -1.0f;
+                if (mass[i, j] > 0.1 * u_keV && mass[i, j - 2] > 0.1 * u_keV)
+                    Sn[i, j] = mass[i, j - 2] + 2 * mn - mass[i, j];
+                if (mass[i, j] < 0.1 * u_keV) Sn[i, j] = -1.0f;
             }
         }
 
@@ -413,7 +413,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             // identical to the S1n trace, with z taken from point.z.
             for (int j = 12; j < 30; j++)
             {
-                if (Sp[i, j] > 0.1 * u_keV && Sn[i, j] < 0.0f)
+                if (mass[i, j] > 0.1 * u_keV && Sn[i, j] < 0.0f)
                 {
                     Z = i; N = j;
                     for (int o = 0; o < NuclideMap_father.transform.childCount; o++)
@@ -457,7 +457,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             if (mode == 2)
             {
                 bool flag = false;
-                if (flag == false && Sp[Z + 1, N] > 0.0f && Sn[Z + 1, N] < 0f)
+                if (flag == false && mass[Z + 1, N] > 0.0f && Sn[Z + 1, N] < 0f)
                 {
                     flag = true;
                     int xz = N, xp = Z + 1;
@@ -471,7 +471,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Z = xp; N = xz;
                     mode = 2;
                 }
-                if (flag == false && Sp[Z + 1, N] > 0.0f && Sn[Z + 1, N] > 0.0f)
+                if (flag == false && mass[Z + 1, N] > 0.0f && Sn[Z + 1, N] > 0.0f)
                 {
                     flag = true;
                     int xz = N, xp = Z;
@@ -490,7 +490,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             if (mode == 3)
             {
                 bool flag = false;
-                if (flag == false && Sp[Z + 1, N + 1] > 0.0f && Sn[Z + 1, N + 1] < 0.0f)
+                if (flag == false && mass[Z + 1, N + 1] > 0.0f && Sn[Z + 1, N + 1] < 0.0f)
                 {
                     flag = true;
                     int xz = N + 1, xp = Z + 1;
@@ -504,10 +504,10 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Z = xp; N = xz;
                     mode = 2;
                 }
-                if (flag == false && Sp[Z + 1, N + 1] > 0.0f && Sn[Z + 1, N + 1] > 0.0f)
+                if (flag == false && mass[Z + 1, N + 1] > 0.0f && Sn[Z + 1, N + 1] > 0.0f)
                 {
                     flag = true;
-                    if (Sp[Z, N + 1] > 0.0f && Sn[Z, N + 1] < 0.0f)
+                    if (mass[Z, N + 1] > 0.0f && Sn[Z, N + 1] < 0.0f)
                     {
                         int xz = N + 1, xp = Z;
                         Vector3 p;
@@ -520,7 +520,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Z = xp; N = xz;
                         mode = 3;
                     }
-                    if (Sp[Z, N + 1] > 0.0f && Sn[Z, N + 1] > 0.0f)
+                    if (mass[Z, N + 1] > 0.0f && Sn[Z, N + 1] > 0.0f)
                     {
                         int xz = N, xp = Z;
                         Vector3 p;
@@ -540,10 +540,10 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             if (mode == 4)
             {
                 bool flag = false;
-                if (flag == false && Sp[Z - 1, N + 1] > 0.0f && Sn[Z - 1, N + 1] > 0.0f)
+                if (flag == false && mass[Z - 1, N + 1] > 0.0f && Sn[Z - 1, N + 1] > 0.0f)
                 {
                     flag = true;
-                    if (Sp[Z - 1, N] > 0.0f && Sn[Z - 1, N] < 0.0f)
+                    if (mass[Z - 1, N] > 0.0f && Sn[Z - 1, N] < 0.0f)
                     {
                         int xz = N, xp = Z - 1;
                         Vector3 p;
@@ -561,7 +561,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 
                 for (w = 2; N + w < 300 && flag == false; w++)
                 {
-                    if (Sp[Z, N + w] > 0.0f && Sn[Z, N + w] < 0.0f)
+                    if (mass[Z, N + w] > 0.0f && Sn[Z, N + w] < 0.0f)
                     {
                         flag = true;
                         int xz = N + w, xp = Z;
@@ -597,9 +597,9 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         {
             for (int j = 1; j < 300; j++)
             {
-                if (Sp[i, j] > 0.1 * u_keV && Sp[i - 1, j] > 0.1 * u_keV)
-                    Sn[i, j] = Sp[i - 1, j] + mp - Sp[i, j];
-                if (Sp[i, j] < 0.1 * u_keV) Sn[i, j] = -1.0f;
+                if (mass[i, j] > 0.1 * u_keV && mass[i - 1, j] > 0.1 * u_keV)
+                    Sn[i, j] = mass[i - 1, j] + mp - mass[i, j];
+                if (mass[i, j] < 0.1 * u_keV) Sn[i, j] = -1.0f;
             }
         }
 
@@ -628,7 +628,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             bool flag = false;
             for (int j = 9; j < 30; j++)
             {
-                if (Sp[j, i] > 0.1 * u_keV && Sn[j, i] < 0.0f)
+                if (mass[j, i] > 0.1 * u_keV && Sn[j, i] < 0.0f)
                 {
                     Z = j; N = i;
                     for (int o = 0; o < NuclideMap_father.transform.childCount; o++)
@@ -681,7 +681,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 bool flag = false;
                 // Going right along the bottom: if the next cell in N is unbound, the edge
                 // continues. If it is bound, the walk turns up the right side.
-                if (flag == false && Sp[Z, N + 1] > 0.0f && Sn[Z, N + 1] < 0f)
+                if (flag == false && mass[Z, N + 1] > 0.0f && Sn[Z, N + 1] < 0f)
                 {
                     flag = true;
                     int xz = N + 1, xp = Z;
@@ -695,7 +695,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Z = xp; N = xz;
                     mode = 2;
                 }
-                if (flag == false && Sp[Z, N + 1] > 0.0f && Sn[Z, N + 1] > 0.0f)
+                if (flag == false && mass[Z, N + 1] > 0.0f && Sn[Z, N + 1] > 0.0f)
                 {
                     flag = true;
                     int xz = N, xp = Z;
@@ -716,7 +716,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 bool flag = false;
                 // The diagonal up and to the right is unbound, so the boundary moves there and
                 // goes back to following the bottom edge.
-                if (flag == false && Sp[Z + 1, N + 1] > 0.0f && Sn[Z + 1, N + 1] < 0.0f)
+                if (flag == false && mass[Z + 1, N + 1] > 0.0f && Sn[Z + 1, N + 1] < 0.0f)
                 {
                     flag = true;
                     int xz = N + 1, xp = Z + 1;
@@ -730,12 +730,12 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Z = xp; N = xz;
                     mode = 2;
                 }
-                if (flag == false && Sp[Z + 1, N + 1] > 0.0f && Sn[Z + 1, N + 1] > 0.0f)
+                if (flag == false && mass[Z + 1, N + 1] > 0.0f && Sn[Z + 1, N + 1] > 0.0f)
                 {
                     flag = true;
                     // As in the neutron walk, the second test looks past any move the first one
                     // made.
-                    if (Sp[Z + 1, N] > 0.0f && Sn[Z + 1, N] < 0.0f)
+                    if (mass[Z + 1, N] > 0.0f && Sn[Z + 1, N] < 0.0f)
                     {
                         int xz = N, xp = Z + 1;
                         Vector3 p;
@@ -748,7 +748,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Z = xp; N = xz;
                         mode = 3;
                     }
-                    if (Sp[Z + 1, N] > 0.0f && Sn[Z + 1, N] > 0.0f)
+                    if (mass[Z + 1, N] > 0.0f && Sn[Z + 1, N] > 0.0f)
                     {
                         int xz = N, xp = Z;
                         Vector3 p;
@@ -770,10 +770,10 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 bool flag = false;
                 // Stepping back in N along the top edge while the cell to the left is unbound and
                 // the cell above-left is bound.
-                if (flag == false && Sp[Z + 1, N - 1] > 0.0f && Sn[Z + 1, N - 1] > 0.0f)
+                if (flag == false && mass[Z + 1, N - 1] > 0.0f && Sn[Z + 1, N - 1] > 0.0f)
                 {
                     flag = true;
-                    if (Sp[Z, N - 1] > 0.0f && Sn[Z, N - 1] < 0.0f)
+                    if (mass[Z, N - 1] > 0.0f && Sn[Z, N - 1] < 0.0f)
                     {
                         int xz = N - 1, xp = Z;
                         Vector3 p;
@@ -793,7 +793,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 // unbound cell. Its bottom edge is drawn there and the walk resumes.
                 for (w = 2; Z + w < 300 && flag == false; w++)
                 {
-                    if (Sp[Z + w, N] > 0.0f && Sn[Z + w, N] < 0.0f)
+                    if (mass[Z + w, N] > 0.0f && Sn[Z + w, N] < 0.0f)
                     {
                         flag = true;
                         int xz = N, xp = Z + w;
@@ -829,9 +829,9 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             {
                 // S2p(Z, N) = M(Z-2, N) + 2 m_p - M(Z, N). The i > 1 guard keeps i - 2
                 // non-negative, since the loop starts at 1.
-                if (Sp[i, j] > 0.1 * u_keV && i > 1 && Sp[i - 2, j] > 0.1 * u_keV)
-                    Sn[i, j] = Sp[i - 2, j] + 2 * mp - Sp[i, j];
-                if (Sp[i, j] < 0.1 * u_keV) Sn[i, j] = -1.0f;
+                if (mass[i, j] > 0.1 * u_keV && i > 1 && mass[i - 2, j] > 0.1 * u_keV)
+                    Sn[i, j] = mass[i - 2, j] + 2 * mp - mass[i, j];
+                if (mass[i, j] < 0.1 * u_keV) Sn[i, j] = -1.0f;
             }
         }
 
@@ -858,7 +858,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             for (int j = 12; j < 30; j++)
             {
 
-                if (Sp[j, i] > 0.1 * u_keV && Sn[j, i] < 0.0f)
+                if (mass[j, i] > 0.1 * u_keV && Sn[j, i] < 0.0f)
                 {
                     Z = j; N = i;
                     for (int o = 0; o < NuclideMap_father.transform.childCount; o++)
@@ -903,7 +903,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             {
 
                 bool flag = false;
-                if (flag == false && Sp[Z, N + 1] > 0.0f && Sn[Z, N + 1] < 0f)
+                if (flag == false && mass[Z, N + 1] > 0.0f && Sn[Z, N + 1] < 0f)
                 {
                     flag = true;
                     int xz = N + 1, xp = Z;
@@ -917,7 +917,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Z = xp; N = xz;
                     mode = 2;
                 }
-                if (flag == false && Sp[Z, N + 1] > 0.0f && Sn[Z, N + 1] > 0.0f)
+                if (flag == false && mass[Z, N + 1] > 0.0f && Sn[Z, N + 1] > 0.0f)
                 {
                     flag = true;
                     int xz = N, xp = Z;
@@ -936,7 +936,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             if (mode == 3)
             {
                 bool flag = false;
-                if (flag == false && Sp[Z + 1, N + 1] > 0.0f && Sn[Z + 1, N + 1] < 0.0f)
+                if (flag == false && mass[Z + 1, N + 1] > 0.0f && Sn[Z + 1, N + 1] < 0.0f)
                 {
                     flag = true;
                     int xz = N + 1, xp = Z + 1;
@@ -950,10 +950,10 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Z = xp; N = xz;
                     mode = 2;
                 }
-                if (flag == false && Sp[Z + 1, N + 1] > 0.0f && Sn[Z + 1, N + 1] > 0.0f)
+                if (flag == false && mass[Z + 1, N + 1] > 0.0f && Sn[Z + 1, N + 1] > 0.0f)
                 {
                     flag = true;
-                    if (Sp[Z + 1, N] > 0.0f && Sn[Z + 1, N] < 0.0f)
+                    if (mass[Z + 1, N] > 0.0f && Sn[Z + 1, N] < 0.0f)
                     {
                         int xz = N, xp = Z + 1;
                         Vector3 p;
@@ -966,7 +966,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Z = xp; N = xz;
                         mode = 3;
                     }
-                    if (Sp[Z + 1, N] > 0.0f && Sn[Z + 1, N] > 0.0f)
+                    if (mass[Z + 1, N] > 0.0f && Sn[Z + 1, N] > 0.0f)
                     {
                         int xz = N, xp = Z;
                         Vector3 p;
@@ -986,10 +986,10 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             if (mode == 4)
             {
                 bool flag = false;
-                if (flag == false && Sp[Z + 1, N - 1] > 0.0f && Sn[Z + 1, N - 1] > 0.0f)
+                if (flag == false && mass[Z + 1, N - 1] > 0.0f && Sn[Z + 1, N - 1] > 0.0f)
                 {
                     flag = true;
-                    if (Sp[Z, N - 1] > 0.0f && Sn[Z, N - 1] < 0.0f)
+                    if (mass[Z, N - 1] > 0.0f && Sn[Z, N - 1] < 0.0f)
                     {
                         int xz = N - 1, xp = Z;
                         Vector3 p;
@@ -1007,7 +1007,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 
                 for (w = 2; Z + w < 300 && flag == false; w++)
                 {
-                    if (Sp[Z + w, N] > 0.0f && Sn[Z + w, N] < 0.0f)
+                    if (mass[Z + w, N] > 0.0f && Sn[Z + w, N] < 0.0f)
                     {
                         int xz = N, xp = Z + w;
                         Vector3 p;
