@@ -680,21 +680,21 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 
 
         #region Sp的数据
-        GameObject SnDripLine_p = new GameObject();
-        SnDripLine_p.transform.SetParent(NuclideMap_father.transform);
-        SnDripLine_p.name = "Sp Dripline(FRDM95)";
-        LineRenderer SnDripLineLineRenderer_p = SnDripLine_p.AddComponent<LineRenderer>();
+        GameObject SpDripLine = new GameObject();
+        SpDripLine.transform.SetParent(NuclideMap_father.transform);
+        SpDripLine.name = "Sp Dripline(FRDM95)";
+        LineRenderer SpDripLineLineRenderer = SpDripLine.AddComponent<LineRenderer>();
         //useWorldSpace为false,游戏物体移动时，LINE跟随移动
-        SnDripLineLineRenderer_p.useWorldSpace = false;
+        SpDripLineLineRenderer.useWorldSpace = false;
 
-        SnDripLineLineRenderer_p.startWidth = 0.25f;
-        SnDripLineLineRenderer_p.endWidth = 0.25f;
-        SnDripLineLineRenderer_p.alignment = LineAlignment.TransformZ;
+        SpDripLineLineRenderer.startWidth = 0.25f;
+        SpDripLineLineRenderer.endWidth = 0.25f;
+        SpDripLineLineRenderer.alignment = LineAlignment.TransformZ;
 
-        SnDripLineLineRenderer_p.shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;// 是否投射阴影?
-        SnDripLineLineRenderer_p.receiveShadows = false;// 是否接收阴影?
-        SnDripLineLineRenderer_p.allowOcclusionWhenDynamic = false;// 是否允许遮拦? 
-        SnDripLineLineRenderer_p.material = Sp_Dripline;
+        SpDripLineLineRenderer.shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;// 是否投射阴影?
+        SpDripLineLineRenderer.receiveShadows = false;// 是否接收阴影?
+        SpDripLineLineRenderer.allowOcclusionWhenDynamic = false;// 是否允许遮拦? 
+        SpDripLineLineRenderer.material = Sp_Dripline;
 
         // For Sp the grid is cleared again. The separation is taken along Z: Sp(Z,N) = M(Z-1,N) +
         // m_p - M(Z,N), so i starts at 1.
@@ -749,12 +749,12 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                                 PositionPoint.x = OldPosition.x - 0.5f * X_step;
                                 PositionPoint.y = OldPosition.y - 0.5f * Y_step;
                                 PositionPoint.z = OldPosition.z;
-                                SnDripLineLineRenderer_p.SetPosition(AddNumber, PositionPoint);
+                                SpDripLineLineRenderer.SetPosition(AddNumber, PositionPoint);
                                 AddNumber++;
                                 PositionPoint.x = OldPosition.x + 0.5f * X_step;
                                 PositionPoint.y = OldPosition.y - 0.5f * Y_step;
                                 PositionPoint.z = OldPosition.z;
-                                SnDripLineLineRenderer_p.SetPosition(AddNumber, PositionPoint);
+                                SpDripLineLineRenderer.SetPosition(AddNumber, PositionPoint);
                                 AddNumber++;
                                 Have_Started = true;
                                 State = 2;
@@ -792,8 +792,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         PositionPoint.x = OldPosition.x + (SaveNvalue - OldNvalue) * X_step + 0.5f * X_step;
                         PositionPoint.y = OldPosition.y + (SaveZvalue - OldZvalue) * Y_step - 0.5f * Y_step;
                         PositionPoint.z = -.3f;
-                        SnDripLineLineRenderer_p.positionCount = AddNumber + 1;
-                        SnDripLineLineRenderer_p.SetPosition(AddNumber, PositionPoint);
+                        SpDripLineLineRenderer.positionCount = AddNumber + 1;
+                        SpDripLineLineRenderer.SetPosition(AddNumber, PositionPoint);
                         AddNumber++;
                         NowZvalue = SaveZvalue;
                         NowNvalue = SaveNvalue;
@@ -808,8 +808,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         PositionPoint.x = OldPosition.x + (SaveNvalue - OldNvalue) * X_step + 0.5f * X_step;
                         PositionPoint.y = OldPosition.y + (SaveZvalue - OldZvalue) * Y_step + 0.5f * Y_step;
                         PositionPoint.z = -.3f;
-                        SnDripLineLineRenderer_p.positionCount = AddNumber + 1;
-                        SnDripLineLineRenderer_p.SetPosition(AddNumber, PositionPoint);
+                        SpDripLineLineRenderer.positionCount = AddNumber + 1;
+                        SpDripLineLineRenderer.SetPosition(AddNumber, PositionPoint);
                         AddNumber++;
                         NowZvalue = SaveZvalue;
                         NowNvalue = SaveNvalue;
@@ -834,8 +834,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         PositionPoint.x = OldPosition.x + (SaveNvalue - OldNvalue) * X_step + 0.5f * X_step;
                         PositionPoint.y = OldPosition.y + (SaveZvalue - OldZvalue) * Y_step - 0.5f * Y_step;
                         PositionPoint.z = -.3f;
-                        SnDripLineLineRenderer_p.positionCount = AddNumber + 1;
-                        SnDripLineLineRenderer_p.SetPosition(AddNumber, PositionPoint);
+                        SpDripLineLineRenderer.positionCount = AddNumber + 1;
+                        SpDripLineLineRenderer.SetPosition(AddNumber, PositionPoint);
                         AddNumber++;
                         NowZvalue = SaveZvalue;
                         NowNvalue = SaveNvalue;
@@ -852,8 +852,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                             PositionPoint.x = OldPosition.x + (SaveNvalue - OldNvalue) * X_step + 0.5f * X_step;
                             PositionPoint.y = OldPosition.y + (SaveZvalue - OldZvalue) * Y_step + 0.5f * Y_step;
                             PositionPoint.z = -.3f;
-                            SnDripLineLineRenderer_p.positionCount = AddNumber + 1;
-                            SnDripLineLineRenderer_p.SetPosition(AddNumber, PositionPoint);
+                            SpDripLineLineRenderer.positionCount = AddNumber + 1;
+                            SpDripLineLineRenderer.SetPosition(AddNumber, PositionPoint);
                             AddNumber++;
                             NowZvalue = SaveZvalue;
                             NowNvalue = SaveNvalue;
@@ -869,8 +869,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                             PositionPoint.x = OldPosition.x + (SaveNvalue - OldNvalue) * X_step - 0.5f * X_step;
                             PositionPoint.y = OldPosition.y + (SaveZvalue - OldZvalue) * Y_step + 0.5f * Y_step;
                             PositionPoint.z = -.3f;
-                            SnDripLineLineRenderer_p.positionCount = AddNumber + 1;
-                            SnDripLineLineRenderer_p.SetPosition(AddNumber, PositionPoint);
+                            SpDripLineLineRenderer.positionCount = AddNumber + 1;
+                            SpDripLineLineRenderer.SetPosition(AddNumber, PositionPoint);
                             AddNumber++;
                             NowZvalue = SaveZvalue;
                             NowNvalue = SaveNvalue;
@@ -899,8 +899,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                             PositionPoint.x = OldPosition.x + (SaveNvalue - OldNvalue) * X_step - 0.5f * X_step;
                             PositionPoint.y = OldPosition.y + (SaveZvalue - OldZvalue) * Y_step + 0.5f * Y_step;
                             PositionPoint.z = -.3f;
-                            SnDripLineLineRenderer_p.positionCount = AddNumber + 1;
-                            SnDripLineLineRenderer_p.SetPosition(AddNumber, PositionPoint);
+                            SpDripLineLineRenderer.positionCount = AddNumber + 1;
+                            SpDripLineLineRenderer.SetPosition(AddNumber, PositionPoint);
                             AddNumber++;
                             NowZvalue = SaveZvalue;
                             NowNvalue = SaveNvalue;
@@ -922,14 +922,14 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                             PositionPoint.x = OldPosition.x + (SaveNvalue - OldNvalue) * X_step - 0.5f * X_step;
                             PositionPoint.y = OldPosition.y + (SaveZvalue - OldZvalue) * Y_step - 0.5f * Y_step;
                             PositionPoint.z = -.3f;
-                            SnDripLineLineRenderer_p.positionCount = AddNumber + 1;
-                            SnDripLineLineRenderer_p.SetPosition(AddNumber, PositionPoint);
+                            SpDripLineLineRenderer.positionCount = AddNumber + 1;
+                            SpDripLineLineRenderer.SetPosition(AddNumber, PositionPoint);
                             AddNumber++;
                             PositionPoint.x = OldPosition.x + (SaveNvalue - OldNvalue) * X_step + 0.5f * X_step;
                             PositionPoint.y = OldPosition.y + (SaveZvalue - OldZvalue) * Y_step - 0.5f * Y_step;
                             PositionPoint.z = -.3f;
-                            SnDripLineLineRenderer_p.positionCount = AddNumber + 1;
-                            SnDripLineLineRenderer_p.SetPosition(AddNumber, PositionPoint);
+                            SpDripLineLineRenderer.positionCount = AddNumber + 1;
+                            SpDripLineLineRenderer.SetPosition(AddNumber, PositionPoint);
                             AddNumber++;
                             NowZvalue = SaveZvalue;
                             NowNvalue = SaveNvalue;
@@ -944,21 +944,21 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
 
 
         #region S2p的数据
-        GameObject SnDripLine_2p = new GameObject();
-        SnDripLine_2p.transform.SetParent(NuclideMap_father.transform);
-        SnDripLine_2p.name = "S2p Dripline(FRDM95)";
-        LineRenderer SnDripLineLineRenderer_2p = SnDripLine_2p.AddComponent<LineRenderer>();
+        GameObject S2pDripLine = new GameObject();
+        S2pDripLine.transform.SetParent(NuclideMap_father.transform);
+        S2pDripLine.name = "S2p Dripline(FRDM95)";
+        LineRenderer S2pDripLineLineRenderer = S2pDripLine.AddComponent<LineRenderer>();
         //useWorldSpace为false,游戏物体移动时，LINE跟随移动
-        SnDripLineLineRenderer_2p.useWorldSpace = false;
+        S2pDripLineLineRenderer.useWorldSpace = false;
 
-        SnDripLineLineRenderer_2p.startWidth = 0.3f;
-        SnDripLineLineRenderer_2p.endWidth = 0.3f;
-        SnDripLineLineRenderer_2p.alignment = LineAlignment.TransformZ;
+        S2pDripLineLineRenderer.startWidth = 0.3f;
+        S2pDripLineLineRenderer.endWidth = 0.3f;
+        S2pDripLineLineRenderer.alignment = LineAlignment.TransformZ;
 
-        SnDripLineLineRenderer_2p.shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;// 是否投射阴影?
-        SnDripLineLineRenderer_2p.receiveShadows = false;// 是否接收阴影?
-        SnDripLineLineRenderer_2p.allowOcclusionWhenDynamic = false;// 是否允许遮拦? 
-        SnDripLineLineRenderer_2p.material = S2p_Dripline;
+        S2pDripLineLineRenderer.shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;// 是否投射阴影?
+        S2pDripLineLineRenderer.receiveShadows = false;// 是否接收阴影?
+        S2pDripLineLineRenderer.allowOcclusionWhenDynamic = false;// 是否允许遮拦? 
+        S2pDripLineLineRenderer.material = S2p_Dripline;
 
         // S2p(Z,N) = M(Z-2,N) + 2 m_p - M(Z,N), with the grid cleared again before use.
         Sn = new double[300, 300];
@@ -1009,12 +1009,12 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                                 PositionPoint.x = OldPosition.x - 0.5f * X_step;
                                 PositionPoint.y = OldPosition.y - 0.5f * Y_step;
                                 PositionPoint.z = OldPosition.z;
-                                SnDripLineLineRenderer_2p.SetPosition(AddNumber, PositionPoint);
+                                S2pDripLineLineRenderer.SetPosition(AddNumber, PositionPoint);
                                 AddNumber++;
                                 PositionPoint.x = OldPosition.x + 0.5f * X_step;
                                 PositionPoint.y = OldPosition.y - 0.5f * Y_step;
                                 PositionPoint.z = OldPosition.z;
-                                SnDripLineLineRenderer_2p.SetPosition(AddNumber, PositionPoint);
+                                S2pDripLineLineRenderer.SetPosition(AddNumber, PositionPoint);
                                 AddNumber++;
                                 Have_Started = true;
                                 State = 2;
@@ -1044,8 +1044,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         PositionPoint.x = OldPosition.x + (SaveNvalue - OldNvalue) * X_step + 0.5f * X_step;
                         PositionPoint.y = OldPosition.y + (SaveZvalue - OldZvalue) * Y_step - 0.5f * Y_step;
                         PositionPoint.z = OldPosition.z;
-                        SnDripLineLineRenderer_2p.positionCount = AddNumber + 1;
-                        SnDripLineLineRenderer_2p.SetPosition(AddNumber, PositionPoint);
+                        S2pDripLineLineRenderer.positionCount = AddNumber + 1;
+                        S2pDripLineLineRenderer.SetPosition(AddNumber, PositionPoint);
                         AddNumber++;
                         NowZvalue = SaveZvalue;
                         NowNvalue = SaveNvalue;
@@ -1060,8 +1060,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         PositionPoint.x = OldPosition.x + (SaveNvalue - OldNvalue) * X_step + 0.5f * X_step;
                         PositionPoint.y = OldPosition.y + (SaveZvalue - OldZvalue) * Y_step + 0.5f * Y_step;
                         PositionPoint.z = OldPosition.z;
-                        SnDripLineLineRenderer_2p.positionCount = AddNumber + 1;
-                        SnDripLineLineRenderer_2p.SetPosition(AddNumber, PositionPoint);
+                        S2pDripLineLineRenderer.positionCount = AddNumber + 1;
+                        S2pDripLineLineRenderer.SetPosition(AddNumber, PositionPoint);
                         AddNumber++;
                         NowZvalue = SaveZvalue;
                         NowNvalue = SaveNvalue;
@@ -1083,8 +1083,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         PositionPoint.x = OldPosition.x + (SaveNvalue - OldNvalue) * X_step + 0.5f * X_step;
                         PositionPoint.y = OldPosition.y + (SaveZvalue - OldZvalue) * Y_step - 0.5f * Y_step;
                         PositionPoint.z = OldPosition.z;
-                        SnDripLineLineRenderer_2p.positionCount = AddNumber + 1;
-                        SnDripLineLineRenderer_2p.SetPosition(AddNumber, PositionPoint);
+                        S2pDripLineLineRenderer.positionCount = AddNumber + 1;
+                        S2pDripLineLineRenderer.SetPosition(AddNumber, PositionPoint);
                         AddNumber++;
                         NowZvalue = SaveZvalue;
                         NowNvalue = SaveNvalue;
@@ -1101,8 +1101,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                             PositionPoint.x = OldPosition.x + (SaveNvalue - OldNvalue) * X_step + 0.5f * X_step;
                             PositionPoint.y = OldPosition.y + (SaveZvalue - OldZvalue) * Y_step + 0.5f * Y_step;
                             PositionPoint.z = OldPosition.z;
-                            SnDripLineLineRenderer_2p.positionCount = AddNumber + 1;
-                            SnDripLineLineRenderer_2p.SetPosition(AddNumber, PositionPoint);
+                            S2pDripLineLineRenderer.positionCount = AddNumber + 1;
+                            S2pDripLineLineRenderer.SetPosition(AddNumber, PositionPoint);
                             AddNumber++;
                             NowZvalue = SaveZvalue;
                             NowNvalue = SaveNvalue;
@@ -1116,8 +1116,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                             PositionPoint.x = OldPosition.x + (SaveNvalue - OldNvalue) * X_step - 0.5f * X_step;
                             PositionPoint.y = OldPosition.y + (SaveZvalue - OldZvalue) * Y_step + 0.5f * Y_step;
                             PositionPoint.z = OldPosition.z;
-                            SnDripLineLineRenderer_2p.positionCount = AddNumber + 1;
-                            SnDripLineLineRenderer_2p.SetPosition(AddNumber, PositionPoint);
+                            S2pDripLineLineRenderer.positionCount = AddNumber + 1;
+                            S2pDripLineLineRenderer.SetPosition(AddNumber, PositionPoint);
                             AddNumber++;
                             NowZvalue = SaveZvalue;
                             NowNvalue = SaveNvalue;
@@ -1143,8 +1143,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                             PositionPoint.x = OldPosition.x + (SaveNvalue - OldNvalue) * X_step - 0.5f * X_step;
                             PositionPoint.y = OldPosition.y + (SaveZvalue - OldZvalue) * Y_step + 0.5f * Y_step;
                             PositionPoint.z = OldPosition.z;
-                            SnDripLineLineRenderer_2p.positionCount = AddNumber + 1;
-                            SnDripLineLineRenderer_2p.SetPosition(AddNumber, PositionPoint);
+                            S2pDripLineLineRenderer.positionCount = AddNumber + 1;
+                            S2pDripLineLineRenderer.SetPosition(AddNumber, PositionPoint);
                             AddNumber++;
                             NowZvalue = SaveZvalue;
                             NowNvalue = SaveNvalue;
@@ -1161,14 +1161,14 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                             PositionPoint.x = OldPosition.x + (SaveNvalue - OldNvalue) * X_step - 0.5f * X_step;
                             PositionPoint.y = OldPosition.y + (SaveZvalue - OldZvalue) * Y_step - 0.5f * Y_step;
                             PositionPoint.z = OldPosition.z;
-                            SnDripLineLineRenderer_2p.positionCount = AddNumber + 1;
-                            SnDripLineLineRenderer_2p.SetPosition(AddNumber, PositionPoint);
+                            S2pDripLineLineRenderer.positionCount = AddNumber + 1;
+                            S2pDripLineLineRenderer.SetPosition(AddNumber, PositionPoint);
                             AddNumber++;
                             PositionPoint.x = OldPosition.x + (SaveNvalue - OldNvalue) * X_step + 0.5f * X_step;
                             PositionPoint.y = OldPosition.y + (SaveZvalue - OldZvalue) * Y_step - 0.5f * Y_step;
                             PositionPoint.z = OldPosition.z;
-                            SnDripLineLineRenderer_2p.positionCount = AddNumber + 1;
-                            SnDripLineLineRenderer_2p.SetPosition(AddNumber, PositionPoint);
+                            S2pDripLineLineRenderer.positionCount = AddNumber + 1;
+                            S2pDripLineLineRenderer.SetPosition(AddNumber, PositionPoint);
                             AddNumber++;
                             NowZvalue = SaveZvalue;
                             NowNvalue = SaveNvalue;
@@ -1185,7 +1185,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         // name under NuclideMap_father.
         SnDripLine.SetActive(false);
         SnDripLine_2n.SetActive(false);
-        SnDripLine_p.SetActive(false);
-        SnDripLine_2p.SetActive(false);
+        SpDripLine.SetActive(false);
+        S2pDripLine.SetActive(false);
     }
 }
