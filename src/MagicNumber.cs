@@ -60,29 +60,29 @@ public class MagicNumber : MonoBehaviour {
 			if (Screen.width > Screen.height) {
 				d = 0.5625f * Screen.width;
 			}
-			float camera_size_hor_Old = Screen.height / d * Screen.height / d;
+			float aspect_factor = Screen.height / d * Screen.height / d;
 			// Aspect factor relative to a 1920x1080 reference: height*1920 / (1080*width).
 			// 1920x1080 gives 1. 1280x1024 gives 1966080/1382400 ≈ 1.42. Every offset and scale
 			// below is multiplied by it.
-			camera_size_hor_Old = ((float)Screen.height * 1920f) / ((float)1080 * Screen.width);
+			aspect_factor = ((float)Screen.height * 1920f) / ((float)1080 * Screen.width);
 			GameObject go0 = gameObject;
 			// The row holding the markers moves its Y by the aspect factor, so it keeps the same
 			// relative place on taller screens.
-			float go_Y_Location = go0.transform.localPosition.y * camera_size_hor_Old;            //  My List_Main
+			float go_Y_Location = go0.transform.localPosition.y * aspect_factor;            //  My List_Main
 			go0.transform.localPosition = new Vector3(go0.transform.localPosition.x, go_Y_Location, go0.transform.localPosition.z);
 			go0 = gameObject.transform.GetChild(0).gameObject;            //  2
 			// Marker offsets are relative to the centre object's local X, so every marker follows
 			// wherever the centre is placed. Marker 2 sits 405 reference units left of centre. At
 			// factor 1.42 that is about -576.
-			float go_X_Location = -405f * camera_size_hor_Old + go.transform.localPosition.x;
+			float go_X_Location = -405f * aspect_factor + go.transform.localPosition.x;
 			float go_Y_Location_2 = go0.transform.localPosition.y;
 			Vector3 localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.localPosition.z);
 			go0.transform.localPosition = localPosition;
 			GameObject go_Salce = gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
 			// The line is stretched on both axes by the aspect factor. Zoom is not applied yet, so
 			// the layout from Start counts as zoom 1.
-			float go_Salce_X = X_Salce_at_Begin * camera_size_hor_Old;
-			float go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old;
+			float go_Salce_X = X_Salce_at_Begin * aspect_factor;
+			float go_Salce_Y = Y_Salce_at_Begin * aspect_factor;
 			go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 			GameObject go_Salce_2_yuan = gameObject.transform.GetChild(0).gameObject.transform.GetChild(1).gameObject;
 			// The cap gets the line's Y scale on both axes, so it stays uniform rather than
@@ -90,13 +90,13 @@ public class MagicNumber : MonoBehaviour {
 			go_Salce_2_yuan.transform.localScale = new Vector3(go_Salce_Y, go_Salce_Y, go_Salce_2_yuan.transform.localScale.z);
 			//------------8----------
 			go0 = gameObject.transform.GetChild(1).gameObject;            //  8
-			go_X_Location = -270f * camera_size_hor_Old + go.transform.localPosition.x;
+			go_X_Location = -270f * aspect_factor + go.transform.localPosition.x;
 			go_Y_Location_2 = go0.transform.localPosition.y;
 			localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.localPosition.z);
 			go0.transform.localPosition = localPosition;
 			go_Salce = gameObject.transform.GetChild(1).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-			go_Salce_X = X_Salce_at_Begin * camera_size_hor_Old;
-			go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old;
+			go_Salce_X = X_Salce_at_Begin * aspect_factor;
+			go_Salce_Y = Y_Salce_at_Begin * aspect_factor;
 			go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 			go_Salce_2_yuan = gameObject.transform.GetChild(1).gameObject.transform.GetChild(1).gameObject;
 			go_Salce_2_yuan.transform.localScale = new Vector3(go_Salce_Y, go_Salce_Y, go_Salce_2_yuan.transform.localScale.z);
@@ -108,57 +108,57 @@ public class MagicNumber : MonoBehaviour {
 			localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.localPosition.z);
 			go0.transform.localPosition = localPosition;
 			go_Salce = gameObject.transform.GetChild(2).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-			go_Salce_X = X_Salce_at_Begin * camera_size_hor_Old;
-			go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old;
+			go_Salce_X = X_Salce_at_Begin * aspect_factor;
+			go_Salce_Y = Y_Salce_at_Begin * aspect_factor;
 			go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 			go_Salce_2_yuan = gameObject.transform.GetChild(2).gameObject.transform.GetChild(1).gameObject;
 			go_Salce_2_yuan.transform.localScale = new Vector3(go_Salce_Y, go_Salce_Y, go_Salce_2_yuan.transform.localScale.z);
 			//------------28----------         //  28
 			go0 = gameObject.transform.GetChild(3).gameObject;
-			go_X_Location = 180f * camera_size_hor_Old + go.transform.localPosition.x;
+			go_X_Location = 180f * aspect_factor + go.transform.localPosition.x;
 			go_Y_Location_2 = go0.transform.localPosition.y;
 			localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.localPosition.z);
 			go0.transform.localPosition = localPosition;
 			go_Salce = gameObject.transform.GetChild(3).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-			go_Salce_X = X_Salce_at_Begin * camera_size_hor_Old;
-			go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old;
+			go_Salce_X = X_Salce_at_Begin * aspect_factor;
+			go_Salce_Y = Y_Salce_at_Begin * aspect_factor;
 			go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 			go_Salce_2_yuan = gameObject.transform.GetChild(3).gameObject.transform.GetChild(1).gameObject;
 			go_Salce_2_yuan.transform.localScale = new Vector3(go_Salce_Y, go_Salce_Y, go_Salce_2_yuan.transform.localScale.z);
 
 			//------------50----------
 			go0 = gameObject.transform.GetChild(4).gameObject;            //  50
-			go_X_Location = 675f * camera_size_hor_Old + go.transform.localPosition.x;
+			go_X_Location = 675f * aspect_factor + go.transform.localPosition.x;
 			go_Y_Location_2 = go0.transform.localPosition.y;
 			localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.localPosition.z);
 			go0.transform.localPosition = localPosition;
 			go_Salce = gameObject.transform.GetChild(4).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-			go_Salce_X = X_Salce_at_Begin * camera_size_hor_Old;
-			go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old;
+			go_Salce_X = X_Salce_at_Begin * aspect_factor;
+			go_Salce_Y = Y_Salce_at_Begin * aspect_factor;
 			go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 			go_Salce_2_yuan = gameObject.transform.GetChild(4).gameObject.transform.GetChild(1).gameObject;
 			go_Salce_2_yuan.transform.localScale = new Vector3(go_Salce_Y, go_Salce_Y, go_Salce_2_yuan.transform.localScale.z);
 			//------------82----------
 			go0 = gameObject.transform.GetChild(5).gameObject;            //  82
-			go_X_Location = 1395f * camera_size_hor_Old + go.transform.localPosition.x;
+			go_X_Location = 1395f * aspect_factor + go.transform.localPosition.x;
 			go_Y_Location_2 = go0.transform.localPosition.y;
 			localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.localPosition.z);
 			go0.transform.localPosition = localPosition;
 			go_Salce = gameObject.transform.GetChild(5).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-			go_Salce_X = X_Salce_at_Begin * camera_size_hor_Old;
-			go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old;
+			go_Salce_X = X_Salce_at_Begin * aspect_factor;
+			go_Salce_Y = Y_Salce_at_Begin * aspect_factor;
 			go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 			go_Salce_2_yuan = gameObject.transform.GetChild(5).gameObject.transform.GetChild(1).gameObject;
 			go_Salce_2_yuan.transform.localScale = new Vector3(go_Salce_Y, go_Salce_Y, go_Salce_2_yuan.transform.localScale.z);
 			//------------126----------
 			go0 = gameObject.transform.GetChild(6).gameObject;            //  126
-			go_X_Location = 2385f * camera_size_hor_Old + go.transform.localPosition.x;
+			go_X_Location = 2385f * aspect_factor + go.transform.localPosition.x;
 			go_Y_Location_2 = go0.transform.localPosition.y;
 			localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.localPosition.z);
 			go0.transform.localPosition = localPosition;
 			go_Salce = gameObject.transform.GetChild(6).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-			go_Salce_X = X_Salce_at_Begin * camera_size_hor_Old;
-			go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old;
+			go_Salce_X = X_Salce_at_Begin * aspect_factor;
+			go_Salce_Y = Y_Salce_at_Begin * aspect_factor;
 			go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 			go_Salce_2_yuan = gameObject.transform.GetChild(6).gameObject.transform.GetChild(1).gameObject;
 			go_Salce_2_yuan.transform.localScale = new Vector3(go_Salce_Y, go_Salce_Y, go_Salce_2_yuan.transform.localScale.z);
@@ -182,24 +182,24 @@ public class MagicNumber : MonoBehaviour {
 			if (Screen.width > Screen.height) {
 				d = 0.5625f * Screen.width;
 			}
-			float camera_size_hor_Old = Screen.height / d * Screen.height / d;
-			camera_size_hor_Old = ((float)Screen.height * 1920f) / ((float)1080 * Screen.width);
+			float aspect_factor = Screen.height / d * Screen.height / d;
+			aspect_factor = ((float)Screen.height * 1920f) / ((float)1080 * Screen.width);
 
 			GameObject go0 = this.gameObject;
 			// In vertical mode the row's X is divided by the aspect factor, the inverse of the
 			// multiply used for Y in horizontal mode.
-			float go_X_Location = go0.transform.localPosition.x / camera_size_hor_Old;            // My List_Main
+			float go_X_Location = go0.transform.localPosition.x / aspect_factor;            // My List_Main
 			go0.transform.localPosition = new Vector3(go_X_Location, go0.transform.localPosition.y, go0.transform.localPosition.z);
 			go.transform.localPosition = new Vector3(go.transform.localPosition.x, go.transform.localPosition.y, go.transform.localPosition.z);
 			go0 = gameObject.transform.GetChild(0).gameObject; //  2
 			float go_X_Location_2 = go0.transform.localPosition.x;
 			// Vertical offsets are relative to the centre's local Y. Marker 2 sits 180 reference
 			// units below it.
-			float go_Y_Location = -180f * camera_size_hor_Old + go.transform.localPosition.y;
+			float go_Y_Location = -180f * aspect_factor + go.transform.localPosition.y;
 			Vector3 localPosition = new Vector3(go_X_Location_2, go_Y_Location, go0.transform.localPosition.z);
 			go0.transform.localPosition = localPosition;
 			GameObject go_Salce = gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-			float go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old;
+			float go_Salce_Y = Y_Salce_at_Begin * aspect_factor;
 			// Vertical lines keep their original X scale. Only their Y, the length, follows the
 			// aspect factor.
 			float go_Salce_X = X_Salce_at_Begin;
@@ -209,11 +209,11 @@ public class MagicNumber : MonoBehaviour {
 			//-------8---------
 			go0 = gameObject.transform.GetChild(1).gameObject;
 			go_X_Location_2 = go0.transform.localPosition.x;   // Left/Right
-			go_Y_Location = -45f * camera_size_hor_Old + go.transform.localPosition.y;
+			go_Y_Location = -45f * aspect_factor + go.transform.localPosition.y;
 			localPosition = new Vector3(go_X_Location_2, go_Y_Location, go0.transform.localPosition.z);
 			go0.transform.localPosition = localPosition;
 			go_Salce = gameObject.transform.GetChild(1).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-			go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old;
+			go_Salce_Y = Y_Salce_at_Begin * aspect_factor;
 			go_Salce_X = X_Salce_at_Begin;
 			go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 			go_Salce_2_yuan = gameObject.transform.GetChild(1).gameObject.transform.GetChild(1).gameObject;
@@ -221,11 +221,11 @@ public class MagicNumber : MonoBehaviour {
 			//-------20--------
 			go0 = gameObject.transform.GetChild(2).gameObject;
 			go_X_Location_2 = go0.transform.localPosition.x;  // Left/Right
-			go_Y_Location = 225f * camera_size_hor_Old + go.transform.localPosition.y;
+			go_Y_Location = 225f * aspect_factor + go.transform.localPosition.y;
 			localPosition = new Vector3(go_X_Location_2, go_Y_Location, go0.transform.localPosition.z);
 			go0.transform.localPosition = localPosition;
 			go_Salce = gameObject.transform.GetChild(2).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-			go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old;
+			go_Salce_Y = Y_Salce_at_Begin * aspect_factor;
 			go_Salce_X = X_Salce_at_Begin;
 			go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 			go_Salce_2_yuan = gameObject.transform.GetChild(2).gameObject.transform.GetChild(1).gameObject;
@@ -233,11 +233,11 @@ public class MagicNumber : MonoBehaviour {
 			//-------28 --------
 			go0 = gameObject.transform.GetChild(3).gameObject;
 			go_X_Location_2 = go0.transform.localPosition.x;  // Left/Right
-			go_Y_Location = 405f * camera_size_hor_Old + go.transform.localPosition.y;
+			go_Y_Location = 405f * aspect_factor + go.transform.localPosition.y;
 			localPosition = new Vector3(go_X_Location_2, go_Y_Location, go0.transform.localPosition.z);
 			go0.transform.localPosition = localPosition;
 			go_Salce = gameObject.transform.GetChild(3).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-			go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old;
+			go_Salce_Y = Y_Salce_at_Begin * aspect_factor;
 			go_Salce_X = X_Salce_at_Begin;
 			go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 			go_Salce_2_yuan = gameObject.transform.GetChild(3).gameObject.transform.GetChild(1).gameObject;
@@ -245,11 +245,11 @@ public class MagicNumber : MonoBehaviour {
 			//-------50 --------
 			go0 = gameObject.transform.GetChild(4).gameObject;
 			go_X_Location_2 = go0.transform.localPosition.x;  // Left/Right
-			go_Y_Location = 900f * camera_size_hor_Old + go.transform.localPosition.y;
+			go_Y_Location = 900f * aspect_factor + go.transform.localPosition.y;
 			localPosition = new Vector3(go_X_Location_2, go_Y_Location, go0.transform.localPosition.z);
 			go0.transform.localPosition = localPosition;
 			go_Salce = gameObject.transform.GetChild(4).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-			go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old;
+			go_Salce_Y = Y_Salce_at_Begin * aspect_factor;
 			go_Salce_X = X_Salce_at_Begin;
 			go_Salce.transform.localScale = new Vector3((go_Salce_X), go_Salce_Y, go_Salce.transform.localScale.z);
 			go_Salce_2_yuan = gameObject.transform.GetChild(4).gameObject.transform.GetChild(1).gameObject;
@@ -257,11 +257,11 @@ public class MagicNumber : MonoBehaviour {
 			//-------82 --------
 			go0 = gameObject.transform.GetChild(5).gameObject;
 			go_X_Location_2 = go0.transform.localPosition.x;  // Left/Right
-			go_Y_Location = 1620f * camera_size_hor_Old + go.transform.localPosition.y;
+			go_Y_Location = 1620f * aspect_factor + go.transform.localPosition.y;
 			localPosition = new Vector3(go_X_Location_2, go_Y_Location, go0.transform.localPosition.z);
 			go0.transform.localPosition = localPosition;
 			go_Salce = gameObject.transform.GetChild(5).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-			go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old;
+			go_Salce_Y = Y_Salce_at_Begin * aspect_factor;
 			go_Salce_X = X_Salce_at_Begin;
 			go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 			go_Salce_2_yuan = gameObject.transform.GetChild(5).gameObject.transform.GetChild(1).gameObject;
@@ -269,11 +269,11 @@ public class MagicNumber : MonoBehaviour {
 			//-------126 --------
 			go0 = gameObject.transform.GetChild(6).gameObject;
 			go_X_Location_2 = go0.transform.localPosition.x;  // Left/Right
-			go_Y_Location = 2340f * camera_size_hor_Old + go.transform.localPosition.y;
+			go_Y_Location = 2340f * aspect_factor + go.transform.localPosition.y;
 			localPosition = new Vector3(go_X_Location_2, go_Y_Location, go0.transform.localPosition.z);
 			go0.transform.localPosition = localPosition;
 			go_Salce = gameObject.transform.GetChild(6).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-			go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old;
+			go_Salce_Y = Y_Salce_at_Begin * aspect_factor;
 			go_Salce_X = X_Salce_at_Begin;
 			go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 			go_Salce_2_yuan = gameObject.transform.GetChild(6).gameObject.transform.GetChild(1).gameObject;
@@ -311,25 +311,25 @@ public class MagicNumber : MonoBehaviour {
 				float d1 = 1; // There is a difference in height and width
 				if (Screen.height >= Screen.width) { d1 = 0.5625f * Screen.height; }
 				if (Screen.width > Screen.height) { d1 = 0.5625f * Screen.width; }
-				float camera_size_hor_Old = Screen.height / d1 * Screen.height / d1;
+				float aspect_factor = Screen.height / d1 * Screen.height / d1;
 				// Aspect factor for the new size.
-				camera_size_hor_Old = ((float)Screen.height * 1920f) / ((float)1080 * Screen.width);
+				aspect_factor = ((float)Screen.height * 1920f) / ((float)1080 * Screen.width);
 				GameObject go0 = gameObject;
 				// Converts the row's Y from the old factor to the new one. For example, going from
 				// 1920x1080 (factor 1) to 1280x1024 (≈1.42) moves a row at 100 to about 142.
-				float go_Y_Location = go0.transform.localPosition.y / camera_size_hor_0 * camera_size_hor_Old;            //  My List_Main
+				float go_Y_Location = go0.transform.localPosition.y / camera_size_hor_0 * aspect_factor;            //  My List_Main
 				go0.transform.localPosition = new Vector3(go0.transform.localPosition.x, go_Y_Location, go0.transform.localPosition.z);
 				// The centre's X is rescaled the same way before marker offsets are taken from it.
 				// Marker offsets therefore land on the new centre.
-				go.transform.localPosition = new Vector3(go.transform.localPosition.x / camera_size_hor_0 * camera_size_hor_Old, go.transform.localPosition.y, go.transform.localPosition.z);
+				go.transform.localPosition = new Vector3(go.transform.localPosition.x / camera_size_hor_0 * aspect_factor, go.transform.localPosition.y, go.transform.localPosition.z);
 				go0 = gameObject.transform.GetChild(0).gameObject;            //  2
 				// Unlike Start, offsets here include zoom. At factor 1 and zoom 2, marker 126's
 				// 2385 becomes 4770.
-				float go_X_Location = -405f * camera_size_hor_Old * scale_rate + go.transform.localPosition.x;
+				float go_X_Location = -405f * aspect_factor * scale_rate + go.transform.localPosition.x;
 				float go_Y_Location_2 = go0.transform.localPosition.y;
 				go0.transform.localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.localPosition.z);
 				go0 = gameObject.transform.GetChild(1).gameObject;            //  8
-				go_X_Location = -270f * camera_size_hor_Old * scale_rate + go.transform.localPosition.x;
+				go_X_Location = -270f * aspect_factor * scale_rate + go.transform.localPosition.x;
 				go_Y_Location_2 = go0.transform.localPosition.y;
 				go0.transform.localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.localPosition.z);
 				go0 = gameObject.transform.GetChild(2).gameObject;            //  20
@@ -337,63 +337,63 @@ public class MagicNumber : MonoBehaviour {
 				go_Y_Location_2 = go0.transform.localPosition.y;
 				go0.transform.localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.localPosition.z);
 				go0 = gameObject.transform.GetChild(3).gameObject;            //  28
-				go_X_Location = 180f * camera_size_hor_Old * scale_rate + go.transform.localPosition.x;
+				go_X_Location = 180f * aspect_factor * scale_rate + go.transform.localPosition.x;
 				go_Y_Location_2 = go0.transform.localPosition.y;
 				go0.transform.localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.localPosition.z);
 				go0 = gameObject.transform.GetChild(4).gameObject;            //  50
-				go_X_Location = 675f * camera_size_hor_Old * scale_rate + go.transform.localPosition.x;
+				go_X_Location = 675f * aspect_factor * scale_rate + go.transform.localPosition.x;
 				go_Y_Location_2 = go0.transform.localPosition.y;
 				go0.transform.localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.localPosition.z);
 				go0 = gameObject.transform.GetChild(5).gameObject;            //  82
-				go_X_Location = 1395f * camera_size_hor_Old * scale_rate + go.transform.localPosition.x;
+				go_X_Location = 1395f * aspect_factor * scale_rate + go.transform.localPosition.x;
 				go_Y_Location_2 = go0.transform.localPosition.y;
 				go0.transform.localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.localPosition.z);
 				go0 = gameObject.transform.GetChild(6).gameObject;            //  126
-				go_X_Location = 2385f * camera_size_hor_Old * scale_rate + go.transform.localPosition.x;
+				go_X_Location = 2385f * aspect_factor * scale_rate + go.transform.localPosition.x;
 				go_Y_Location_2 = go0.transform.localPosition.y;
 				go0.transform.localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.localPosition.z);
 				GameObject go_Salce = gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
 				// Only the line's length axis takes zoom. Its X scale tracks the aspect factor
 				// alone.
-				float go_Salce_X = X_Salce_at_Begin * camera_size_hor_Old;
-				float go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old * scale_rate;
+				float go_Salce_X = X_Salce_at_Begin * aspect_factor;
+				float go_Salce_Y = Y_Salce_at_Begin * aspect_factor * scale_rate;
 				go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 				GameObject go_Salce_2_yuan = gameObject.transform.GetChild(0).gameObject.transform.GetChild(1).gameObject;
 				// The cap takes the zoomed Y scale on both axes here, matching the lines.
 				go_Salce_2_yuan.transform.localScale = new Vector3(go_Salce_Y, go_Salce_Y, go_Salce_2_yuan.transform.localScale.z);
 				go_Salce = gameObject.transform.GetChild(1).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-				go_Salce_X = X_Salce_at_Begin * camera_size_hor_Old;
-				go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old * scale_rate;
+				go_Salce_X = X_Salce_at_Begin * aspect_factor;
+				go_Salce_Y = Y_Salce_at_Begin * aspect_factor * scale_rate;
 				go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 				go_Salce_2_yuan = gameObject.transform.GetChild(1).gameObject.transform.GetChild(1).gameObject;
 				go_Salce_2_yuan.transform.localScale = new Vector3(go_Salce_Y, go_Salce_Y, go_Salce_2_yuan.transform.localScale.z);
 				go_Salce = gameObject.transform.GetChild(2).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-				go_Salce_X = X_Salce_at_Begin * camera_size_hor_Old;
-				go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old * scale_rate;
+				go_Salce_X = X_Salce_at_Begin * aspect_factor;
+				go_Salce_Y = Y_Salce_at_Begin * aspect_factor * scale_rate;
 				go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 				go_Salce_2_yuan = gameObject.transform.GetChild(2).gameObject.transform.GetChild(1).gameObject;
 				go_Salce_2_yuan.transform.localScale = new Vector3(go_Salce_Y, go_Salce_Y, go_Salce_2_yuan.transform.localScale.z);
 				go_Salce = gameObject.transform.GetChild(3).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-				go_Salce_X = X_Salce_at_Begin * camera_size_hor_Old;
-				go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old * scale_rate;
+				go_Salce_X = X_Salce_at_Begin * aspect_factor;
+				go_Salce_Y = Y_Salce_at_Begin * aspect_factor * scale_rate;
 				go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 				go_Salce_2_yuan = gameObject.transform.GetChild(3).gameObject.transform.GetChild(1).gameObject;
 				go_Salce_2_yuan.transform.localScale = new Vector3(go_Salce_Y, go_Salce_Y, go_Salce_2_yuan.transform.localScale.z);
 				go_Salce = gameObject.transform.GetChild(4).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-				go_Salce_X = X_Salce_at_Begin * camera_size_hor_Old;
-				go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old * scale_rate;
+				go_Salce_X = X_Salce_at_Begin * aspect_factor;
+				go_Salce_Y = Y_Salce_at_Begin * aspect_factor * scale_rate;
 				go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 				go_Salce_2_yuan = gameObject.transform.GetChild(4).gameObject.transform.GetChild(1).gameObject;
 				go_Salce_2_yuan.transform.localScale = new Vector3(go_Salce_Y, go_Salce_Y, go_Salce_2_yuan.transform.localScale.z);
 				go_Salce = gameObject.transform.GetChild(5).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-				go_Salce_X = X_Salce_at_Begin * camera_size_hor_Old;
-				go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old * scale_rate;
+				go_Salce_X = X_Salce_at_Begin * aspect_factor;
+				go_Salce_Y = Y_Salce_at_Begin * aspect_factor * scale_rate;
 				go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 				go_Salce_2_yuan = gameObject.transform.GetChild(5).gameObject.transform.GetChild(1).gameObject;
 				go_Salce_2_yuan.transform.localScale = new Vector3(go_Salce_Y, go_Salce_Y, go_Salce_2_yuan.transform.localScale.z);
 				go_Salce = gameObject.transform.GetChild(6).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-				go_Salce_X = X_Salce_at_Begin * camera_size_hor_Old;
-				go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old * scale_rate;
+				go_Salce_X = X_Salce_at_Begin * aspect_factor;
+				go_Salce_Y = Y_Salce_at_Begin * aspect_factor * scale_rate;
 				go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 				go_Salce_2_yuan = gameObject.transform.GetChild(6).gameObject.transform.GetChild(1).gameObject;
 				go_Salce_2_yuan.transform.localScale = new Vector3(go_Salce_Y, go_Salce_Y, go_Salce_2_yuan.transform.localScale.z);
@@ -408,85 +408,85 @@ public class MagicNumber : MonoBehaviour {
 				float d1 = 1; // There is a difference in height and width
 				if (Screen.height >= Screen.width) { d1 = 0.5625f * Screen.height; }
 				if (Screen.width > Screen.height) { d1 = 0.5625f * Screen.width; }
-				float camera_size_hor_Old = Screen.height / d1 * Screen.height / d1;
-				camera_size_hor_Old = ((float)Screen.height * 1920f) / ((float)1080 * Screen.width);
+				float aspect_factor = Screen.height / d1 * Screen.height / d1;
+				aspect_factor = ((float)Screen.height * 1920f) / ((float)1080 * Screen.width);
 
 
 				GameObject go0 = gameObject;
 				// Vertical mode rescales the row's X and the centre's Y, the axes swapped from
 				// horizontal mode. Start divided the row's X by the factor, so it is rescaled the
 				// inverse way.
-				float row_X_Location = go0.transform.localPosition.x * camera_size_hor_0 / camera_size_hor_Old;            // My List_Main
+				float row_X_Location = go0.transform.localPosition.x * camera_size_hor_0 / aspect_factor;            // My List_Main
 				go0.transform.localPosition = new Vector3(row_X_Location, go0.transform.localPosition.y, go0.transform.localPosition.z);
-				go.transform.localPosition = new Vector3(go.transform.localPosition.x, go.transform.localPosition.y / camera_size_hor_0 * camera_size_hor_Old, go.transform.localPosition.z);
+				go.transform.localPosition = new Vector3(go.transform.localPosition.x, go.transform.localPosition.y / camera_size_hor_0 * aspect_factor, go.transform.localPosition.z);
 				go0 = gameObject.transform.GetChild(0).gameObject;            //  2
 				float go_X_Location = go0.transform.localPosition.x;
 				// Marker 2's vertical offset: -180 reference units, times aspect factor and zoom.
-				float go_Y_Location_2 = -180f * camera_size_hor_Old * scale_rate + go.transform.localPosition.y;
+				float go_Y_Location_2 = -180f * aspect_factor * scale_rate + go.transform.localPosition.y;
 				go0.transform.localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.localPosition.z);
 				go0 = gameObject.transform.GetChild(1).gameObject;            //  8
 				go_X_Location = go0.transform.localPosition.x;
-				go_Y_Location_2 = -45f * camera_size_hor_Old * scale_rate + go.transform.localPosition.y;
+				go_Y_Location_2 = -45f * aspect_factor * scale_rate + go.transform.localPosition.y;
 				go0.transform.localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.localPosition.z);
 				go0 = gameObject.transform.GetChild(2).gameObject;            //  20
 				go_X_Location = go0.transform.localPosition.x;
-				go_Y_Location_2 = 225f * camera_size_hor_Old * scale_rate + go.transform.localPosition.y;
+				go_Y_Location_2 = 225f * aspect_factor * scale_rate + go.transform.localPosition.y;
 				go0.transform.localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.localPosition.z);
 				go0 = gameObject.transform.GetChild(3).gameObject;            //  28
 				go_X_Location = go0.transform.localPosition.x;
-				go_Y_Location_2 = 405f * camera_size_hor_Old * scale_rate + go.transform.localPosition.y;
+				go_Y_Location_2 = 405f * aspect_factor * scale_rate + go.transform.localPosition.y;
 				go0.transform.localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.localPosition.z);
 				go0 = gameObject.transform.GetChild(4).gameObject;            //  50
 				go_X_Location = go0.transform.localPosition.x;
-				go_Y_Location_2 = 900f * camera_size_hor_Old * scale_rate + go.transform.localPosition.y;
+				go_Y_Location_2 = 900f * aspect_factor * scale_rate + go.transform.localPosition.y;
 				go0.transform.localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.localPosition.z);
 				go0 = gameObject.transform.GetChild(5).gameObject;            //  82
 				go_X_Location = go0.transform.localPosition.x;
-				go_Y_Location_2 = 1620f * camera_size_hor_Old * scale_rate + go.transform.localPosition.y;
+				go_Y_Location_2 = 1620f * aspect_factor * scale_rate + go.transform.localPosition.y;
 				go0.transform.localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.localPosition.z);
 				go0 = gameObject.transform.GetChild(6).gameObject;            //  126
 				go_X_Location = go0.transform.localPosition.x;
-				go_Y_Location_2 = 2340f * camera_size_hor_Old * scale_rate + go.transform.localPosition.y;
+				go_Y_Location_2 = 2340f * aspect_factor * scale_rate + go.transform.localPosition.y;
 				go0.transform.localPosition = new Vector3(go_X_Location, go_Y_Location_2, go0.transform.localPosition.z);
 				GameObject go_Salce = gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-				float go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old * scale_rate;
+				float go_Salce_Y = Y_Salce_at_Begin * aspect_factor * scale_rate;
 				// Vertical lines keep their original X scale after a resize too.
 				float go_Salce_X = X_Salce_at_Begin;
 				go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 				GameObject go_Salce_2_yuan = gameObject.transform.GetChild(0).gameObject.transform.GetChild(1).gameObject;
 				go_Salce_2_yuan.transform.localScale = new Vector3(go_Salce_Y, go_Salce_Y, go_Salce_2_yuan.transform.localScale.z);
 				go_Salce = gameObject.transform.GetChild(1).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-				go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old * scale_rate;
+				go_Salce_Y = Y_Salce_at_Begin * aspect_factor * scale_rate;
 				go_Salce_X = X_Salce_at_Begin;
 				go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 				go_Salce_2_yuan = gameObject.transform.GetChild(1).gameObject.transform.GetChild(1).gameObject;
 				go_Salce_2_yuan.transform.localScale = new Vector3(go_Salce_Y, go_Salce_Y, go_Salce_2_yuan.transform.localScale.z);
 				go_Salce = gameObject.transform.GetChild(2).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-				go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old * scale_rate;
+				go_Salce_Y = Y_Salce_at_Begin * aspect_factor * scale_rate;
 				go_Salce_X = X_Salce_at_Begin;
 				go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 				go_Salce_2_yuan = gameObject.transform.GetChild(2).gameObject.transform.GetChild(1).gameObject;
 				go_Salce_2_yuan.transform.localScale = new Vector3(go_Salce_Y, go_Salce_Y, go_Salce_2_yuan.transform.localScale.z);
 				go_Salce = gameObject.transform.GetChild(3).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-				go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old * scale_rate;
+				go_Salce_Y = Y_Salce_at_Begin * aspect_factor * scale_rate;
 				go_Salce_X = X_Salce_at_Begin;
 				go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 				go_Salce_2_yuan = gameObject.transform.GetChild(3).gameObject.transform.GetChild(1).gameObject;
 				go_Salce_2_yuan.transform.localScale = new Vector3(go_Salce_Y, go_Salce_Y, go_Salce_2_yuan.transform.localScale.z);
 				go_Salce = gameObject.transform.GetChild(4).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-				go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old * scale_rate;
+				go_Salce_Y = Y_Salce_at_Begin * aspect_factor * scale_rate;
 				go_Salce_X = X_Salce_at_Begin;
 				go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 				go_Salce_2_yuan = gameObject.transform.GetChild(4).gameObject.transform.GetChild(1).gameObject;
 				go_Salce_2_yuan.transform.localScale = new Vector3(go_Salce_Y, go_Salce_Y, go_Salce_2_yuan.transform.localScale.z);
 				go_Salce = gameObject.transform.GetChild(5).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-				go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old * scale_rate;
+				go_Salce_Y = Y_Salce_at_Begin * aspect_factor * scale_rate;
 				go_Salce_X = X_Salce_at_Begin;
 				go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 				go_Salce_2_yuan = gameObject.transform.GetChild(5).gameObject.transform.GetChild(1).gameObject;
 				go_Salce_2_yuan.transform.localScale = new Vector3(go_Salce_Y, go_Salce_Y, go_Salce_2_yuan.transform.localScale.z);
 				go_Salce = gameObject.transform.GetChild(6).gameObject.transform.GetChild(0).gameObject;     //   X Y  Scale
-				go_Salce_Y = Y_Salce_at_Begin * camera_size_hor_Old * scale_rate;
+				go_Salce_Y = Y_Salce_at_Begin * aspect_factor * scale_rate;
 				go_Salce_X = X_Salce_at_Begin;
 				go_Salce.transform.localScale = new Vector3(go_Salce_X, go_Salce_Y, go_Salce.transform.localScale.z);
 				go_Salce_2_yuan = gameObject.transform.GetChild(6).gameObject.transform.GetChild(1).gameObject;
@@ -553,22 +553,22 @@ public class MagicNumber : MonoBehaviour {
 				float d = 1; // There is a difference in height and width
 				if (Screen.height >= Screen.width) { d = 0.5625f * Screen.height; }
 				if (Screen.width > Screen.height) { d = 0.5625f * Screen.width; }
-				float camera_size_hor_Old = Screen.height / d * Screen.height / d;
-				camera_size_hor_Old = ((float)Screen.height * 1920f) / ((float)1080 * Screen.width);
+				float aspect_factor = Screen.height / d * Screen.height / d;
+				aspect_factor = ((float)Screen.height * 1920f) / ((float)1080 * Screen.width);
 				Scale_Old = scale_rate;
 				// Caps grow at half the zoom's rate. Zoom 3 gives 1 + 2/2 = 2, and zoom 1 gives 1.
 				float scale_yuan_rate = 1f + (scale_rate - 1) / 2; // 缩放时//Z原始大小变化比例为竖直图像的放大倍数
 				GameObject go = gameObject.transform.GetChild(0).gameObject;
 				// Positions are rebuilt from the centre's local X, not moved by a delta. Repeated
 				// zooms therefore cannot pile up error.
-				go.transform.localPosition = new Vector3((-405f * camera_size_hor_Old * scale_rate) + Center_obj.transform.localPosition.x, go.transform.localPosition.y, go.transform.localPosition.z);
+				go.transform.localPosition = new Vector3((-405f * aspect_factor * scale_rate) + Center_obj.transform.localPosition.x, go.transform.localPosition.y, go.transform.localPosition.z);
 				GameObject go_2 = gameObject.transform.GetChild(0).transform.GetChild(0).gameObject;
 				// Line length is the zoom-1 base times zoom, so zoom 2 doubles it.
 				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * XChlid_Salce_Begin_2, go_2.transform.localScale.z);
 				GameObject go_2_2 = gameObject.transform.GetChild(0).transform.GetChild(1).gameObject;
 				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * XChlid_Salce_Begin_2, scale_yuan_rate * XChlid_Salce_Begin_2, go_2_2.transform.localScale.z);
 				go = gameObject.transform.GetChild(1).gameObject;
-				go.transform.localPosition = new Vector3((-270f * camera_size_hor_Old * scale_rate) + (Center_obj.transform.localPosition.x), go.transform.localPosition.y, go.transform.localPosition.z);
+				go.transform.localPosition = new Vector3((-270f * aspect_factor * scale_rate) + (Center_obj.transform.localPosition.x), go.transform.localPosition.y, go.transform.localPosition.z);
 				go_2 = gameObject.transform.GetChild(1).transform.GetChild(0).gameObject;
 				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * XChlid_Salce_Begin_8, go_2.transform.localScale.z);
 				go_2_2 = gameObject.transform.GetChild(1).transform.GetChild(1).gameObject;
@@ -581,25 +581,25 @@ public class MagicNumber : MonoBehaviour {
 				go_2_2 = gameObject.transform.GetChild(2).transform.GetChild(1).gameObject;
 				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * XChlid_Salce_Begin_20, scale_yuan_rate * XChlid_Salce_Begin_20, go_2_2.transform.localScale.z);
 				go = gameObject.transform.GetChild(3).gameObject;
-				go.transform.localPosition = new Vector3((180 * camera_size_hor_Old * scale_rate) + (Center_obj.transform.localPosition.x), go.transform.localPosition.y, go.transform.localPosition.z);
+				go.transform.localPosition = new Vector3((180 * aspect_factor * scale_rate) + (Center_obj.transform.localPosition.x), go.transform.localPosition.y, go.transform.localPosition.z);
 				go_2 = gameObject.transform.GetChild(3).transform.GetChild(0).gameObject;
 				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * XChlid_Salce_Begin_28, go_2.transform.localScale.z);
 				go_2_2 = gameObject.transform.GetChild(3).transform.GetChild(1).gameObject;
 				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * XChlid_Salce_Begin_28, scale_yuan_rate * XChlid_Salce_Begin_28, go_2_2.transform.localScale.z);
 				go = gameObject.transform.GetChild(4).gameObject;
-				go.transform.localPosition = new Vector3((675f * camera_size_hor_Old * scale_rate) + (Center_obj.transform.localPosition.x), go.transform.localPosition.y, go.transform.localPosition.z);
+				go.transform.localPosition = new Vector3((675f * aspect_factor * scale_rate) + (Center_obj.transform.localPosition.x), go.transform.localPosition.y, go.transform.localPosition.z);
 				go_2 = gameObject.transform.GetChild(4).transform.GetChild(0).gameObject;
 				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * XChlid_Salce_Begin_50, go_2.transform.localScale.z);
 				go_2_2 = gameObject.transform.GetChild(4).transform.GetChild(1).gameObject;
 				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * XChlid_Salce_Begin_50, scale_yuan_rate * XChlid_Salce_Begin_50, go_2_2.transform.localScale.z);
 				go = gameObject.transform.GetChild(5).gameObject;
-				go.transform.localPosition = new Vector3((1395f * camera_size_hor_Old * scale_rate) + (Center_obj.transform.localPosition.x), go.transform.localPosition.y, go.transform.localPosition.z);
+				go.transform.localPosition = new Vector3((1395f * aspect_factor * scale_rate) + (Center_obj.transform.localPosition.x), go.transform.localPosition.y, go.transform.localPosition.z);
 				go_2 = gameObject.transform.GetChild(5).transform.GetChild(0).gameObject;
 				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * XChlid_Salce_Begin_82, go_2.transform.localScale.z);
 				go_2_2 = gameObject.transform.GetChild(5).transform.GetChild(1).gameObject;
 				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * XChlid_Salce_Begin_82, scale_yuan_rate * XChlid_Salce_Begin_82, go_2_2.transform.localScale.z);
 				go = gameObject.transform.GetChild(6).gameObject;
-				go.transform.localPosition = new Vector3((2385f * camera_size_hor_Old * scale_rate) + (Center_obj.transform.localPosition.x), go.transform.localPosition.y, go.transform.localPosition.z);
+				go.transform.localPosition = new Vector3((2385f * aspect_factor * scale_rate) + (Center_obj.transform.localPosition.x), go.transform.localPosition.y, go.transform.localPosition.z);
 				go_2 = gameObject.transform.GetChild(6).transform.GetChild(0).gameObject;
 				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * XChlid_Salce_Begin_126, go_2.transform.localScale.z);
 				go_2_2 = gameObject.transform.GetChild(6).transform.GetChild(1).gameObject;
@@ -648,30 +648,30 @@ public class MagicNumber : MonoBehaviour {
 				float d = 1; // There is a difference in height and width
 				if (Screen.height >= Screen.width) { d = 0.5625f * Screen.height; }
 				if (Screen.width > Screen.height) { d = 0.5625f * Screen.width; }
-				float camera_size_hor_Old = Screen.height / d * Screen.height / d;
-				camera_size_hor_Old = ((float)Screen.height * 1920f) / ((float)1080 * Screen.width);
+				float aspect_factor = Screen.height / d * Screen.height / d;
+				aspect_factor = ((float)Screen.height * 1920f) / ((float)1080 * Screen.width);
 				GameObject go10 = gameObject.transform.GetChild(0).gameObject;            //  2
 				// Rebuilt from the centre's local Y times aspect factor and zoom. Marker 2 at
 				// factor 1 and zoom 2 lands 360 below centre.
-				float go_Y_Location_2 = -180f * camera_size_hor_Old * scale_rate + Center_obj.transform.localPosition.y;;
+				float go_Y_Location_2 = -180f * aspect_factor * scale_rate + Center_obj.transform.localPosition.y;;
 				go10.transform.localPosition = new Vector3(go10.transform.localPosition.x, go_Y_Location_2, go10.transform.localPosition.z);
 				go10 = gameObject.transform.GetChild(1).gameObject;            //  8
-				go_Y_Location_2 = -45f * camera_size_hor_Old * scale_rate + Center_obj.transform.localPosition.y;
+				go_Y_Location_2 = -45f * aspect_factor * scale_rate + Center_obj.transform.localPosition.y;
 				go10.transform.localPosition = new Vector3(go10.transform.localPosition.x, go_Y_Location_2, go10.transform.localPosition.z);
 				go10 = gameObject.transform.GetChild(2).gameObject;            //  20
-				go_Y_Location_2 = 225f * camera_size_hor_Old * scale_rate + Center_obj.transform.localPosition.y;
+				go_Y_Location_2 = 225f * aspect_factor * scale_rate + Center_obj.transform.localPosition.y;
 				go10.transform.localPosition = new Vector3(go10.transform.localPosition.x, go_Y_Location_2, go10.transform.localPosition.z);
 				go10 = gameObject.transform.GetChild(3).gameObject;            //  28
-				go_Y_Location_2 = 405f * camera_size_hor_Old * scale_rate + Center_obj.transform.localPosition.y;
+				go_Y_Location_2 = 405f * aspect_factor * scale_rate + Center_obj.transform.localPosition.y;
 				go10.transform.localPosition = new Vector3(go10.transform.localPosition.x, go_Y_Location_2, go10.transform.localPosition.z);
 				go10 = gameObject.transform.GetChild(4).gameObject;            //  50
-				go_Y_Location_2 = 900f * camera_size_hor_Old * scale_rate + Center_obj.transform.localPosition.y;
+				go_Y_Location_2 = 900f * aspect_factor * scale_rate + Center_obj.transform.localPosition.y;
 				go10.transform.localPosition = new Vector3(go10.transform.localPosition.x, go_Y_Location_2, go10.transform.localPosition.z);
 				go10 = gameObject.transform.GetChild(5).gameObject;            //  82
-				go_Y_Location_2 = 1620f * camera_size_hor_Old * scale_rate + Center_obj.transform.localPosition.y;
+				go_Y_Location_2 = 1620f * aspect_factor * scale_rate + Center_obj.transform.localPosition.y;
 				go10.transform.localPosition = new Vector3(go10.transform.localPosition.x, go_Y_Location_2, go10.transform.localPosition.z);
 				go10 = gameObject.transform.GetChild(6).gameObject;            //  126
-				go_Y_Location_2 = 2340f * camera_size_hor_Old * scale_rate + Center_obj.transform.localPosition.y;
+				go_Y_Location_2 = 2340f * aspect_factor * scale_rate + Center_obj.transform.localPosition.y;
 				go10.transform.localPosition = new Vector3(go10.transform.localPosition.x, go_Y_Location_2, go10.transform.localPosition.z);
 				//---------
 				GameObject go_2 = gameObject.transform.GetChild(0).transform.GetChild(0).gameObject;
