@@ -306,8 +306,8 @@ public class MagicNumber : MonoBehaviour {
 				if (Screen_old_w > Screen_old_h) { d = 0.5625f * Screen_old_w; }
 				// Aspect factor for the size before the resize. It is divided out below so old
 				// positions can be rescaled to the new factor.
-				float camera_size_hor_0 = Screen_old_h / d * Screen_old_h / d;
-				camera_size_hor_0 = (Screen_old_h * 1920f) / ((float)1080 * Screen_old_w);
+				float old_aspect_factor = Screen_old_h / d * Screen_old_h / d;
+				old_aspect_factor = (Screen_old_h * 1920f) / ((float)1080 * Screen_old_w);
 				float d1 = 1; // There is a difference in height and width
 				if (Screen.height >= Screen.width) { d1 = 0.5625f * Screen.height; }
 				if (Screen.width > Screen.height) { d1 = 0.5625f * Screen.width; }
@@ -317,11 +317,11 @@ public class MagicNumber : MonoBehaviour {
 				GameObject go0 = gameObject;
 				// Converts the row's Y from the old factor to the new one. For example, going from
 				// 1920x1080 (factor 1) to 1280x1024 (≈1.42) moves a row at 100 to about 142.
-				float go_Y_Location = go0.transform.localPosition.y / camera_size_hor_0 * aspect_factor;            //  My List_Main
+				float go_Y_Location = go0.transform.localPosition.y / old_aspect_factor * aspect_factor;            //  My List_Main
 				go0.transform.localPosition = new Vector3(go0.transform.localPosition.x, go_Y_Location, go0.transform.localPosition.z);
 				// The centre's X is rescaled the same way before marker offsets are taken from it.
 				// Marker offsets therefore land on the new centre.
-				go.transform.localPosition = new Vector3(go.transform.localPosition.x / camera_size_hor_0 * aspect_factor, go.transform.localPosition.y, go.transform.localPosition.z);
+				go.transform.localPosition = new Vector3(go.transform.localPosition.x / old_aspect_factor * aspect_factor, go.transform.localPosition.y, go.transform.localPosition.z);
 				go0 = gameObject.transform.GetChild(0).gameObject;            //  2
 				// Unlike Start, offsets here include zoom. At factor 1 and zoom 2, marker 126's
 				// 2385 becomes 4770.
@@ -402,8 +402,8 @@ public class MagicNumber : MonoBehaviour {
 				float d = 1;
 				if (Screen_old_h >= Screen_old_w) { d = 0.5625f * Screen_old_h; }
 				if (Screen_old_w > Screen_old_h) { d = 0.5625f * Screen_old_w; }
-				float camera_size_hor_0 = Screen_old_h / d * Screen_old_h / d;
-				camera_size_hor_0 = (Screen_old_h * 1920f) / ((float)1080 * Screen_old_w);
+				float old_aspect_factor = Screen_old_h / d * Screen_old_h / d;
+				old_aspect_factor = (Screen_old_h * 1920f) / ((float)1080 * Screen_old_w);
 
 				float d1 = 1; // There is a difference in height and width
 				if (Screen.height >= Screen.width) { d1 = 0.5625f * Screen.height; }
@@ -416,9 +416,9 @@ public class MagicNumber : MonoBehaviour {
 				// Vertical mode rescales the row's X and the centre's Y, the axes swapped from
 				// horizontal mode. Start divided the row's X by the factor, so it is rescaled the
 				// inverse way.
-				float row_X_Location = go0.transform.localPosition.x * camera_size_hor_0 / aspect_factor;            // My List_Main
+				float row_X_Location = go0.transform.localPosition.x * old_aspect_factor / aspect_factor;            // My List_Main
 				go0.transform.localPosition = new Vector3(row_X_Location, go0.transform.localPosition.y, go0.transform.localPosition.z);
-				go.transform.localPosition = new Vector3(go.transform.localPosition.x, go.transform.localPosition.y / camera_size_hor_0 * aspect_factor, go.transform.localPosition.z);
+				go.transform.localPosition = new Vector3(go.transform.localPosition.x, go.transform.localPosition.y / old_aspect_factor * aspect_factor, go.transform.localPosition.z);
 				go0 = gameObject.transform.GetChild(0).gameObject;            //  2
 				float go_X_Location = go0.transform.localPosition.x;
 				// Marker 2's vertical offset: -180 reference units, times aspect factor and zoom.
