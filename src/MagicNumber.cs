@@ -31,7 +31,7 @@ public class MagicNumber : MonoBehaviour {
 	float Scale_Old = 1, Scale_Old_y = 1;
 	float X_Salce_at_Begin, Y_Salce_at_Begin;
 	float X_Salce_Begin_2, X_Salce_Begin_8, X_Salce_Begin_20, X_Salce_Begin_28, X_Salce_Begin_50, X_Salce_Begin_82, X_Salce_Begin_126;
-	float XChlid_Salce_Begin_2, XChlid_Salce_Begin_8, XChlid_Salce_Begin_20, XChlid_Salce_Begin_28, XChlid_Salce_Begin_50, XChlid_Salce_Begin_82, XChlid_Salce_Begin_126;
+	float Line_ScaleY_Begin_2, Line_ScaleY_Begin_8, Line_ScaleY_Begin_20, Line_ScaleY_Begin_28, Line_ScaleY_Begin_50, Line_ScaleY_Begin_82, Line_ScaleY_Begin_126;
 	float Y_Distance_2, Y_Distance_8, Y_Distance_20, Y_Distance_28, Y_Distance_50, Y_Distance_82, Y_Distance_114;
 	float Screen_old_w, Screen_old_h;
 	// Use this for initialization
@@ -282,13 +282,13 @@ public class MagicNumber : MonoBehaviour {
 
 		// Stores each line's Y scale after the Start layout as its zoom-1 base. Zoom relayout in
 		// Update multiplies these bases, so they must be taken after the scaling above.
-		XChlid_Salce_Begin_2 = gameObject.transform.GetChild(0).transform.GetChild(0).localScale.y;
-		XChlid_Salce_Begin_8 = gameObject.transform.GetChild(1).transform.GetChild(0).localScale.y;
-		XChlid_Salce_Begin_20 = gameObject.transform.GetChild(2).transform.GetChild(0).localScale.y;
-		XChlid_Salce_Begin_28 = gameObject.transform.GetChild(3).transform.GetChild(0).localScale.y;
-		XChlid_Salce_Begin_50 = gameObject.transform.GetChild(4).transform.GetChild(0).localScale.y;
-		XChlid_Salce_Begin_82 = gameObject.transform.GetChild(5).transform.GetChild(0).localScale.y;
-		XChlid_Salce_Begin_126 = gameObject.transform.GetChild(6).transform.GetChild(0).localScale.y;
+		Line_ScaleY_Begin_2 = gameObject.transform.GetChild(0).transform.GetChild(0).localScale.y;
+		Line_ScaleY_Begin_8 = gameObject.transform.GetChild(1).transform.GetChild(0).localScale.y;
+		Line_ScaleY_Begin_20 = gameObject.transform.GetChild(2).transform.GetChild(0).localScale.y;
+		Line_ScaleY_Begin_28 = gameObject.transform.GetChild(3).transform.GetChild(0).localScale.y;
+		Line_ScaleY_Begin_50 = gameObject.transform.GetChild(4).transform.GetChild(0).localScale.y;
+		Line_ScaleY_Begin_82 = gameObject.transform.GetChild(5).transform.GetChild(0).localScale.y;
+		Line_ScaleY_Begin_126 = gameObject.transform.GetChild(6).transform.GetChild(0).localScale.y;
 	}
 
 	// Update is called once per frame
@@ -495,13 +495,13 @@ public class MagicNumber : MonoBehaviour {
 
 			// Divides zoom back out, so the stored bases stay zoom-1 values for the zoom relayout
 			// later. Zoom must be non-zero here.
-			XChlid_Salce_Begin_2 = gameObject.transform.GetChild(0).transform.GetChild(0).localScale.y / scale_rate;
-			XChlid_Salce_Begin_8 = gameObject.transform.GetChild(1).transform.GetChild(0).localScale.y / scale_rate;
-			XChlid_Salce_Begin_20 = gameObject.transform.GetChild(2).transform.GetChild(0).localScale.y / scale_rate;
-			XChlid_Salce_Begin_28 = gameObject.transform.GetChild(3).transform.GetChild(0).localScale.y / scale_rate;
-			XChlid_Salce_Begin_50 = gameObject.transform.GetChild(4).transform.GetChild(0).localScale.y / scale_rate;
-			XChlid_Salce_Begin_82 = gameObject.transform.GetChild(5).transform.GetChild(0).localScale.y / scale_rate;
-			XChlid_Salce_Begin_126 = gameObject.transform.GetChild(6).transform.GetChild(0).localScale.y / scale_rate;
+			Line_ScaleY_Begin_2 = gameObject.transform.GetChild(0).transform.GetChild(0).localScale.y / scale_rate;
+			Line_ScaleY_Begin_8 = gameObject.transform.GetChild(1).transform.GetChild(0).localScale.y / scale_rate;
+			Line_ScaleY_Begin_20 = gameObject.transform.GetChild(2).transform.GetChild(0).localScale.y / scale_rate;
+			Line_ScaleY_Begin_28 = gameObject.transform.GetChild(3).transform.GetChild(0).localScale.y / scale_rate;
+			Line_ScaleY_Begin_50 = gameObject.transform.GetChild(4).transform.GetChild(0).localScale.y / scale_rate;
+			Line_ScaleY_Begin_82 = gameObject.transform.GetChild(5).transform.GetChild(0).localScale.y / scale_rate;
+			Line_ScaleY_Begin_126 = gameObject.transform.GetChild(6).transform.GetChild(0).localScale.y / scale_rate;
 			// Updating the stored size last makes this relayout run once per resize, not every
 			// frame.
 			Screen_old_w = Screen.width; Screen_old_h = Screen.height;
@@ -564,46 +564,46 @@ public class MagicNumber : MonoBehaviour {
 				go.transform.localPosition = new Vector3((-405f * aspect_factor * scale_rate) + Center_obj.transform.localPosition.x, go.transform.localPosition.y, go.transform.localPosition.z);
 				GameObject go_2 = gameObject.transform.GetChild(0).transform.GetChild(0).gameObject;
 				// Line length is the zoom-1 base times zoom, so zoom 2 doubles it.
-				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * XChlid_Salce_Begin_2, go_2.transform.localScale.z);
+				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * Line_ScaleY_Begin_2, go_2.transform.localScale.z);
 				GameObject go_2_2 = gameObject.transform.GetChild(0).transform.GetChild(1).gameObject;
-				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * XChlid_Salce_Begin_2, scale_yuan_rate * XChlid_Salce_Begin_2, go_2_2.transform.localScale.z);
+				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * Line_ScaleY_Begin_2, scale_yuan_rate * Line_ScaleY_Begin_2, go_2_2.transform.localScale.z);
 				go = gameObject.transform.GetChild(1).gameObject;
 				go.transform.localPosition = new Vector3((-270f * aspect_factor * scale_rate) + (Center_obj.transform.localPosition.x), go.transform.localPosition.y, go.transform.localPosition.z);
 				go_2 = gameObject.transform.GetChild(1).transform.GetChild(0).gameObject;
-				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * XChlid_Salce_Begin_8, go_2.transform.localScale.z);
+				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * Line_ScaleY_Begin_8, go_2.transform.localScale.z);
 				go_2_2 = gameObject.transform.GetChild(1).transform.GetChild(1).gameObject;
-				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * XChlid_Salce_Begin_8, scale_yuan_rate * XChlid_Salce_Begin_8, go_2_2.transform.localScale.z);
+				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * Line_ScaleY_Begin_8, scale_yuan_rate * Line_ScaleY_Begin_8, go_2_2.transform.localScale.z);
 				go = gameObject.transform.GetChild(2).gameObject;
 				// Marker 20 stays on the centre at every zoom, since its offset is zero.
 				go.transform.localPosition = new Vector3((Center_obj.transform.localPosition.x), go.transform.localPosition.y, go.transform.localPosition.z);
 				go_2 = gameObject.transform.GetChild(2).transform.GetChild(0).gameObject;
-				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * XChlid_Salce_Begin_20, go_2.transform.localScale.z);
+				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * Line_ScaleY_Begin_20, go_2.transform.localScale.z);
 				go_2_2 = gameObject.transform.GetChild(2).transform.GetChild(1).gameObject;
-				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * XChlid_Salce_Begin_20, scale_yuan_rate * XChlid_Salce_Begin_20, go_2_2.transform.localScale.z);
+				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * Line_ScaleY_Begin_20, scale_yuan_rate * Line_ScaleY_Begin_20, go_2_2.transform.localScale.z);
 				go = gameObject.transform.GetChild(3).gameObject;
 				go.transform.localPosition = new Vector3((180 * aspect_factor * scale_rate) + (Center_obj.transform.localPosition.x), go.transform.localPosition.y, go.transform.localPosition.z);
 				go_2 = gameObject.transform.GetChild(3).transform.GetChild(0).gameObject;
-				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * XChlid_Salce_Begin_28, go_2.transform.localScale.z);
+				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * Line_ScaleY_Begin_28, go_2.transform.localScale.z);
 				go_2_2 = gameObject.transform.GetChild(3).transform.GetChild(1).gameObject;
-				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * XChlid_Salce_Begin_28, scale_yuan_rate * XChlid_Salce_Begin_28, go_2_2.transform.localScale.z);
+				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * Line_ScaleY_Begin_28, scale_yuan_rate * Line_ScaleY_Begin_28, go_2_2.transform.localScale.z);
 				go = gameObject.transform.GetChild(4).gameObject;
 				go.transform.localPosition = new Vector3((675f * aspect_factor * scale_rate) + (Center_obj.transform.localPosition.x), go.transform.localPosition.y, go.transform.localPosition.z);
 				go_2 = gameObject.transform.GetChild(4).transform.GetChild(0).gameObject;
-				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * XChlid_Salce_Begin_50, go_2.transform.localScale.z);
+				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * Line_ScaleY_Begin_50, go_2.transform.localScale.z);
 				go_2_2 = gameObject.transform.GetChild(4).transform.GetChild(1).gameObject;
-				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * XChlid_Salce_Begin_50, scale_yuan_rate * XChlid_Salce_Begin_50, go_2_2.transform.localScale.z);
+				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * Line_ScaleY_Begin_50, scale_yuan_rate * Line_ScaleY_Begin_50, go_2_2.transform.localScale.z);
 				go = gameObject.transform.GetChild(5).gameObject;
 				go.transform.localPosition = new Vector3((1395f * aspect_factor * scale_rate) + (Center_obj.transform.localPosition.x), go.transform.localPosition.y, go.transform.localPosition.z);
 				go_2 = gameObject.transform.GetChild(5).transform.GetChild(0).gameObject;
-				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * XChlid_Salce_Begin_82, go_2.transform.localScale.z);
+				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * Line_ScaleY_Begin_82, go_2.transform.localScale.z);
 				go_2_2 = gameObject.transform.GetChild(5).transform.GetChild(1).gameObject;
-				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * XChlid_Salce_Begin_82, scale_yuan_rate * XChlid_Salce_Begin_82, go_2_2.transform.localScale.z);
+				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * Line_ScaleY_Begin_82, scale_yuan_rate * Line_ScaleY_Begin_82, go_2_2.transform.localScale.z);
 				go = gameObject.transform.GetChild(6).gameObject;
 				go.transform.localPosition = new Vector3((2385f * aspect_factor * scale_rate) + (Center_obj.transform.localPosition.x), go.transform.localPosition.y, go.transform.localPosition.z);
 				go_2 = gameObject.transform.GetChild(6).transform.GetChild(0).gameObject;
-				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * XChlid_Salce_Begin_126, go_2.transform.localScale.z);
+				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * Line_ScaleY_Begin_126, go_2.transform.localScale.z);
 				go_2_2 = gameObject.transform.GetChild(6).transform.GetChild(1).gameObject;
-				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * XChlid_Salce_Begin_126, scale_yuan_rate * XChlid_Salce_Begin_126, go_2_2.transform.localScale.z);
+				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * Line_ScaleY_Begin_126, scale_yuan_rate * Line_ScaleY_Begin_126, go_2_2.transform.localScale.z);
 			}
 		}
 		if (N_MagicNumber == false) {
@@ -675,33 +675,33 @@ public class MagicNumber : MonoBehaviour {
 				go10.transform.localPosition = new Vector3(go10.transform.localPosition.x, go_Y_Location_2, go10.transform.localPosition.z);
 				//---------
 				GameObject go_2 = gameObject.transform.GetChild(0).transform.GetChild(0).gameObject;
-				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * XChlid_Salce_Begin_2, go_2.transform.localScale.z);
+				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * Line_ScaleY_Begin_2, go_2.transform.localScale.z);
 				GameObject go_2_2 = gameObject.transform.GetChild(0).transform.GetChild(1).gameObject;
-				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * XChlid_Salce_Begin_2, scale_yuan_rate * XChlid_Salce_Begin_2, go_2_2.transform.localScale.z);
+				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * Line_ScaleY_Begin_2, scale_yuan_rate * Line_ScaleY_Begin_2, go_2_2.transform.localScale.z);
 				go_2 = gameObject.transform.GetChild(1).transform.GetChild(0).gameObject;
-				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * XChlid_Salce_Begin_2, go_2.transform.localScale.z);
+				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * Line_ScaleY_Begin_2, go_2.transform.localScale.z);
 				go_2_2 = gameObject.transform.GetChild(1).transform.GetChild(1).gameObject;
-				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * XChlid_Salce_Begin_2, scale_yuan_rate * XChlid_Salce_Begin_2, go_2_2.transform.localScale.z);
+				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * Line_ScaleY_Begin_2, scale_yuan_rate * Line_ScaleY_Begin_2, go_2_2.transform.localScale.z);
 				go_2 = gameObject.transform.GetChild(2).transform.GetChild(0).gameObject;
-				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * XChlid_Salce_Begin_2, go_2.transform.localScale.z);
+				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * Line_ScaleY_Begin_2, go_2.transform.localScale.z);
 				go_2_2 = gameObject.transform.GetChild(2).transform.GetChild(1).gameObject;
-				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * XChlid_Salce_Begin_2, scale_yuan_rate * XChlid_Salce_Begin_2, go_2_2.transform.localScale.z);
+				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * Line_ScaleY_Begin_2, scale_yuan_rate * Line_ScaleY_Begin_2, go_2_2.transform.localScale.z);
 				go_2 = gameObject.transform.GetChild(3).transform.GetChild(0).gameObject;
-				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * XChlid_Salce_Begin_2, go_2.transform.localScale.z);
+				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * Line_ScaleY_Begin_2, go_2.transform.localScale.z);
 				go_2_2 = gameObject.transform.GetChild(3).transform.GetChild(1).gameObject;
-				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * XChlid_Salce_Begin_2, scale_yuan_rate * XChlid_Salce_Begin_2, go_2_2.transform.localScale.z);
+				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * Line_ScaleY_Begin_2, scale_yuan_rate * Line_ScaleY_Begin_2, go_2_2.transform.localScale.z);
 				go_2 = gameObject.transform.GetChild(4).transform.GetChild(0).gameObject;
-				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * XChlid_Salce_Begin_2, go_2.transform.localScale.z);
+				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * Line_ScaleY_Begin_2, go_2.transform.localScale.z);
 				go_2_2 = gameObject.transform.GetChild(4).transform.GetChild(1).gameObject;
-				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * XChlid_Salce_Begin_2, scale_yuan_rate * XChlid_Salce_Begin_2, go_2_2.transform.localScale.z);
+				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * Line_ScaleY_Begin_2, scale_yuan_rate * Line_ScaleY_Begin_2, go_2_2.transform.localScale.z);
 				go_2 = gameObject.transform.GetChild(5).transform.GetChild(0).gameObject;
-				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * XChlid_Salce_Begin_2, go_2.transform.localScale.z);
+				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * Line_ScaleY_Begin_2, go_2.transform.localScale.z);
 				go_2_2 = gameObject.transform.GetChild(5).transform.GetChild(1).gameObject;
-				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * XChlid_Salce_Begin_2, scale_yuan_rate * XChlid_Salce_Begin_2, go_2_2.transform.localScale.z);
+				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * Line_ScaleY_Begin_2, scale_yuan_rate * Line_ScaleY_Begin_2, go_2_2.transform.localScale.z);
 				go_2 = gameObject.transform.GetChild(6).transform.GetChild(0).gameObject;
-				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * XChlid_Salce_Begin_2, go_2.transform.localScale.z);
+				go_2.transform.localScale = new Vector3(go_2.transform.localScale.x, scale_rate * Line_ScaleY_Begin_2, go_2.transform.localScale.z);
 				go_2_2 = gameObject.transform.GetChild(6).transform.GetChild(1).gameObject;
-				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * XChlid_Salce_Begin_2, scale_yuan_rate * XChlid_Salce_Begin_2, go_2_2.transform.localScale.z);
+				go_2_2.transform.localScale = new Vector3(scale_yuan_rate * Line_ScaleY_Begin_2, scale_yuan_rate * Line_ScaleY_Begin_2, go_2_2.transform.localScale.z);
 			}
 		}
 	}
