@@ -89,7 +89,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         // SetPosition writes past the end.
         int fH=0;
         int direction=0,Z_origin=0,N_origin=0;
-        int Zi=0,Azi=0;
+        int Ni=0,Azi=0;
         Vector3 ti=new Vector3(0f,0f,0f);
         // Start search: the lowest Z in 2..29 whose first unbound N in 5..29 also exists as a
         // chart cell. Only the first hit is used.
@@ -98,7 +98,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             for(int i=5;i<30;i++){
                 if(massTable[j,i]>u_keV*0.1 && Sn[j,i]<0){
                     Azi=j;
-                    Zi=i;
+                    Ni=i;
                     // The world position comes from the drawn cell with the same Z and N. Every
                     // later vertex is offset from this one cell, so X_step and Y_step must match
                     // the chart's grid spacing.
@@ -150,8 +150,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
         for(int k=0;k<=2000 && Azi<=118;k++){
             if(direction==2){
                 // The cell above is still unbound, so keep climbing and add its upper-left corner.
-                if(massTable[Azi+1,Zi]>0 && Sn[Azi+1,Zi]<0){
-                    int DA_temp=Zi;
+                if(massTable[Azi+1,Ni]>0 && Sn[Azi+1,Ni]<0){
+                    int DA_temp=Ni;
                     int DZ_temp=Azi+1;
                     Vector3 tc;
                     tc.x=ti.x+(DA_temp-N_origin)*X_step-1*X_step/2;
@@ -161,11 +161,11 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Gizmos1.SetPosition(fH,tc);
                     fH=fH+1;
                     Azi=DZ_temp;
-                    Zi=DA_temp;
+                    Ni=DA_temp;
                     direction=2;
                 }
-                else if(massTable[Azi+1,Zi]>0 && Sn[Azi+1,Zi]>0){
-                    int DA_temp=Zi;
+                else if(massTable[Azi+1,Ni]>0 && Sn[Azi+1,Ni]>0){
+                    int DA_temp=Ni;
                     int DZ_temp=Azi;
                     Vector3 tc;
                     tc.x=ti.x+(DA_temp-N_origin)*X_step+1*X_step/2;
@@ -175,14 +175,14 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Gizmos1.SetPosition(fH,tc);
                     fH=fH+1;
                     Azi=DZ_temp;
-                    Zi=DA_temp;
+                    Ni=DA_temp;
                     direction=3;
                 }
             }
             if(direction==3){
                 // The cell diagonally up-right is unbound, so step onto it and climb again.
-                if(massTable[Azi+1,Zi+1]>0 && Sn[Azi+1,Zi+1]<0){
-                    int DA_temp=Zi+1;
+                if(massTable[Azi+1,Ni+1]>0 && Sn[Azi+1,Ni+1]<0){
+                    int DA_temp=Ni+1;
                     int DZ_temp=Azi+1;
                     Vector3 tc;
                     tc.x=ti.x+(DA_temp-N_origin)*X_step-1*X_step/2;
@@ -192,14 +192,14 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Gizmos1.SetPosition(fH,tc);
                     fH=fH+1;
                     Azi=DZ_temp;
-                    Zi=DA_temp;
+                    Ni=DA_temp;
                     direction=2;
                 }
-                else if(massTable[Azi+1,Zi+1]>0 && Sn[Azi+1,Zi+1]>0){
-                    // This is not an else of the next test. Azi and Zi may already have moved
+                else if(massTable[Azi+1,Ni+1]>0 && Sn[Azi+1,Ni+1]>0){
+                    // This is not an else of the next test. Azi and Ni may already have moved
                     // here, and the following test then reads the new cell's neighbour.
-                    if(massTable[Azi,Zi+1]>0 && Sn[Azi,Zi+1]<0){
-                        int DA_temp=Zi+1;
+                    if(massTable[Azi,Ni+1]>0 && Sn[Azi,Ni+1]<0){
+                        int DA_temp=Ni+1;
                         int DZ_temp=Azi;
                         Vector3 tc;
                         tc.x=ti.x+(DA_temp-N_origin)*X_step+1*X_step/2;
@@ -209,13 +209,13 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Gizmos1.SetPosition(fH,tc);
                         fH=fH+1;
                         Azi=DZ_temp;
-                        Zi=DA_temp;
+                        Ni=DA_temp;
                         direction=3;
                     }
                     // Bound to the right as well, so turn down along the right edge of the current
                     // cell.
-                    if(massTable[Azi,Zi+1]>0 && Sn[Azi,Zi+1]>0){
-                        int DA_temp=Zi;
+                    if(massTable[Azi,Ni+1]>0 && Sn[Azi,Ni+1]>0){
+                        int DA_temp=Ni;
                         int DZ_temp=Azi;
                         Vector3 tc;
                         tc.x=ti.x+(DA_temp-N_origin)*X_step+1*X_step/2;
@@ -225,16 +225,16 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Gizmos1.SetPosition(fH,tc);
                         fH=fH+1;
                         Azi=DZ_temp;
-                        Zi=DA_temp;
+                        Ni=DA_temp;
                         direction=4;
                     }
                 }
             }
             if(direction==4){
                 // Descend while the cell below is unbound and the one below-right is bound.
-                if(massTable[Azi-1,Zi+1]>0 && Sn[Azi-1,Zi+1]>0){
-                    if(massTable[Azi-1,Zi]>0 && Sn[Azi-1,Zi]<0){
-                        int DA_temp=Zi;
+                if(massTable[Azi-1,Ni+1]>0 && Sn[Azi-1,Ni+1]>0){
+                    if(massTable[Azi-1,Ni]>0 && Sn[Azi-1,Ni]<0){
+                        int DA_temp=Ni;
                         int DZ_temp=Azi-1;
                         Vector3 tc;
                         tc.x=ti.x+(DA_temp-N_origin)*X_step+1*X_step/2;
@@ -244,13 +244,13 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Gizmos1.SetPosition(fH,tc);
                         fH=fH+1;
                         Azi=DZ_temp;
-                        Zi=DA_temp;
+                        Ni=DA_temp;
                         direction=4;
                     }
                 }
-                else for(int l=2;Zi+l<300;l++){
-                    if( massTable[Azi,Zi+l]>0 && Sn[Azi,Zi+l]<0 ){
-                        int DA_temp=Zi+l;
+                else for(int l=2;Ni+l<300;l++){
+                    if( massTable[Azi,Ni+l]>0 && Sn[Azi,Ni+l]<0 ){
+                        int DA_temp=Ni+l;
                         int DZ_temp=Azi;
                         Vector3 tc;
                         tc.x=ti.x+(DA_temp-N_origin)*X_step-1*X_step/2;
@@ -266,7 +266,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Gizmos1.SetPosition(fH,tc);
                         fH=fH+1;
                         Azi=DZ_temp;
-                        Zi=DA_temp;
+                        Ni=DA_temp;
                         direction=2;
                         break;
                     }
@@ -300,14 +300,14 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             Gizmos_3.material=S2n_Dripline;
             // All walk state is reset so the second line does not continue from the first line's
             // end cell or vertex count.
-            fH=0;direction=0;Z_origin=0;N_origin=0;Zi=0;Azi=0;ti=new Vector3(0f,0f,0f);
+            fH=0;direction=0;Z_origin=0;N_origin=0;Ni=0;Azi=0;ti=new Vector3(0f,0f,0f);
             // Unlike the one-nucleon search, Z starts at 0 here.
             for(int j=0;j<30;j++){
                 bool find=false;
                 for(int i=5;i<30;i++){
                     if(massTable[j,i]>u_keV*0.1 && S2n[j,i]<0){
                         Azi=j;
-                        Zi=i;
+                        Ni=i;
                         for(int k=0;k<NuclideMap_father.transform.childCount;k++){
                             if(NuclideMap_father.transform.GetChild(k).GetComponent<Show_Name>()!=null){
                                 int AA=NuclideMap_father.transform.GetChild(k).GetComponent<Show_Name>().A;
@@ -344,8 +344,8 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             }
             for(int k=0;k<=2000 && Azi<=118;k++){
                 if(direction==2){
-                    if(massTable[Azi+1,Zi]>0 && S2n[Azi+1,Zi]<0){
-                        int DA_temp=Zi;
+                    if(massTable[Azi+1,Ni]>0 && S2n[Azi+1,Ni]<0){
+                        int DA_temp=Ni;
                         int DZ_temp=Azi+1;
                         Vector3 tc;
                         tc.x=ti.x+(DA_temp-N_origin)*X_step-1*X_step/2;
@@ -357,11 +357,11 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Gizmos_3.SetPosition(fH,tc);
                         fH=fH+1;
                         Azi=DZ_temp;
-                        Zi=DA_temp;
+                        Ni=DA_temp;
                         direction=2;
                     }
-                    else if(massTable[Azi+1,Zi]>0 && S2n[Azi+1,Zi]>0){
-                        int DA_temp=Zi;
+                    else if(massTable[Azi+1,Ni]>0 && S2n[Azi+1,Ni]>0){
+                        int DA_temp=Ni;
                         int DZ_temp=Azi;
                         Vector3 tc;
                         tc.x=ti.x+(DA_temp-N_origin)*X_step+1*X_step/2;
@@ -371,13 +371,13 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Gizmos_3.SetPosition(fH,tc);
                         fH=fH+1;
                         Azi=DZ_temp;
-                        Zi=DA_temp;
+                        Ni=DA_temp;
                         direction=3;
                     }
                 }
                 if(direction==3){
-                    if(massTable[Azi+1,Zi+1]>0 && S2n[Azi+1,Zi+1]<0){
-                        int DA_temp=Zi+1;
+                    if(massTable[Azi+1,Ni+1]>0 && S2n[Azi+1,Ni+1]<0){
+                        int DA_temp=Ni+1;
                         int DZ_temp=Azi+1;
                         Vector3 tc;
                         tc.x=ti.x+(DA_temp-N_origin)*X_step-1*X_step/2;
@@ -387,12 +387,12 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Gizmos_3.SetPosition(fH,tc);
                         fH=fH+1;
                         Azi=DZ_temp;
-                        Zi=DA_temp;
+                        Ni=DA_temp;
                         direction=2;
                     }
-                    else if(massTable[Azi+1,Zi+1]>0 && S2n[Azi+1,Zi+1]>0){
-                        if(massTable[Azi,Zi+1]>0 && S2n[Azi,Zi+1]<0){
-                            int DA_temp=Zi+1;
+                    else if(massTable[Azi+1,Ni+1]>0 && S2n[Azi+1,Ni+1]>0){
+                        if(massTable[Azi,Ni+1]>0 && S2n[Azi,Ni+1]<0){
+                            int DA_temp=Ni+1;
                             int DZ_temp=Azi;
                             Vector3 tc;
                             tc.x=ti.x+(DA_temp-N_origin)*X_step+1*X_step/2;
@@ -402,11 +402,11 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                             Gizmos_3.SetPosition(fH,tc);
                             fH=fH+1;
                             Azi=DZ_temp;
-                            Zi=DA_temp;
+                            Ni=DA_temp;
                             direction=3;
                         }
-                        if(massTable[Azi,Zi+1]>0 && S2n[Azi,Zi+1]>0){
-                            int DA_temp=Zi;
+                        if(massTable[Azi,Ni+1]>0 && S2n[Azi,Ni+1]>0){
+                            int DA_temp=Ni;
                             int DZ_temp=Azi;
                             Vector3 tc;
                             tc.x=ti.x+(DA_temp-N_origin)*X_step+1*X_step/2;
@@ -416,15 +416,15 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                             Gizmos_3.SetPosition(fH,tc);
                             fH=fH+1;
                             Azi=DZ_temp;
-                            Zi=DA_temp;
+                            Ni=DA_temp;
                             direction=4;
                         }
                     }
                 }
                 if(direction==4){
-                    if(massTable[Azi-1,Zi+1]>0 && S2n[Azi-1,Zi+1]>0){
-                        if(massTable[Azi-1,Zi]>0 && S2n[Azi-1,Zi]<0){
-                            int DA_temp=Zi;
+                    if(massTable[Azi-1,Ni+1]>0 && S2n[Azi-1,Ni+1]>0){
+                        if(massTable[Azi-1,Ni]>0 && S2n[Azi-1,Ni]<0){
+                            int DA_temp=Ni;
                             int DZ_temp=Azi-1;
                             Vector3 tc;
                             tc.x=ti.x+(DA_temp-N_origin)*X_step+1*X_step/2;
@@ -434,13 +434,13 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                             Gizmos_3.SetPosition(fH,tc);
                             fH=fH+1;
                             Azi=DZ_temp;
-                            Zi=DA_temp;
+                            Ni=DA_temp;
                             direction=4;
                         }
                     }
-                    else for(int l=2;Zi+l<300;l++){
-                        if( massTable[Azi,Zi+l]>0 && S2n[Azi,Zi+l]<0 ){
-                            int DA_temp=Zi+l;
+                    else for(int l=2;Ni+l<300;l++){
+                        if( massTable[Azi,Ni+l]>0 && S2n[Azi,Ni+l]<0 ){
+                            int DA_temp=Ni+l;
                             int DZ_temp=Azi;
                             Vector3 tc;
                             tc.x=ti.x+(DA_temp-N_origin)*X_step-1*X_step/2;
@@ -456,7 +456,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                             Gizmos_3.SetPosition(fH,tc);
                             fH=fH+1;
                             Azi=DZ_temp;
-                            Zi=DA_temp;
+                            Ni=DA_temp;
                             direction=2;
                             break;
                         }
@@ -492,13 +492,13 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             Gizmos2.material=Sp_Dripline;
         fH=0;direction=0;
         // The search is transposed: for each N, take the first unbound Z starting at 4. Azi holds
-        // Z and Zi holds N for the walk below.
+        // Z and Ni holds N for the walk below.
         for(int j=2;j<30;j++){
             bool find=false;
             for(int i=4;i<30;i++){
                 if(massTable[i,j]>u_keV*0.1 && Sp[i,j]<0){
                     Azi=i;
-                    Zi=j;
+                    Ni=j;
                     for(int k=0;k<NuclideMap_father.transform.childCount;k++){
                         if(NuclideMap_father.transform.GetChild(k).GetComponent<Show_Name>()!=null){
                             int AA=NuclideMap_father.transform.GetChild(k).GetComponent<Show_Name>().A;
@@ -537,11 +537,11 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             }
         }
         // It mirrors the neutron walk with axes swapped: direction 2 advances in N, 3 climbs in Z,
-        // 4 steps back in N. Zi<=177 and the 600 limit bound the walk.
-        for(int k=0;k<=600 && Zi<=177;k++){
+        // 4 steps back in N. Ni<=177 and the 600 limit bound the walk.
+        for(int k=0;k<=600 && Ni<=177;k++){
             if(direction==2){
-                if(massTable[Azi,Zi+1]>0 && Sp[Azi,Zi+1]<0){
-                    int DA_temp=Zi+1;
+                if(massTable[Azi,Ni+1]>0 && Sp[Azi,Ni+1]<0){
+                    int DA_temp=Ni+1;
                     int DZ_temp=Azi;
                     Vector3 tc;
                     tc.x=ti.x+(DA_temp-N_origin)*X_step+1*X_step/2;
@@ -551,11 +551,11 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Gizmos2.SetPosition(fH,tc);
                     fH=fH+1;
                     Azi=DZ_temp;
-                    Zi=DA_temp;
+                    Ni=DA_temp;
                     direction=2;
                 }
-                else if(massTable[Azi,Zi+1]>0 && Sp[Azi,Zi+1]>0){
-                    int DA_temp=Zi;
+                else if(massTable[Azi,Ni+1]>0 && Sp[Azi,Ni+1]>0){
+                    int DA_temp=Ni;
                     int DZ_temp=Azi;
                     Vector3 tc;
                     tc.x=ti.x+(DA_temp-N_origin)*X_step+1*X_step/2;
@@ -565,13 +565,13 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Gizmos2.SetPosition(fH,tc);
                     fH=fH+1;
                     Azi=DZ_temp;
-                    Zi=DA_temp;
+                    Ni=DA_temp;
                     direction=3;
                 }
             }
             if(direction==3){
-                if(massTable[Azi+1,Zi+1]>0 && Sp[Azi+1,Zi+1]<0){
-                    int DA_temp=Zi+1;
+                if(massTable[Azi+1,Ni+1]>0 && Sp[Azi+1,Ni+1]<0){
+                    int DA_temp=Ni+1;
                     int DZ_temp=Azi+1;
                     Vector3 tc;
                     tc.x=ti.x+(DA_temp-N_origin)*X_step+1*X_step/2;
@@ -581,12 +581,12 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Gizmos2.SetPosition(fH,tc);
                     fH=fH+1;
                     Azi=DZ_temp;
-                    Zi=DA_temp;
+                    Ni=DA_temp;
                     direction=2;
                 }
-                else if(massTable[Azi+1,Zi+1]>0 && Sp[Azi+1,Zi+1]>0){
-                    if(massTable[Azi+1,Zi]>0 && Sp[Azi+1,Zi]<0){
-                        int DA_temp=Zi;
+                else if(massTable[Azi+1,Ni+1]>0 && Sp[Azi+1,Ni+1]>0){
+                    if(massTable[Azi+1,Ni]>0 && Sp[Azi+1,Ni]<0){
+                        int DA_temp=Ni;
                         int DZ_temp=Azi+1;
                         Vector3 tc;
                         tc.x=ti.x+(DA_temp-N_origin)*X_step+1*X_step/2;
@@ -596,12 +596,12 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Gizmos2.SetPosition(fH,tc);
                         fH=fH+1;
                         Azi=DZ_temp;
-                        Zi=DA_temp;
+                        Ni=DA_temp;
                         direction=3;
                     }
-                    // As above, this runs after the preceding test may have moved Azi and Zi.
-                    if(massTable[Azi+1,Zi]>0 && Sp[Azi+1,Zi]>0){
-                        int DA_temp=Zi;
+                    // As above, this runs after the preceding test may have moved Azi and Ni.
+                    if(massTable[Azi+1,Ni]>0 && Sp[Azi+1,Ni]>0){
+                        int DA_temp=Ni;
                         int DZ_temp=Azi;
                         Vector3 tc;
                         tc.x=ti.x+(DA_temp-N_origin)*X_step-1*X_step/2;
@@ -611,15 +611,15 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Gizmos2.SetPosition(fH,tc);
                         fH=fH+1;
                         Azi=DZ_temp;
-                        Zi=DA_temp;
+                        Ni=DA_temp;
                         direction=4;
                     }
                 }
             }
             if(direction==4){
-                if(massTable[Azi+1,Zi-1]>0 && Sp[Azi+1,Zi-1]>0){
-                    if(massTable[Azi,Zi-1]>0 && Sp[Azi,Zi-1]<0){
-                        int DA_temp=Zi-1;
+                if(massTable[Azi+1,Ni-1]>0 && Sp[Azi+1,Ni-1]>0){
+                    if(massTable[Azi,Ni-1]>0 && Sp[Azi,Ni-1]<0){
+                        int DA_temp=Ni-1;
                         int DZ_temp=Azi;
                         Vector3 tc;
                         tc.x=ti.x+(DA_temp-N_origin)*X_step-1*X_step/2;
@@ -629,13 +629,13 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Gizmos2.SetPosition(fH,tc);
                         fH=fH+1;
                         Azi=DZ_temp;
-                        Zi=DA_temp;
+                        Ni=DA_temp;
                         direction=4;
                     }
                 }
-                else for(int l=2;Zi+l<300;l++){
-                    if( massTable[Azi+l,Zi]>0 && Sp[Azi+l,Zi]<0 ){
-                        int DA_temp=Zi;
+                else for(int l=2;Ni+l<300;l++){
+                    if( massTable[Azi+l,Ni]>0 && Sp[Azi+l,Ni]<0 ){
+                        int DA_temp=Ni;
                         int DZ_temp=Azi+l;
                         Vector3 tc;
                         tc.x=ti.x+(DA_temp-N_origin)*X_step-1*X_step/2;
@@ -651,7 +651,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Gizmos2.SetPosition(fH,tc);
                         fH=fH+1;
                         Azi=DZ_temp;
-                        Zi=DA_temp;
+                        Ni=DA_temp;
                         direction=2;
                         break;
                     }
@@ -690,7 +690,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
             for(int i=5;i<30;i++){
                 if(massTable[i,j]>u_keV*0.1 && S2p[i,j]<0){
                     Azi=i;
-                    Zi=j;
+                    Ni=j;
                         for(int k=0;k<NuclideMap_father.transform.childCount;k++){
                             if(NuclideMap_father.transform.GetChild(k).GetComponent<Show_Name>()!=null){
                                 int AA=NuclideMap_father.transform.GetChild(k).GetComponent<Show_Name>().A;
@@ -725,10 +725,10 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                 break;
             }
         }
-        for(int k=0;k<=600 && Zi<=177;k++){
+        for(int k=0;k<=600 && Ni<=177;k++){
             if(direction==2){
-                if(massTable[Azi,Zi+1]>0 && S2p[Azi,Zi+1]<0){
-                    int DA_temp=Zi+1;
+                if(massTable[Azi,Ni+1]>0 && S2p[Azi,Ni+1]<0){
+                    int DA_temp=Ni+1;
                     int DZ_temp=Azi;
                     Vector3 tc;
                     tc.x=ti.x+(DA_temp-N_origin)*X_step+1*X_step/2;
@@ -738,11 +738,11 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Gizmos_4.SetPosition(fH,tc);
                     fH=fH+1;
                     Azi=DZ_temp;
-                    Zi=DA_temp;
+                    Ni=DA_temp;
                     direction=2;
                 }
-                else if(massTable[Azi,Zi+1]>0 && S2p[Azi,Zi+1]>0){
-                    int DA_temp=Zi;
+                else if(massTable[Azi,Ni+1]>0 && S2p[Azi,Ni+1]>0){
+                    int DA_temp=Ni;
                     int DZ_temp=Azi;
                     Vector3 tc;
                     tc.x=ti.x+(DA_temp-N_origin)*X_step+1*X_step/2;
@@ -752,13 +752,13 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Gizmos_4.SetPosition(fH,tc);
                     fH=fH+1;
                     Azi=DZ_temp;
-                    Zi=DA_temp;
+                    Ni=DA_temp;
                     direction=3;
                 }
             }
             if(direction==3){
-                if(massTable[Azi+1,Zi+1]>0 && S2p[Azi+1,Zi+1]<0){
-                    int DA_temp=Zi+1;
+                if(massTable[Azi+1,Ni+1]>0 && S2p[Azi+1,Ni+1]<0){
+                    int DA_temp=Ni+1;
                     int DZ_temp=Azi+1;
                     Vector3 tc;
                     tc.x=ti.x+(DA_temp-N_origin)*X_step+1*X_step/2;
@@ -768,12 +768,12 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                     Gizmos_4.SetPosition(fH,tc);
                     fH=fH+1;
                     Azi=DZ_temp;
-                    Zi=DA_temp;
+                    Ni=DA_temp;
                     direction=2;
                 }
-                else if(massTable[Azi+1,Zi+1]>0 && S2p[Azi+1,Zi+1]>0){
-                    if(massTable[Azi+1,Zi]>0 && S2p[Azi+1,Zi]<0){
-                        int DA_temp=Zi;
+                else if(massTable[Azi+1,Ni+1]>0 && S2p[Azi+1,Ni+1]>0){
+                    if(massTable[Azi+1,Ni]>0 && S2p[Azi+1,Ni]<0){
+                        int DA_temp=Ni;
                         int DZ_temp=Azi+1;
                         Vector3 tc;
                         tc.x=ti.x+(DA_temp-N_origin)*X_step+1*X_step/2;
@@ -783,11 +783,11 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Gizmos_4.SetPosition(fH,tc);
                         fH=fH+1;
                         Azi=DZ_temp;
-                        Zi=DA_temp;
+                        Ni=DA_temp;
                         direction=3;
                     }
-                    if(massTable[Azi+1,Zi]>0 && S2p[Azi+1,Zi]>0){
-                        int DA_temp=Zi;
+                    if(massTable[Azi+1,Ni]>0 && S2p[Azi+1,Ni]>0){
+                        int DA_temp=Ni;
                         int DZ_temp=Azi;
                         Vector3 tc;
                         tc.x=ti.x+(DA_temp-N_origin)*X_step-1*X_step/2;
@@ -797,15 +797,15 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Gizmos_4.SetPosition(fH,tc);
                         fH=fH+1;
                         Azi=DZ_temp;
-                        Zi=DA_temp;
+                        Ni=DA_temp;
                         direction=4;
                     }
                 }
             }
             if(direction==4){
-                if(massTable[Azi+1,Zi-1]>0 && S2p[Azi+1,Zi-1]>0){
-                    if(massTable[Azi,Zi-1]>0 && S2p[Azi,Zi-1]<0){
-                        int DA_temp=Zi-1;
+                if(massTable[Azi+1,Ni-1]>0 && S2p[Azi+1,Ni-1]>0){
+                    if(massTable[Azi,Ni-1]>0 && S2p[Azi,Ni-1]<0){
+                        int DA_temp=Ni-1;
                         int DZ_temp=Azi;
                         Vector3 tc;
                         tc.x=ti.x+(DA_temp-N_origin)*X_step-1*X_step/2;
@@ -815,13 +815,13 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Gizmos_4.SetPosition(fH,tc);
                         fH=fH+1;
                         Azi=DZ_temp;
-                        Zi=DA_temp;
+                        Ni=DA_temp;
                         direction=4;
                     }
                 }
-                else for(int l=2;Zi+l<300;l++){
-                    if( massTable[Azi+l,Zi]>0 && S2p[Azi+l,Zi]<0 ){
-                        int DA_temp=Zi;
+                else for(int l=2;Ni+l<300;l++){
+                    if( massTable[Azi+l,Ni]>0 && S2p[Azi+l,Ni]<0 ){
+                        int DA_temp=Ni;
                         int DZ_temp=Azi+l;
                         Vector3 tc;
                         tc.x=ti.x+(DA_temp-N_origin)*X_step-1*X_step/2;
@@ -837,7 +837,7 @@ public partial class Creat_Nuclide_Map : MonoBehaviour
                         Gizmos_4.SetPosition(fH,tc);
                         fH=fH+1;
                         Azi=DZ_temp;
-                        Zi=DA_temp;
+                        Ni=DA_temp;
                         direction=2;
                         break;
                     }
